@@ -1,0 +1,18 @@
+using Velrorel.Core.Domain.AangifteDocuments;
+using Velrorel.Core.Domain.AangifteDocuments.Renderers;
+using Velrorel.Core.Domain.Aangiftes;
+using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
+
+namespace Velrorel.Biztax.Services.Printing
+{
+    /// <summary>
+    /// Text provider for the 2752A1 form rubrics, read from that form's resource manager.
+    /// </summary>
+    public class RubriekTextProviderBniVenFactory : IRubriekTextProviderFactory
+    {
+        public IAangifteRubriekTextProvider Create()
+        {
+            return new AangifteRubriekTextProviderBiztaxAangifteRubriek(Aangifte2752A1Txt_g.ResourceManager);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Velrorel.Biztax.ViewModels.Bijlagen.TableControls
+{
+    public class Aangifte276W1Table1ControlViewModel : AangifteTableControlBaseViewModel<Aangiftes.Entities.Bijlagen.Bijlage276W1DataTable1RowEntry>,
+        IAangifte276W1Table1ControlViewModel
+    {
+        public void Set(Aangiftes.Entities.Bijlagen.Bijlage276W1 bijlage)
+        {
+            // Shares bijlage.Table1.Rows rather than copying it, so row edits change the bijlage
+            // itself.
+            Set(bijlage.Table1.Rows, () => bijlage.Table1.CreateRow());
+        }
+    }
+}

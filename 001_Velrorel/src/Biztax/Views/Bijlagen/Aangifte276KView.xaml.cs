@@ -1,0 +1,20 @@
+namespace Velrorel.Biztax.Views.Bijlagen
+{
+  using System.Windows.Controls;
+
+  /// <summary>
+  /// Interaction logic for Aangifte276KView.xaml
+  ///   Aangifte 276.K
+  /// </summary>
+  public partial class Aangifte276KView : UserControl
+  {
+    /// <summary>
+    /// Default constructor
+    /// </summary>
+    public Aangifte276KView()
+    {
+      // The XAML declares no placeholders, so this view shows nothing.
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,20 @@
+namespace Velrorel.Biztax.Views.Bijlagen
+{
+  using System.Windows.Controls;
+
+  /// <summary>
+  /// Interaction logic for Aangifte276NView.xaml
+  ///   Aangifte 276.N
+  /// </summary>
+  public partial class Aangifte276NView : UserControl
+  {
+    /// <summary>
+    /// Default constructor
+    /// </summary>
+    public Aangifte276NView()
+    {
+      // The XAML declares no placeholders, so this view shows nothing.
+      InitializeComponent();
+    }
+  }
+}

@@ -1,0 +1,20 @@
+namespace Velrorel.Biztax.Views.Bijlagen
+{
+  using System.Windows.Controls;
+
+  /// <summary>
+  /// Interaction logic for Aangifte276TView.xaml
+  ///   Aangifte 276.T
+  /// </summary>
+  public partial class Aangifte276TView : UserControl
+  {
+    /// <summary>
+    /// Default constructor
+    /// </summary>
+    public Aangifte276TView()
+    {
+      // The XAML declares no placeholders, so this view shows nothing.
+      InitializeComponent();
+    }
+  }
+}

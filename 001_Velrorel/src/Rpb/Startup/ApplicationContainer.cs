@@ -1,0 +1,14 @@
+using Castle.MicroKernel;
+using Castle.MicroKernel.Registration;
+using Castle.Windsor;
+using ceTe.DynamicPDF.Util;
+
+namespace Velrorel.Rpb.Startup
+{
+    /// <summary>
+    /// Adds no behaviour to WindsorContainer.
+    /// </summary>
+    public class ApplicationContainer : WindsorContainer
+    {
+    }
+}

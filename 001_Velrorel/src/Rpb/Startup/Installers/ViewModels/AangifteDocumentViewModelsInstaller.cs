@@ -1,0 +1,28 @@
+using Castle.MicroKernel.Registration;
+using Castle.MicroKernel.SubSystems.Configuration;
+using Castle.Windsor;
+using Velrorel.Biztax.Creation.Builders;
+using Velrorel.Biztax.Creation.Builders.AangifteDocumentViewModelBuilders;
+using Velrorel.Biztax.ViewModels.Aangifte;
+
+namespace Velrorel.Rpb.Startup.Installers.ViewModels
+{
+    public class AangifteDocumentViewModelsInstaller : IWindsorInstaller
+    {
+        public void Install(
+            IWindsorContainer container,
+            IConfigurationStore store)
+        {
+            // The document view model and its builder are shared singletons. Chapters, tables and
+            // entries are transient, so every resolve creates a new instance and no two of them
+            // share state.
+            container.Register(
+                Component.For<IAangifteDocumentViewModel>().ImplementedBy<AangifteDocumentViewModel>(),
+                Component.For<IAangifteDocumentChapterViewModel>().ImplementedBy<AangifteDocumentChapterViewModel>().LifeStyle.Transient,
+                Component.For<IAangifteDocumentTableViewModel>().ImplementedBy<AangifteDocumentTableViewModel>().LifeStyle.Transient,
+                Component.For<IAangifteDocumentTableEntryViewModel>().ImplementedBy<AangifteDocumentTableEntryViewModel>().LifeStyle.Transient,
+                Component.For<IAangifteDocumentViewModelBuilder>().ImplementedBy<AangifteDocumentViewModelBuilder>()
+            );
+        }
+    }
+}

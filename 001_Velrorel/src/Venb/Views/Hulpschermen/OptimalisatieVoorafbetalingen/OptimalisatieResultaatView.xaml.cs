@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+using System.Windows;
+
+namespace Velrorel.Venb.Views.Hulpschermen.OptimalisatieVoorafbetalingen
+{
+    public partial class OptimalisatieResultaatView : UserControl
+    {      
+        /// <summary>
+        /// Loads the companion XAML; without this call the control shows nothing.
+        /// </summary>
+        public OptimalisatieResultaatView()
+        {
+            InitializeComponent();
+        }
+    }
+}

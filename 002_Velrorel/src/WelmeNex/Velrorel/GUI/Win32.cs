@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace WelmeNex.Velrorel.GUI
+{
+    internal static class Win32
+    {
+        /// <summary>
+        /// Predefined registry root handles, typed uint so they fit the uint parameters below.
+        /// </summary>
+        public enum HKEY : uint
+        {
+            HKEY_CLASSES_ROOT = (0x80000000),
+            HKEY_CURRENT_USER = (0x80000001),
+            HKEY_LOCAL_MACHINE = (0x80000002),
+            HKEY_USERS = (0x80000003),
+            HKEY_PERFORMANCE_DATA = (0x80000004),
+            HKEY_PERFORMANCE_TEXT = (0x80000050),
+            HKEY_PERFORMANCE_NLSTEXT = (0x80000060),
+            HKEY_CURRENT_CONFIG = (0x80000005)
+        }
+
+        /// <summary>
+        /// Redirects a predefined key to another open key; passing 0 as the new key restores the
+        /// default mapping.
+        /// </summary>
+        [DllImport("advapi32.dll", SetLastError = true)]
+        internal static extern Int64 RegOverridePredefKey(uint hkey, uint hnewKey);
+
+        /// <summary>
+        /// Creates or opens a subkey and writes its handle into phkResult; returns 0 on success.
+        /// </summary>
+        [DllImport("advapi32.dll")]
+        internal static extern int RegCreateKeyA(uint hKey, string lpSubKey, ref uint phkResult);
+
+        /// <summary>
+        /// Close every handle obtained from RegCreateKeyA once done.
+        /// </summary>
+        [DllImport("advapi32.dll", SetLastError = true)]
+        internal static extern int RegCloseKey(uint hKey);
+    }
+}
