@@ -183,7 +183,7 @@ namespace Velrorel.Rpb
 
         protected override IEnumerable<object> GetAllInstances(Type service)
         {
-            return _container.ResolveAll(service);
+            return _container.ResolveAll(service).Cast<object>();
         }
 
         protected override void BuildUp(object instance)
@@ -194,7 +194,7 @@ namespace Velrorel.Rpb
                 .GetProperties()
                 .Where(p => p.CanWrite && p.PropertyType.IsPublic)
                 .Where(p => _container.Kernel.HasComponent(p.PropertyType))
-                .ForEach(p => p.SetValue(instance, _container.Resolve(p.PropertyType), null));
+                .ToList().ForEach(p => p.SetValue(instance, _container.Resolve(p.PropertyType), null));
 
             base.BuildUp(instance);
         }
