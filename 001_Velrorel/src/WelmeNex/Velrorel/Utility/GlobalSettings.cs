@@ -147,7 +147,7 @@ namespace WelmeNex.Velrorel.Utility
             {
                 // Both strings must parse as System.Version, or the constructor throws here.
                 System.Version sv = new System.Version(Utility.Settings.Default.SettingsVersion);
-                System.Version v = new System.Version(global::Velrorel.Utility.VelrorelVersion.Version);
+                System.Version v = new System.Version(global::WelmeNex.Velrorel.Utility.VelrorelVersion.Version);
                 
                 // Parts compare numerically, so settings 1.2.0 against version 1.10.0 counts as
                 // new.

@@ -11,7 +11,6 @@ using Microsoft.Win32;
 using NLog;
 using NLog.Targets;
 using WelmeNex.Velrorel.Utility.be.velrorel.support;
-using WelmeNex.Velrorel.Utility.Diagnostics;
 using ICSharpCode.SharpZipLib.Zip;
 using WelmeNex.Velrorel.Utility.VelrorelSettings;
 

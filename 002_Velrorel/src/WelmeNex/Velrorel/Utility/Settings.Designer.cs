@@ -65,7 +65,7 @@ namespace WelmeNex.Velrorel.Utility
 
         public string VersionReleaseNumber
         {
-            get { return global::Velrorel.Utility.VelrorelVersion.Version; }
+            get { return global::WelmeNex.Velrorel.Utility.VelrorelVersion.Version; }
         }
 
         [ApplicationScopedSetting]
@@ -96,7 +96,7 @@ namespace WelmeNex.Velrorel.Utility
 
         public string VersionReleaseYear
         {
-            get { return $"{AJR} {(global::Velrorel.Utility.VelrorelVersion.Version)}"; }
+            get { return $"{AJR} {(global::WelmeNex.Velrorel.Utility.VelrorelVersion.Version)}"; }
         }
 
 

@@ -1,5 +1,5 @@
 using System;
-using global::Velrorel.Utility;
+using global::WelmeNex.Velrorel.Utility;
 
 namespace WelmeNex.Velrorel.Utility.LiteratuurLinks   
 {

@@ -1,4 +1,4 @@
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace WelmeNex.Velrorel.Utility.LiteratuurLinks   
 {

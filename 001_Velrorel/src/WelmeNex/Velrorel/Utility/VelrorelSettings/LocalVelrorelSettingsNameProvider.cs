@@ -56,7 +56,7 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
         {
             get
             {
-                return WelmeNex.Velrorel.Utility.Properties.Settings.Default.PathBinIJR;
+                return WelmeNex.Velrorel.Utility.Settings.Default.PathBinIJR;
             }
         }
 
@@ -76,7 +76,7 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
         {
             get
             {
-                var settingsPdfPrintoutPath = WelmeNex.Velrorel.Utility.Properties.Settings.Default.PdfPrintoutsSavePath;
+                var settingsPdfPrintoutPath = WelmeNex.Velrorel.Utility.Settings.Default.PdfPrintoutsSavePath;
                 _logger.Info(string.Format("settingsPdfPrintoutPath: {0}", settingsPdfPrintoutPath));
 
                 if (!string.IsNullOrEmpty(settingsPdfPrintoutPath)) return settingsPdfPrintoutPath;

@@ -81,7 +81,7 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
                 if (!DateTime.TryParse(lastUpdateString, CultureInfo.CreateSpecificCulture("be"), DateTimeStyles.None, out lastUpdate))
                 {
                     //oude versies waren niet culture afhankelijk
-                    var binAjr = System.IO.Path.Combine(Properties.Settings.Default.PathBinAJR, "velrorel.exe");
+                    var binAjr = System.IO.Path.Combine(Utility.Settings.Default.PathBinAJR, "velrorel.exe");
                     if (File.Exists(binAjr))
                     {
                         var fileInfo = new FileInfo(binAjr);

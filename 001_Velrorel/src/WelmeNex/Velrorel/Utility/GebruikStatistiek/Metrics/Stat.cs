@@ -33,7 +33,7 @@ namespace WelmeNex.Velrorel.Utility.GebruikStatistiek.Metrics
 		/// current time in UTC.
 		/// </summary>
 		public static UsageStat Create(VelrorelMetricModules module, string dossierId)
-			=> Create(module, global::Velrorel.Utility.VelrorelVersion.Version, dossierId, Settings.Default.LicenseK, GlobalFunctions.GetMachineGuid(), DateTime.UtcNow);
+			=> Create(module, global::WelmeNex.Velrorel.Utility.VelrorelVersion.Version, dossierId, Settings.Default.LicenseK, GlobalFunctions.GetMachineGuid(), DateTime.UtcNow);
 
 		public static UsageStat Create(VelrorelMetricModules module, string version, string dossierId, string clientId, string machineId, DateTime timestamp)
 		{

@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices;
+using Microsoft.Win32;
+
+namespace WelmeNex.Velrorel.Utility
+{
+    [ComVisible(true)]
+    public static class GlobalFunctions
+    {
+        /// <summary>
+        /// Mod-97 check digits of a rubriek number, with the dash: "1250" gives "-11".
+        /// </summary>
+        public static string BerekenControleCijfer(string rubriekNummer)
+        {
+            long nummer;
+            if (!long.TryParse(rubriekNummer, out nummer))
+                return string.Empty;
+
+            return string.Format("-{0:00}", 97 - nummer % 97);
+        }
+
+        /// <summary>
+        /// The Windows installation id; empty where the machine has none.
+        /// </summary>
+        public static string GetMachineGuid()
+        {
+            try
+            {
+                using (var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography"))
+                {
+                    return key?.GetValue("MachineGuid") as string ?? string.Empty;
+                }
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
+        }
+    }
+}

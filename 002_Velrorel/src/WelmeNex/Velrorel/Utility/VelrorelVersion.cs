@@ -1,0 +1,42 @@
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace WelmeNex.Velrorel.Utility
+{
+    /// <summary>
+    /// Version of the running program. The major version counts the years since 2007, so
+    /// AJR 2021 is major 14 (see VersionConverterBase.ToVelrorelVersion).
+    /// </summary>
+    [ComVisible(true)]
+    public static class VelrorelVersion
+    {
+        public static int Ajr
+        {
+            get { return Settings.Default.AJR; }
+        }
+
+        public static int Ijr
+        {
+            get { return Settings.Default.IJR; }
+        }
+
+        /// <summary>
+        /// The version of the program that started; the utility's own version when no entry
+        /// assembly is known (tests, COM).
+        /// </summary>
+        public static System.Version AssemblyVersion
+        {
+            get
+            {
+                var assembly = Assembly.GetEntryAssembly() ?? typeof(VelrorelVersion).Assembly;
+                var version = assembly.GetName().Version;
+                return version.Major == 0 ? new System.Version(Ajr - 2007, 0, 0, 0) : version;
+            }
+        }
+
+        public static string Version
+        {
+            get { return AssemblyVersion.ToString(); }
+        }
+    }
+}
