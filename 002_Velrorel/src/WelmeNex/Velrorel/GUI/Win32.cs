@@ -20,6 +20,8 @@ namespace WelmeNex.Velrorel.GUI
             HKEY_CURRENT_CONFIG = (0x80000005)
         }
 
+        public const uint HKEY_CURRENT_USER = (uint)HKEY.HKEY_CURRENT_USER;
+
         /// <summary>
         /// Redirects a predefined key to another open key; passing 0 as the new key restores the
         /// default mapping.

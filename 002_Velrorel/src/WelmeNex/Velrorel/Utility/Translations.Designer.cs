@@ -59,5 +59,14 @@ namespace WelmeNex.Velrorel.Utility {
                 return ResourceManager.GetString("FileAccessTools_AskSavePathInSettings_Map_onthouden", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to De map waarin het geselecteerde bestand staat is niet de hoofdmap.
+        /// </summary>
+        public static string T_De_map_waarin_het_geselecteerde_bestand_staat_is_niet_de_hoofdmap {
+            get {
+                return ResourceManager.GetString("T_De_map_waarin_het_geselecteerde_bestand_staat_is_niet_de_hoofdmap", resourceCulture);
+            }
+        }
     }
 }
