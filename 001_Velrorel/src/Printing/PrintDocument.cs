@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Velrorel.Printing.Elements;
 using Velrorel.Printing.Printlists;
-using Velrorel.Utility;
 
 namespace Velrorel.Printing
 {

@@ -12,6 +12,7 @@ namespace Velrorel.Printing.Elements
         RubriekNummers,
         Input, 
         Disabled,
-        Header
+        Header,
+        Normaal
     }
 }

@@ -3,5 +3,5 @@ namespace Velrorel.Printing.Elements
     /// <summary>
     /// RegularLight, not Regular, is the zero value and the default.
     /// </summary>
-    public enum TextType { RegularLight, Regular, Bold, BoldUnderline  }
+    public enum TextType { RegularLight, Regular, Bold, BoldUnderline, Amount  }
 }
