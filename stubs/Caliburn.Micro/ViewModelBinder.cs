@@ -1,0 +1,165 @@
+// Stand-in for Caliburn.Micro 3.x (not served by any registry): binds a view to its view model.
+// Elements with an x:Name bind to the view model property of that name, by the element's kind:
+// a ContentControl shows the view of the view model the property holds, a TextBox edits text,
+// a TextBlock shows it, a CheckBox its check, a DatePicker its date.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+
+namespace Caliburn.Micro
+{
+    public static class ViewModelBinder
+    {
+        private static readonly DependencyProperty ModelProperty = DependencyProperty.RegisterAttached(
+            "Model", typeof(object), typeof(ViewModelBinder), new PropertyMetadata(null, OnModelChanged));
+
+        private static readonly DependencyProperty IsGeneratedProperty = DependencyProperty.RegisterAttached(
+            "IsGenerated", typeof(bool), typeof(ViewModelBinder), new PropertyMetadata(false));
+
+        static ViewModelBinder()
+        {
+            ViewAware.CloseView = CloseWindow;
+        }
+
+        /// <summary>
+        /// Makes the view model the view's DataContext, lets it know the view, and applies the
+        /// naming conventions to the view's named elements.
+        /// </summary>
+        public static void Bind(object viewModel, DependencyObject view, object context)
+        {
+            var element = view as FrameworkElement;
+            if (element == null) return;
+
+            // A window made to hold a view: the conventions apply to the view inside it.
+            var conventionRoot = element;
+            if ((bool)element.GetValue(IsGeneratedProperty) && ((ContentControl)element).Content is FrameworkElement)
+                conventionRoot = (FrameworkElement)((ContentControl)element).Content;
+
+            var viewAware = viewModel as ViewAware;
+            if (viewAware != null)
+            {
+                viewAware.AttachView(view, context);
+                RoutedEventHandler loaded = null;
+                loaded = (s, e) =>
+                {
+                    element.Loaded -= loaded;
+                    viewAware.ViewLoaded(conventionRoot);
+                };
+                if (element.IsLoaded) viewAware.ViewLoaded(conventionRoot);
+                else element.Loaded += loaded;
+            }
+
+            ApplyConventions(viewModel.GetType(), conventionRoot);
+            element.DataContext = viewModel;
+        }
+
+        internal static void MarkGenerated(Window window)
+        {
+            window.SetValue(IsGeneratedProperty, true);
+        }
+
+        private static void ApplyConventions(Type viewModelType, FrameworkElement root)
+        {
+            foreach (var element in NamedElements(root))
+            {
+                var property = viewModelType.GetProperty(element.Name,
+                    BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (property == null) continue;
+
+                if (element is ContentControl)
+                    element.SetBinding(ModelProperty, new Binding(property.Name) { Mode = BindingMode.OneWay });
+                else if (element is TextBox)
+                    element.SetBinding(TextBox.TextProperty, new Binding(property.Name)
+                    {
+                        Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay,
+                        UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged
+                    });
+                else if (element is TextBlock)
+                    element.SetBinding(TextBlock.TextProperty, new Binding(property.Name) { Mode = BindingMode.OneWay });
+                else if (element is ToggleButton)
+                    element.SetBinding(ToggleButton.IsCheckedProperty, new Binding(property.Name)
+                    {
+                        Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay
+                    });
+                else if (element is DatePicker)
+                    element.SetBinding(DatePicker.SelectedDateProperty, new Binding(property.Name)
+                    {
+                        Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay
+                    });
+                else if (property.PropertyType == typeof(bool))
+                    element.SetBinding(UIElement.VisibilityProperty, new Binding(property.Name)
+                    {
+                        Mode = BindingMode.OneWay,
+                        Converter = new BooleanToVisibilityConverter()
+                    });
+            }
+        }
+
+        /// <summary>
+        /// The named elements of a view, not looking inside nested views (user controls).
+        /// </summary>
+        private static IEnumerable<FrameworkElement> NamedElements(FrameworkElement root)
+        {
+            var pending = new Stack<object>(LogicalTreeHelper.GetChildren(root).Cast<object>());
+            while (pending.Count > 0)
+            {
+                var element = pending.Pop() as FrameworkElement;
+                if (element == null) continue;
+                if (!string.IsNullOrEmpty(element.Name)) yield return element;
+                if (element is UserControl || element is Window) continue;
+                foreach (var child in LogicalTreeHelper.GetChildren(element))
+                    pending.Push(child);
+            }
+        }
+
+        /// <summary>
+        /// A ContentControl bound to a property shows the view of the view model in it (or the
+        /// value itself when it has no view).
+        /// </summary>
+        private static void OnModelChanged(DependencyObject target, DependencyPropertyChangedEventArgs e)
+        {
+            var contentControl = (ContentControl)target;
+            var model = e.NewValue;
+            if (model == null || model is string || model.GetType().IsValueType)
+            {
+                contentControl.Content = model;
+                return;
+            }
+            var viewType = ViewLocator.LocateTypeForModelType(model.GetType());
+            if (viewType == null)
+            {
+                contentControl.Content = model;
+                return;
+            }
+            var view = (UIElement)Activator.CreateInstance(viewType);
+            Bind(model, view, null);
+            contentControl.Content = view;
+        }
+
+        private static bool CloseWindow(object view, bool? dialogResult)
+        {
+            var window = view as Window;
+            if (window == null) return false;
+            if (dialogResult != null)
+            {
+                try
+                {
+                    // Setting the result of a modal window closes it.
+                    window.DialogResult = dialogResult;
+                    return true;
+                }
+                catch (InvalidOperationException)
+                {
+                    // Not shown as a dialog: closed below.
+                }
+            }
+            window.Close();
+            return true;
+        }
+    }
+}
