@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using IT.Libraries.Hypercells;
 using Velrorel.Printing.Elements;
 using RalnoTia.Core.Core;
 using RalnoTia.Core.Translations;

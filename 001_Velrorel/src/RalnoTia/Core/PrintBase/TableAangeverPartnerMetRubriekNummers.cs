@@ -61,7 +61,7 @@ namespace RalnoTia.Core.PrintBase
             });
         }
 
-        protected override TableRow AddRow(string omschrijving, Core.Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
+        protected override TableRow AddRow(string omschrijving, Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
         {
             // A row whose concept counts as empty is dropped unless skipEmpty is false. In that
             // case all five cells are printed, even for zero values.
@@ -97,7 +97,7 @@ namespace RalnoTia.Core.PrintBase
         /// A field number is printed only next to a non-empty value, so a blank amount never shows
         /// a field number. The scaled amount itself is always printed.
         /// </summary>
-        protected TableRow AddRow(string omschrijving, Core.Core.Concept concept, double scale, int identlvl, TextType textType, TextType textTypeRubriek)
+        protected TableRow AddRow(string omschrijving, Core.Concept concept, double scale, int identlvl, TextType textType, TextType textTypeRubriek)
         {
             return new TableRow
             {
@@ -131,7 +131,7 @@ namespace RalnoTia.Core.PrintBase
             };
         }
 
-        protected override TableRow AddPctRow(string omschrijving, Core.Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
+        protected override TableRow AddPctRow(string omschrijving, Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
         {
             if (skipEmpty && IsEmptyConcept(concept))
                 return Nothing();

@@ -151,7 +151,7 @@ namespace RalnoTia.Core.PrintBase
             };
         }
 
-        protected virtual TableRow AddRow(string omschrijving, Core.Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0, bool zeroAsEmpty = false)
+        protected virtual TableRow AddRow(string omschrijving, Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0, bool zeroAsEmpty = false)
         {
             if (skipEmpty && IsEmptyConcept(concept))
                 return Nothing();
@@ -323,7 +323,7 @@ namespace RalnoTia.Core.PrintBase
             };
         }
 
-        protected virtual TableRow AddRowPct(string omschrijving, Core.Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
+        protected virtual TableRow AddRowPct(string omschrijving, Core.Concept concept, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
         {
             if (skipEmpty && IsEmptyConcept(concept))
                 return Nothing();
@@ -387,7 +387,7 @@ namespace RalnoTia.Core.PrintBase
         /// Like AddRow with a concept, but fills the combined column with samen. The empty check
         /// looks only at the concept, so a nonzero samen with an empty concept is still dropped.
         /// </summary>
-        protected virtual TableRow AddRowWithTotal(string omschrijving, Core.Core.Concept concept, double samen, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0, bool zeroAsEmpty = false)
+        protected virtual TableRow AddRowWithTotal(string omschrijving, Core.Concept concept, double samen, double scale = 1, bool isTotal = false, bool skipEmpty = true, int identlvl = 0, bool zeroAsEmpty = false)
         {
             if (skipEmpty && IsEmptyConcept(concept))
                 return Nothing();
@@ -404,7 +404,7 @@ namespace RalnoTia.Core.PrintBase
         /// samen arrives unscaled and is multiplied by scale here like the other amounts; for
         /// example, scale 0.01 turns 12500 into 125.
         /// </summary>
-        protected virtual TableRow CreateRow(string omschrijving, Core.Core.Concept concept, double samen, double scale, int identlvl, TextType textType, TextType textTypeRubriek, bool emptyZero)
+        protected virtual TableRow CreateRow(string omschrijving, Core.Concept concept, double samen, double scale, int identlvl, TextType textType, TextType textTypeRubriek, bool emptyZero)
         {
             ITableCell aCel = new TableCellInputNumeric(concept.Aangever.Value * scale)
             {
