@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Velrorel.Printing.Elements;
 using RalnoTia.Core.Core;
-using RalnoTia.Core.VelrorelSmartTable;
 using RalnoTia.Core.Translations;
 
 namespace RalnoTia.Core.PrintBase

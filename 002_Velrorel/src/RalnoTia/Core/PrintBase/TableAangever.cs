@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using Velrorel.Printing.Elements;
 using Velrorel.Printing;
 using RalnoTia.Core.Core;
-using RalnoTia.Core.Extensions;
-using RalnoTia.Core.Findt;
-using RalnoTia.Core.Printing;
 using RalnoTia.Core.Translations;
 using CellType = Velrorel.Printing.Elements.CellType;
 
