@@ -8,10 +8,7 @@ using Velrorel.Biztax.Entities;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Domain.Rubrieken;
-using Velrorel.Core.Domain.Ticl;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Geschiedenis;
-using Velrorel.Core.Ondersteuning;
 using Velrorel.Core.Translations;
 using Velrorel.MvvmFramework;
 

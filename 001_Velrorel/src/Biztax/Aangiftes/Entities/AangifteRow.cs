@@ -1,5 +1,4 @@
 using System;
-using Velrorel.Core.Domain.Exceptions;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
 using Velrorel.MvvmFramework;

@@ -1,6 +1,5 @@
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Aangiftes.XbrlConverter;
 using Velrorel.Biztax.Printing;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;

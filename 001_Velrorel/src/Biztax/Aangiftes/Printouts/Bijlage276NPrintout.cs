@@ -5,7 +5,6 @@ using Velrorel.Biztax.HelperFunctions;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;
-using Velrorel.Printing.PrintHelperFunctions;
 using aangifte276n = Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften.Aangifte276NTxt_g;
 #endregion References
 namespace Velrorel.Biztax.Aangiftes.Printouts

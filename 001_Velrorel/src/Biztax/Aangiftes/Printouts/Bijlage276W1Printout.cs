@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Internal.Views;
 using Velrorel.Printing;
 using Velrorel.Biztax.Printing;
 using Velrorel.Printing.Elements;

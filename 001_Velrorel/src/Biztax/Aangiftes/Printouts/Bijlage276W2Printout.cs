@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Internal.Views;
 using Velrorel.Printing;
 using Velrorel.Biztax.Printing;
 using Velrorel.Printing.Elements;

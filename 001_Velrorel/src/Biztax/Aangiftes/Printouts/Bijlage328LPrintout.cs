@@ -3,7 +3,6 @@ using System.Windows;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.Printing;
 using Velrorel.Printing;
-using Velrorel.Printing.Sections;
 using VennootschappenTranslations = Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Printing.Elements;
 using Bijlage = Velrorel.Biztax.Aangiftes.Entities.Bijlagen;

@@ -4,7 +4,6 @@ using Velrorel.Biztax.Entities;
 using VennootschappenTranslations = Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;
-using Velrorel.Printing.Sections;
 
 namespace Velrorel.Biztax.Aangiftes.Printouts
 {

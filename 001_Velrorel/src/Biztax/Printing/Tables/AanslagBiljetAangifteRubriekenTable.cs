@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Velrorel.Biztax.Creation.Factories;
-using Velrorel.Biztax.Printing.Documents.ParagraphTypes;
 using Velrorel.Core.Domain.AanslagBiljet;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Dossier.Extensions;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.Printing.Elements;
 using RalnoTia.Core.PrintBase;

@@ -1,11 +1,7 @@
 using Velrorel.Biztax.Creation.Factories;
-using Velrorel.Biztax.Printing.Documents.ParagraphTypes;
 using Velrorel.Core.Domain.AanslagBiljet;
 using Velrorel.Core.Domain.Rubrieken;
-using Velrorel.Core.Domain.Rubrieken.Extensions;
-using Velrorel.Core.Domain.Rubrieken.Period;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Dossier.Extensions;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.Printing.Elements;
 using RalnoTia.Core.PrintBase;

@@ -1,7 +1,5 @@
 using System;
 using WelmeNex.Velrorel.Utility;
-using WelmeNex.Velrorel.Utility.Maths;
-using Velrorel.Core.Event.Cloture;
 
 namespace Velrorel.Biztax.Aangiftes.Entities
 {

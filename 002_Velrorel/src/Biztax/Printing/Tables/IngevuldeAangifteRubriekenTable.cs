@@ -3,7 +3,6 @@ using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Printing;
 using Velrorel.Biztax.Printing.TableCreaters;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Dossier.RubriekValueChangers;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.Printing.Elements;
 using Velrorel.Core.Services.DataFormatter;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using Velrorel.Core.Annotations;
+using JetBrains.Annotations;
 using Velrorel.Core.Domain.Biztax;
 
 namespace Velrorel.Biztax.Services.Xbrl

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using Velrorel.Biztax.Aangiftes.Entities.Signature;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Dossier;

@@ -4,18 +4,14 @@ using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Dossier.Restrictions;
 using Velrorel.Core.Domain.Restrictions;
 using Velrorel.Biztax.Aanslag;
 using Velrorel.Biztax.Aangiftes;
 using System.Linq;
-using Velrorel.Core.Base.Logging;
 using Velrorel.Biztax.Aangiftes.Entities;
 using System.ComponentModel;
 using static Velrorel.Core.Domain.Rubrieken.RubriekHelper;
-using Velrorel.Biztax.Aangiftes.Domain.Biztax.Bijlagen.Bijlage276K;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Compiler.Resources;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 
 namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen

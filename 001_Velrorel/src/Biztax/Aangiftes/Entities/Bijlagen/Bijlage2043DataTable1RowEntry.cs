@@ -1,21 +1,13 @@
 using System;
 
-using Velrorel.Biztax.Aangiftes.Biztax2020.Metalinkers;
 
-using Velrorel.Core.App;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Resources.Translations;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
-using Velrorel.Core.Storage;
-using Velrorel.Core.Utility;
-using Velrorel.Core.Workflow;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Aangiftes.Bijlagen.Tables.Tools;
-using Velrorel.Core.Domain.Services;
-using Velrorel.Core.Domain.Aangiftes.BeheerBijlagen;
 using WelmeNex.Velrorel.Utility;
 
 using Caliburn.Micro;

@@ -2,7 +2,6 @@ using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
-using Velrorel.Biztax.Aangiftes.Entities.Constraints;
 using System;
 
 namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen

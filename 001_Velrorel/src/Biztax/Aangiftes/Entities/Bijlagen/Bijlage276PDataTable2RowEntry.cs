@@ -1,5 +1,4 @@
 using System;
-using Velrorel.Core.Communication.Toestellen;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 

@@ -6,7 +6,6 @@ using WelmeNex.Velrorel.Utility;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Domain;
-using Velrorel.Core.Domain.Exceptions;   
 
 
 namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen

@@ -5,8 +5,6 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 	using Velrorel.Core.Domain.Rubrieken;
 	using Velrorel.Core.Domain.Aangiftes;
 	using Velrorel.Core.Domain.Biztax;
-	using Velrorel.Core.Aangiften.Berekening;
-    using Velrorel.Core.Exceptions;
 	using System;
 	using WelmeNex.Velrorel;
 

@@ -1,13 +1,9 @@
 using System;
-using BizTax.Contracts;
-using Velrorel.Biztax.DAO.Letters;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.Exceptions;
 using Velrorel.Core;
 using Velrorel.Core.Dossier;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Rubrieken;
-using Velrorel.Services.Lifecycle;
 using Settings = WelmeNex.Velrorel.Utility.Settings;
 
 namespace Velrorel.Biztax.Aangiftes.Providers.Berekeningen

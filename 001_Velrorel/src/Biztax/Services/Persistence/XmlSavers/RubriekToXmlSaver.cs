@@ -6,8 +6,6 @@ using Velrorel.Biztax.Services.Persistence.XmlLoaders;
 using System.Globalization;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Biztax.Domain.Rubrieken;
-using Velrorel.Biztax.Domain.Rubrieken.Conversion;
 using Velrorel.Core.Domain;
 
 namespace Velrorel.Biztax.Services.Persistence.XmlSavers

@@ -3,12 +3,10 @@ using Velrorel.Utility;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Domain.Calculations;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain;
 using System.ComponentModel;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
-using Velrorel.Core.Domain.Exceptions;
 
 namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 {

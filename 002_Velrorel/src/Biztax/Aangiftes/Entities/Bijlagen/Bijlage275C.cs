@@ -5,7 +5,6 @@ using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Utilities.MVVM;
 using System.Windows.Controls;
 namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 {

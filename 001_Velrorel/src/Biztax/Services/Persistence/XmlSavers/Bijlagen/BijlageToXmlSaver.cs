@@ -1,8 +1,5 @@
-using Velrorel.Biztax.Domain.Rubrieken.Conversion;
 using System.Xml;
-using Velrorel.Biztax.Entities.Bijlagen;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.Aangiftes.Rules;
 using Velrorel.Core.Dossier;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Core.Domain.Aangiftes;
