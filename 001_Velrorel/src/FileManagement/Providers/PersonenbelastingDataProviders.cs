@@ -22,7 +22,7 @@ namespace Velrorel.FileManagement.Providers
     }
 
     [ComVisible(true)]
-    public class PersonenBelastingProvider : IGemeenteBelastingService
+    public partial class PersonenBelastingProvider : IGemeenteBelastingService
     {
         public IEnumerable<string> LandenMetVerdragNl { get; set; }
         public IEnumerable<string> LandenZonderVerdragNl { get; set; }

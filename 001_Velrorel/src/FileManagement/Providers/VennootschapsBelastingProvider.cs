@@ -4,12 +4,11 @@ namespace Velrorel.FileManagement.Providers
     using System.Collections.Generic;
     using System.Linq;
 
-    using Caliburn.Micro;
 
     using System.Runtime.InteropServices;
 
     using WelmeNex.Velrorel.FileManagement;
-    using WelmeNex.Velrorel.FileManagement.DbfToSqlCEConverter;
+    using static WelmeNex.Velrorel.FileManagement.DbfToSqlCEConverter;
 
     /// <summary>
     /// Provider for control office and municipality information.

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using WelmeNex.Velrorel.FileManagement.DbfToSqlCEConverter;
+using static WelmeNex.Velrorel.FileManagement.DbfToSqlCEConverter;
 
 namespace Velrorel.FileManagement.Providers.PB
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using WelmeNex.Velrorel.FileManagement;
-using Velrorel.FileManagement.Providers.Interfaces;
-using WelmeNex.Velrorel.XbrlConverter;
 
 namespace Velrorel.FileManagement.Providers.Venb
 {

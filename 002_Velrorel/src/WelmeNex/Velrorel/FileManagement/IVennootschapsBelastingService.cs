@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using DbfToSqlCEConverter;
+using static WelmeNex.Velrorel.FileManagement.DbfToSqlCEConverter;
 
 namespace WelmeNex.Velrorel.FileManagement
 {

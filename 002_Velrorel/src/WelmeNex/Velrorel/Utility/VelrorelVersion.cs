@@ -10,6 +10,11 @@ namespace WelmeNex.Velrorel.Utility
     [ComVisible(true)]
     public static class VelrorelVersion
     {
+        /// <summary>
+        /// Major version of this release (AJR 2021), for when the program carries no version.
+        /// </summary>
+        private const int MajorVersion = 14;
+
         public static int Ajr
         {
             get { return Settings.Default.AJR; }
@@ -30,7 +35,7 @@ namespace WelmeNex.Velrorel.Utility
             {
                 var assembly = Assembly.GetEntryAssembly() ?? typeof(VelrorelVersion).Assembly;
                 var version = assembly.GetName().Version;
-                return version.Major == 0 ? new System.Version(Ajr - 2007, 0, 0, 0) : version;
+                return version.Major == 0 ? new System.Version(MajorVersion, 0, 0, 0) : version;
             }
         }
 
