@@ -1,5 +1,4 @@
 using Caliburn.Micro;
-using Velrorel.Core.WPF.UserControls.ViewModels.VelrorelToolWindow;
 using System;
 using System.Windows.Input;
 

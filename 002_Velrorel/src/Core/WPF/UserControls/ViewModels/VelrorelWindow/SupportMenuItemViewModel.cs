@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using Caliburn.Micro;
 using Velrorel.Core.Services.Commands;
-using Velrorel.Core.WPF.UserControls.ViewModels.Constraints;
 using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.Core.WPF.UserControls.ViewModels.VelrorelWindow
