@@ -4,6 +4,7 @@
 // a TextBlock shows it, a CheckBox its check, a DatePicker its date.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
@@ -77,7 +78,9 @@ namespace Caliburn.Micro
                     element.SetBinding(TextBox.TextProperty, new Binding(property.Name)
                     {
                         Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay,
-                        UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged
+                        UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
+                        // A view model that reports errors per property shows them on the field.
+                        ValidatesOnDataErrors = typeof(IDataErrorInfo).IsAssignableFrom(viewModelType)
                     });
                 else if (element is TextBlock)
                     element.SetBinding(TextBlock.TextProperty, new Binding(property.Name) { Mode = BindingMode.OneWay });

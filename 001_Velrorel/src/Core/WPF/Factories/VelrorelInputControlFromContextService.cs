@@ -5,7 +5,6 @@ namespace Velrorel.Core.WPF.Factories
     using Velrorel.Core.Dossier;
     using Velrorel.Core.Domain.Concepts;
     using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
-    using Velrorel.Core.Domain.Constants;
 
     public class VelrorelInputControlFromContextService : IVelrorelInputControlFromContextService
     {

@@ -5,12 +5,9 @@ namespace Velrorel.Core.WPF.Factories
     using Caliburn.Micro;
     using Velrorel.Core.Dossier;
     using Velrorel.Core.Domain;
-    using Velrorel.Core.Domain.Perssoon;
     using Velrorel.Core.Domain.Rubrieken;
-    using Velrorel.Core.Domain.Taxonomy.Labels;
     using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
     using Velrorel.Core.WPF.UserControls.Views.RubriekControls;
-    using Velrorel.Core.Domain.Constants;
 
     public class VelrorelInputControlFromRubriekService : IVelrorelInputControlFromRubriekService
     {
