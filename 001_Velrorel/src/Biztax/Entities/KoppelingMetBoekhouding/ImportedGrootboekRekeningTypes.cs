@@ -15,6 +15,11 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
         /// <summary>
         /// Bedrag, pct verworpen and pct beperkt tot.
         /// </summary>
-        BedragEnPercentages = 1
+        BedragEnPercentages = 1,
+
+        /// <summary>
+        /// A verworpen uitgave (KoppelingPlan sets it to 100% verworpen when no percentage is given).
+        /// </summary>
+        Verworpen = 2
     }
 }
