@@ -1,6 +1,7 @@
 using ceTe.DynamicPDF;
 using ceTe.DynamicPDF.PageElements;
 using Velrorel.Printing.Elements;
+using TextAlign = Velrorel.Printing.Elements.TextAlign;
 
 namespace Velrorel.PdfPrinting
 {

@@ -3,7 +3,7 @@ using Velrorel.Core.Desktop.WinForms.ViewModels;
 using System;
 using System.Windows.Forms;
 using Velrorel.MvvmFramework;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.PdfPrinting
 {

@@ -4,7 +4,7 @@ using NLog;
 using Velrorel.PdfPrinting.Converters;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 using ceTe.DynamicPDF;
 
 namespace Velrorel.PdfPrinting

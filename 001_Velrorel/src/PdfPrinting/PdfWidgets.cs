@@ -1,6 +1,6 @@
 using ceTe.DynamicPDF;
 using ceTe.DynamicPDF.PageElements;
-using ceTe.DynamicPDF.PageElements.Charting;
+using TextAlign = ceTe.DynamicPDF.TextAlign;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;
 using Utils = Velrorel.PdfPrinting.Utils;

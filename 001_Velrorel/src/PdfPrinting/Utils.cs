@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ceTe.DynamicPDF;
 using ceTe.DynamicPDF.PageElements;
-using ceTe.DynamicPDF.TableLib;
 using Velrorel.PdfPrinting.Converters;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;

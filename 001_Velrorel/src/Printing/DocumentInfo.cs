@@ -3,7 +3,7 @@ using System.IO;
 using Velrorel.Printing.Elements;
 using Velrorel.Printing.Printlists;
 using WelmeNex.Velrorel.Utility;
-using Velrorel.Utility.VelrorelVersion;
+using static WelmeNex.Velrorel.Utility.VelrorelVersion;
 
 namespace Velrorel.Printing
 {

@@ -9,6 +9,7 @@ using Velrorel.Printing.Elements;
 
 namespace Velrorel.PdfPrinting.Themes
 {
+    using CellType = Velrorel.Printing.Elements.CellType;
     /// <summary>
     /// Default theme: cell padding 5, title size 14, and styled document header, page header and
     /// page footer tables. Colours come from the palette.

@@ -9,6 +9,7 @@ using TextAlign = Velrorel.Printing.Elements.TextAlign;
 
 namespace Velrorel.PdfPrinting.Themes
 {
+    using CellType = Velrorel.Printing.Elements.CellType;
     /// <summary>
     /// Compact theme: cell padding 1 and vertical margin 2, against 5 and 5 in BiztaxTheme. Colours
     /// come from the palette passed in; fonts and sizes are fixed here.
