@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using NLog;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 using WelmeNex.Velrorel.Utility.VelrorelSettings;
 
 namespace Velrorel.Core.Entities

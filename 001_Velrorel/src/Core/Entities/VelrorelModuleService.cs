@@ -3,7 +3,6 @@ using Velrorel.Core.Services;
 using Velrorel.Core.Services.ControleUpdate;
 using Velrorel.Core.UpdateWebService;
 using Velrorel.Core.Updates;
-using Velrorel.Utility;
 using WelmeNex.Velrorel.Utility;
 using System;
 using System.Management;

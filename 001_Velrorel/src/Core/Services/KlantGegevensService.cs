@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using Velrorel.Core.Entities;
-using Velrorel.Utility;
 using WelmeNex.Velrorel.Utility.VelrorelSettings;
 using Velrorel.MvvmFramework;
 using WelmeNex.Velrorel.Utility;

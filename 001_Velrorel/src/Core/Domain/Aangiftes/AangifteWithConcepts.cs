@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Velrorel.Core.Domain.Concepts;
-using Velrorel.Core.Domain.Concepts.Xbrl;
 
 namespace Velrorel.Core.Domain.Aangiftes
 {

@@ -1,4 +1,3 @@
-using Velrorel.Core.LocalSettings;
 
 namespace Velrorel.Core.Services.Wrappers
 {

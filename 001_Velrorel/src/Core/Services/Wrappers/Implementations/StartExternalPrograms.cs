@@ -1,6 +1,5 @@
 using NLog;
 using Velrorel.Core.DossierContainer;
-using Velrorel.Utility;
 using WelmeNex.Velrorel.Utility;
 using WelmeNex.Velrorel.Utility.VelrorelSettings;
 using System;

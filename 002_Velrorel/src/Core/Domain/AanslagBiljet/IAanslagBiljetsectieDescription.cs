@@ -1,0 +1,9 @@
+namespace Velrorel.Core.Domain.AanslagBiljet
+{
+    /// <summary>
+    /// Sectie van het aanslagbiljet die als omschrijving getoond wordt.
+    /// </summary>
+    public interface IAanslagBiljetsectieDescription : IAanslagBiljetSectie
+    {
+    }
+}
