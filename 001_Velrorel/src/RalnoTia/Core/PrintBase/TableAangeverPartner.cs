@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using IT.Libraries.Hypercells;
 using Velrorel.Printing.Elements;
 using RalnoTia.Core.Core;
-using RalnoTia.Core.VelrorelSmartTable;
 using RalnoTia.Core.Translations;
 
 namespace RalnoTia.Core.PrintBase
