@@ -14,7 +14,7 @@ namespace Velrorel.Core.Entities
         public IVelrorelModuleInfo Create(VelrorelModules module)
         {
             var license = WelmeNex.Velrorel.Utility.GlobalSettings.Default.License;
-            var currentVersion = Velrorel.Utility.VelrorelVersion.AssemblyVersion;
+            var currentVersion = WelmeNex.Velrorel.Utility.VelrorelVersion.AssemblyVersion;
 
             IVelrorelModuleInfo info;
             switch (module)

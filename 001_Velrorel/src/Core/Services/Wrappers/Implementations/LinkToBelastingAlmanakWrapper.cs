@@ -1,4 +1,4 @@
-using WelmeNex.Velrorel.Utility;
+using LiteratuurLinks = WelmeNex.Velrorel.Utility.LiteratuurLinks;
 
 namespace Velrorel.Core.Services.Wrappers.Implementations
 {
