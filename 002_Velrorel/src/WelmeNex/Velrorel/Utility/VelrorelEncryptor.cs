@@ -1,54 +1,52 @@
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 
 namespace WelmeNex.Velrorel.Utility
 {
     /// <summary>
-    /// Versleuteling van de versleutelde dossiercontainer (DossierContainerEncryptedLoader):
-    /// AES-256 (CBC, PKCS7) met een sleutel en IV afgeleid van een vaste formaatnaam.
-    /// Elke aanvraag geeft een nieuwe transform, want een CryptoStream sluit zijn transform af.
+    /// Encryption of the dossier container file (AES). The encoded strings of the settings
+    /// (ApiKey) are not decoded in this build: DecodeString gives an empty string.
     /// </summary>
+    [ComVisible(true)]
     public class VelrorelEncryptor
     {
-        private const string Formaat = "Velrorel.DossierContainer";
-        private static readonly byte[] Zout = Encoding.ASCII.GetBytes("VelrorelDossier");
-
         private readonly byte[] _key;
         private readonly byte[] _iv;
 
         public VelrorelEncryptor()
         {
-            using (var afleiding = new Rfc2898DeriveBytes(Formaat, Zout, 1000))
+            using (var derive = new Rfc2898DeriveBytes("Velrorel dossier", Encoding.UTF8.GetBytes("VelrorelDossierContainer"), 1000))
             {
-                _key = afleiding.GetBytes(32);
-                _iv = afleiding.GetBytes(16);
+                _key = derive.GetBytes(32);
+                _iv = derive.GetBytes(16);
             }
         }
 
         public ICryptoTransform Encryptor
         {
-            get
-            {
-                return CreateAes().CreateEncryptor();
-            }
+            get { return CreateAes().CreateEncryptor(); }
         }
 
         public ICryptoTransform Decryptor
         {
-            get
-            {
-                return CreateAes().CreateDecryptor();
-            }
+            get { return CreateAes().CreateDecryptor(); }
         }
 
         private Aes CreateAes()
         {
             var aes = Aes.Create();
-            aes.Mode = CipherMode.CBC;
-            aes.Padding = PaddingMode.PKCS7;
             aes.Key = _key;
             aes.IV = _iv;
             return aes;
+        }
+
+        /// <summary>
+        /// The stored value stays hidden: no decoder is part of this build.
+        /// </summary>
+        public string DecodeString(string encoded)
+        {
+            return string.Empty;
         }
     }
 }
