@@ -327,7 +327,7 @@ namespace Velrorel.Core
 
         private static bool IsDossierVersionHigherThanCurrentVersion(Version dossierVersion)
         {
-            return dossierVersion.IsMoreRecentThan(Velrorel.Utility.VelrorelVersion.AssemblyVersion);
+            return dossierVersion.IsMoreRecentThan(WelmeNex.Velrorel.Utility.VelrorelVersion.AssemblyVersion);
         }
 
         private static bool IsDossierVersionIjr(Version dossierVersion)
