@@ -67,8 +67,8 @@ namespace Velrorel.Core.WPF.UserControls.ViewModels.Common
             string savePath = Settings.Default.PdfPrintoutsSavePath;
             if (newPathLower != savePath)
             {
-                if (MessageBox.Show(Translations.FileAccessTools_AskSavePathInSettings_Deze_map_altijd_gebruiken_om_afdrukken_op_te_slaan,
-                        Translations.FileAccessTools_AskSavePathInSettings_Map_onthouden, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (MessageBox.Show(WelmeNex.Velrorel.Utility.Translations.FileAccessTools_AskSavePathInSettings_Deze_map_altijd_gebruiken_om_afdrukken_op_te_slaan,
+                        WelmeNex.Velrorel.Utility.Translations.FileAccessTools_AskSavePathInSettings_Map_onthouden, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // If storing the setting fails, the error is dropped and the chosen file name
                     // is still used.
