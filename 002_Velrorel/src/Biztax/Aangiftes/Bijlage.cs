@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Media.Animation;
 
 using Velrorel.Biztax.Aanslag;
+using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Entities;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;

@@ -1,6 +1,7 @@
 using System.Windows.Controls;
 
 using Velrorel.Core.Domain.Aangiftes;
+using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
 using Velrorel.MvvmFramework;

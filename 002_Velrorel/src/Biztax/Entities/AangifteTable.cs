@@ -7,7 +7,7 @@ using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
 using Velrorel.Core.Translations;
 
-namespace Velrorel.Biztax.Entities
+namespace Velrorel.Biztax.Aangiftes.Entities
 {
     /// <summary>
     /// Table of rows of type T, each created from a shared rubriek template. Rows whose unique
