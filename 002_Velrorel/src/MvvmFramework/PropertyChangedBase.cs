@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
 
 namespace Velrorel.MvvmFramework
 {
@@ -21,6 +23,16 @@ namespace Velrorel.MvvmFramework
         {
             if (IsNotifying)
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Raises PropertyChanged for the property the lambda reads, as in NotifyOfPropertyChange(() => Naam).
+        /// </summary>
+        public void NotifyOfPropertyChange<TProperty>(Expression<Func<TProperty>> property)
+        {
+            var body = property.Body as UnaryExpression;
+            var member = (MemberExpression) (body != null ? body.Operand : property.Body);
+            NotifyOfPropertyChange(member.Member.Name);
         }
 
         public void Refresh()
