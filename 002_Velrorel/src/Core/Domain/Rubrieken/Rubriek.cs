@@ -115,6 +115,14 @@ namespace Velrorel.Core.Domain.Rubrieken
             DefaultValue = defaultValue;
         }
 
+        /// <summary>
+        /// A rubriek holding a value, whose default is the type's default (0 for amounts).
+        /// </summary>
+        public Rubriek(int id, T value)
+            : this(id, value, default(T))
+        {
+        }
+
         public Rubriek(int id, T defaultValue, IRestriction<T> valueRestriction)
             : this(id, defaultValue, defaultValue)
         {
