@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using Velrorel.Core.Dossier;
 using Velrorel.Core.DossierContainer;
+using Velrorel.Core.Translations;
 using Velrorel.Core.Resources.Translations.Simulaties;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Xunit;
@@ -83,6 +85,19 @@ namespace Velrorel.Tests.Core
             Assert.Equal("Administratiekosten", SimulatieTranslations.Administratiekosten);
             // a key of a second piece of the partial class BiztaxEnums
             Assert.Equal("LegalForm_LegalFormCode_109", BiztaxEnums.LegalForm_LegalFormCode_109);
+        }
+
+        [Fact]
+        public void OnlyANewDossierSuggestsItsDossierNameAsFileName()
+        {
+            var dossier = new DossierFile { FileName = Messages.NieuwDossier, FullFileName = @"C:\data\oud.vben" };
+            Assert.False(dossier.IsLoaded);
+            Assert.Equal("Klant NV", dossier.GetSuggestedFileName("Klant NV"));
+            Assert.Equal(@"C:\data\oud.vben", dossier.GetSuggestedFileName("a/b"));
+
+            dossier.FileName = "oud.vben";
+            Assert.True(dossier.IsLoaded);
+            Assert.Equal(@"C:\data\oud.vben", dossier.GetSuggestedFileName("Klant NV"));
         }
     }
 }

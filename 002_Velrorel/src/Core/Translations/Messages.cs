@@ -41,11 +41,29 @@ namespace Velrorel.Core.Translations {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Dit dossier werd bewaard met een recentere versie van Velrorel ({0}) en kan met deze versie niet geopend worden.
+        /// </summary>
+        public static string DossierVersionHogerDanVelrorelVersion {
+            get {
+                return ResourceManager.GetString("DossierVersionHogerDanVelrorelVersion", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Ja
         /// </summary>
         public static string Ja {
             get {
                 return ResourceManager.GetString("Ja", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nieuw dossier.
+        /// </summary>
+        public static string NieuwDossier {
+            get {
+                return ResourceManager.GetString("NieuwDossier", resourceCulture);
             }
         }
 
