@@ -1,0 +1,6 @@
+namespace Velrorel.Biztax.ViewModels.AanslagBiljet.Entries
+{
+    public interface IAanslagBiljetEntryMetPredicateAndAbsViewModel : IAanslagBiljetEntryBaseViewModel
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using Caliburn.Micro;
+
+namespace Velrorel.Biztax.ViewModels.IdentificatieGegevensOnderneming
+{
+    public interface IAdresGegevensOndernemingViewModel : IScreen
+    {
+    }
+}
