@@ -109,7 +109,7 @@ namespace Velrorel.FileManagement.Providers
             // Every language other than NEDERLANDS falls through to the French list.
             switch (language)
             {
-                case Language.NEDERLANDS:
+                case Language.NL:
                     // Distinct relies on KantoorInfoEnGemeente's own Equals and GetHashCode, so it
                     // drops only entries that type treats as equal.
                     return KantoorInfoNederlands.OrderBy(x => x.ControleNaam1).Distinct().ToList();
@@ -137,7 +137,7 @@ namespace Velrorel.FileManagement.Providers
         {
             switch (language)
             {
-                case Language.NEDERLANDS:
+                case Language.NL:
                     // An office matches on either postcode or municipality, so one request can
                     // return offices of both.
                     return KantoorInfoAlleGemeentesNederlands.Where(k => (k.ControlePostCode == postcode || k.ControleGemeente == gemeente)).OrderBy(x => x.ControleNaam1).Distinct().ToList();

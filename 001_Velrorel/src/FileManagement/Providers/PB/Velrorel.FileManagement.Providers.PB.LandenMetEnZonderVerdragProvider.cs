@@ -65,14 +65,14 @@ namespace Velrorel.FileManagement.Providers.PB
         /// </summary>
         public IEnumerable<string> GetAllLandenMetVerdrag(Language language)
         {
-            return language == Language.Dutch ? AlleNlLandenMetVerdrag : AlleFrLandenMetVerdrag;
+            return language == Language.NL ? AlleNlLandenMetVerdrag : AlleFrLandenMetVerdrag;
         }
         /// <summary>
         /// Same language rule as GetAllLandenMetVerdrag, applied to the countries without a treaty.
         /// </summary>
         public IEnumerable<string> GetAllLandenZonderVerdrag(Language language)
         {
-            return language == Language.Dutch ? AlleNlLandenZonderVerdrag : AlleFrLandenZonderVerdrag;
+            return language == Language.NL ? AlleNlLandenZonderVerdrag : AlleFrLandenZonderVerdrag;
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace Velrorel.FileManagement.Providers.PB
         /// </summary>
         public IEnumerable<string> GetAllLandenIsoMetVerdrag(Language language)
         {
-            return language == Language.Dutch ? AlleNlLandenMetVerdragIso : AlleFrLandenMetVerdragIso;
+            return language == Language.NL ? AlleNlLandenMetVerdragIso : AlleFrLandenMetVerdragIso;
         }
         /// <summary>
         /// Same as GetAllLandenIsoMetVerdrag, but for the countries without a treaty. Dutch entries
@@ -92,7 +92,7 @@ namespace Velrorel.FileManagement.Providers.PB
         /// </summary>
         public IEnumerable<string> GetAllLandenIsoZonderVerdrag(Language language)
         {
-            return language == Language.Dutch ? AlleNlLandenZonderVerdragIso : AlleFrLandenZonderVerdragIso;
+            return language == Language.NL ? AlleNlLandenZonderVerdragIso : AlleFrLandenZonderVerdragIso;
         }
         #endregion
 
