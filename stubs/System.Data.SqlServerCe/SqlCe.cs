@@ -1,6 +1,8 @@
 // Stand-in for System.Data.SqlServerCe (SQL Server Compact 4.0), which no package registry serves.
 // Only the members the gemeente/postcode database code calls; the work is handed on to SQLite through
 // Microsoft.Data.Sqlite. SQL Server Compact .sdf files cannot be read: the database must be SQLite.
+// The SQLite engine is the system's library "sqlite3" (SQLitePCLRaw.provider.sqlite3): libsqlite3.so.0
+// on Linux/Mono, sqlite3.dll beside the program on Windows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,6 +14,11 @@ namespace System.Data.SqlServerCe
 {
     public class SqlCeConnection : IDisposable
     {
+        static SqlCeConnection()
+        {
+            SQLitePCL.raw.SetProvider(new SQLitePCL.SQLite3Provider_sqlite3());
+        }
+
         internal SqliteConnection Inner { get; }
 
         public SqlCeConnection(string connectionString)
