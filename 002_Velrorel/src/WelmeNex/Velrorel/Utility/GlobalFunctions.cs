@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace WelmeNex.Velrorel.Utility
@@ -35,6 +36,33 @@ namespace WelmeNex.Velrorel.Utility
             {
                 return string.Empty;
             }
+        }
+
+        /// <summary>
+        /// KeyDown handler of the input controls: Enter moves on to the next control, as Tab does
+        /// (Shift+Enter to the previous one).
+        /// </summary>
+        public static void SendEnterAsTab_KeyDown(object sender, KeyEventArgs e)
+        {
+            var control = sender as Control;
+            if (e.KeyCode != Keys.Enter || control == null)
+                return;
+
+            e.SuppressKeyPress = true;
+            control.TopLevelControl?.SelectNextControl(control, !e.Shift, true, true, true);
+        }
+
+        /// <summary>
+        /// KeyDown handler of the number boxes: the decimal key of the numeric keypad types the
+        /// decimal comma.
+        /// </summary>
+        public static void SendDotAsComma_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Decimal)
+                return;
+
+            e.SuppressKeyPress = true;
+            SendKeys.Send(",");
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.UI;
 using WelmeNex.Velrorel.Utility;
 
 // ReSharper disable once CheckNamespace
