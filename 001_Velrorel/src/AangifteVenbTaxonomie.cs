@@ -820,4 +820,82 @@ public enum AangifteVenbTaxonomie {
     /// string.
     /// </summary>
     IntraGroupTransferTenthEntityIdentifier = 2020106710,
+
+    /// <summary>
+    /// Members named by the 2021 (002) berekening and assertion providers. Where the 2020 (001)
+    /// providers wrote a number for the same field, that number is used: the disallowed-expense
+    /// switch 950 and the two stretchings 951 and 952 (internal rubrieken), and box 7, which the
+    /// 001 berekening filled with 951 + 952. Box 7 is also OtherAdjustmentsReservesPlus_D, so
+    /// DeductionPatentsIncome_D is a second name for that code, as are the other members below
+    /// that repeat a code: ToString of such a code gives either name.
+    /// </summary>
+    DeductionLimitationApplicable = 950,
+
+    StretchingDepreciationIntangibleFixedAssets_D = 951,
+
+    StretchingWriteDownShares_D = 952,
+
+    DeductionPatentsIncome_D = 7,
+
+    /// <summary>
+    /// The mobilised reserves run 2021001 to 2021005, the ids the 002 hooks provider and the
+    /// Biztax extra-data writer use (same codes as in AangifteBniVenTaxonomie).
+    /// </summary>
+    MobilisedReserves_IStart = 2021001,
+
+    MobilisedReserves_IEnd = 2021002,
+
+    MobilisedReserves_D = 2021003,
+
+    MobilisedReservesRate1500_D = 2021004,
+
+    MobilisedReservesRate1000_D = 2021005,
+
+    /// <summary>
+    /// f_corp_1101 and f_corp_1102 are hooked on 495 and 496, the fields the 001 provider read as
+    /// StartDate_D and EndDate_D.
+    /// </summary>
+    TaxPeriod_D = 495,
+
+    AssessmentYearEnd_D = 496,
+
+    /// <summary>
+    /// f_corp_1107 is hooked on the exempt investment reserve at start (308) and end (323).
+    /// </summary>
+    SharesStart = 308,
+
+    SharesEnd = 323,
+
+    /// <summary>
+    /// f_corp_4711 to 4713 are hooked on 202010671 to 2020106710, the ten codes also named
+    /// IntraGroupTransferFirstEntityIdentifier to IntraGroupTransferTenthEntityIdentifier.
+    /// </summary>
+    CompanyTaxIdTopParentCompanyFilingCode1 = 202010671,
+
+    CompanyTaxIdTopParentCompanyFilingCode2 = 202010672,
+
+    CompanyTaxIdTopParentCompanyFilingCode3 = 202010673,
+
+    CompanyTaxIdTopParentCompanyFilingCode4 = 202010674,
+
+    CompanyTaxIdTopParentCompanyFilingCode5 = 202010675,
+
+    CompanyTaxIdTopParentCompanyFilingCode6 = 202010676,
+
+    CompanyTaxIdTopParentCompanyFilingCode7 = 202010677,
+
+    CompanyTaxIdTopParentCompanyFilingCode8 = 202010678,
+
+    CompanyTaxIdTopParentCompanyFilingCode9 = 202010679,
+
+    CompanyTaxIdTopParentCompanyFilingCode10 = 2020106710,
+
+    /// <summary>
+    /// The basket result per origin before the korf split. Neither tree gives a code for it, so
+    /// it follows the CITRN pattern of the other origin members: assessment year, field 1430
+    /// (remaining result before origin distribution), then 1 for Belgium and 2 for no tax treaty.
+    /// </summary>
+    DeductionRemainingFiscalResultBeforeOriginDistributionBelgium_ElementsCITRN = 202114301,
+
+    DeductionRemainingFiscalResultBeforeOriginDistributionNoTaxTreaty_ElementsCITRN = 202114302,
 }
