@@ -1,7 +1,5 @@
 using Velrorel.BniVen.Entities.Aangifte;
-using Velrorel.BniVen.Interfaces;
 using Velrorel.BniVen.Taxes.Configs;
-using Velrorel.BniVen.Taxes.IAangifte;
 using Velrorel.Biztax.Aanslag;
 
 namespace Velrorel.BniVen.Taxes.Aanslag

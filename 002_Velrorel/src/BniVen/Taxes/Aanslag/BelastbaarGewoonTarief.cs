@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Velrorel.BniVen.Entities.Aangifte;
-using Velrorel.BniVen.Interfaces;
 using Velrorel.BniVen.Taxes.Configs;
-using Velrorel.BniVen.Taxes.IAangifte;
 using Velrorel.Biztax.Aanslag;
 using Velrorel.Core.Domain.Biztax;
 

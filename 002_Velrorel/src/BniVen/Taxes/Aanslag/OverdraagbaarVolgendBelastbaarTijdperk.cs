@@ -1,5 +1,4 @@
 using Velrorel.BniVen.Entities.Aangifte;
-using Velrorel.BniVen.Taxes.IAangifte;
 using Velrorel.Core.Domain.Biztax;
 
 namespace Velrorel.BniVen.Taxes.Aanslag

@@ -1,5 +1,4 @@
 using Velrorel.BniVen.Entities.Aangifte;
-using Velrorel.BniVen.Taxes.IAangifte;
 using Velrorel.Biztax.Aanslag;
 using System;
 using System.Linq;
