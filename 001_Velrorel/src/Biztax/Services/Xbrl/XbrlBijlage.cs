@@ -49,7 +49,7 @@ namespace Velrorel.Biztax.Services.Xbrl
         /// There is one mapping per rubriek. Adding a rubriek again returns the existing mapping
         /// and drops the new concept, period, unit and decimals.
         /// </summary>
-        public XbrlMapping AddFactMapping(int rubriek, string concept, XbrlPeriod period, string unit, string decimals)
+        public XbrlMapping AddFactMapping(int rubriek, string concept, XbrlPeriod period = XbrlPeriod.D, string unit = "", string decimals = "")
         {
             XbrlMapping mapping = GetMapping(rubriek);
             if (mapping == null)

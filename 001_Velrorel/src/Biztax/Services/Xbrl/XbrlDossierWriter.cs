@@ -7,6 +7,7 @@ using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Services.Xbrl.ModuleMappings;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;
+using Velrorel.Core.Entities;
 using Velrorel.Utility;
 using WelmeNex.Velrorel.Utility;
 

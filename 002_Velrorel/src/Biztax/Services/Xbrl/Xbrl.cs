@@ -26,7 +26,7 @@ namespace Velrorel.Biztax.Services.Xbrl
 
         /* public methods */
 
-        public XbrlMapping AddFactMapping(int rubriek, string concept, XbrlPeriod period, string unit, string decimals)
+        public XbrlMapping AddFactMapping(int rubriek, string concept, XbrlPeriod period = XbrlPeriod.D, string unit = "", string decimals = "")
         {
             // Adding a mapping is idempotent per rubriek. When the rubriek already has a mapping,
             // that one is returned and the new concept, period, unit and decimals are ignored.

@@ -47,7 +47,7 @@ namespace Velrorel.Biztax.Services.Xbrl
             return false;
         }
 
-        public XbrlFactColumnMapping AddFactMapping(int rubriek, String concept, XbrlPeriod period, string unit, string decimals)
+        public XbrlFactColumnMapping AddFactMapping(int rubriek, String concept, XbrlPeriod period = XbrlPeriod.D, string unit = "", string decimals = "")
         {
             var factMapping = new XbrlFactColumnMapping(this, rubriek, concept, period, unit, decimals);
             FactMappings.Add(factMapping);
