@@ -11,11 +11,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
     {
         public Velrorel.Core.Domain.Rubrieken.Rubriek<string> OmschrijvingRubriek
         {
-            get { return Rubrieken[1]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[1]; }
         }
         public string Omschrijving
         {
-            get { return Rubrieken[1].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[1]).Value; }
             set
             {
                 Rubrieken[1].Value = value;
@@ -24,11 +24,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<string> AardRubriek
         {
-            get { return Rubrieken[2]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[2]; }
         }
         public string Aard
         {
-            get { return Rubrieken[2].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[2]).Value; }
             set
             {
                 Rubrieken[2].Value = value;
@@ -37,11 +37,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<int> VermoedelijkeGebruiksduurRubriek
         {
-            get { return Rubrieken[3]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<int>)Rubrieken[3]; }
         }
         public int VermoedelijkeGebruiksduur
         {
-            get { return Rubrieken[3].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<int>)Rubrieken[3]).Value; }
             set
             {
                 Rubrieken[3].Value = value;
@@ -50,7 +50,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<double> DegressiefAfschrijvingsPercentageRubriek
         {
-            get { return Rubrieken[4]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<double>)Rubrieken[4]; }
         }
         /// <summary>
         /// The rubriek stores a fraction and this property shows it as a percentage. A stored 0.2
@@ -67,7 +67,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<System.DateTime> DatumVerkrijgingRubriek
         {
-            get { return Rubrieken[5]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<System.DateTime>)Rubrieken[5]; }
         }
         /// <summary>
         /// The rubriek holds a non-nullable DateTime, and RubriekHelper converts between it and
@@ -84,11 +84,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<double> AfschaffingswaardeRubriek
         {
-            get { return Rubrieken[6]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<double>)Rubrieken[6]; }
         }
         public double Afschaffingswaarde
         {
-            get { return Rubrieken[6].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<double>)Rubrieken[6]).Value; }
             set
             {
                 Rubrieken[6].Value = value;

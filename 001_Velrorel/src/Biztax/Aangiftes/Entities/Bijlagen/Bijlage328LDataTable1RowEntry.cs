@@ -11,11 +11,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
     {
         public Velrorel.Core.Domain.Rubrieken.Rubriek<string> OmschrijvingRubriek
         {
-            get { return Rubrieken[1]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[1]; }
         }
         public string Omschrijving
         {
-            get { return Rubrieken[1].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[1]).Value; }
             set
             {
                 Rubrieken[1].Value = value;
@@ -24,11 +24,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<string> AardRubriek
         {
-            get { return Rubrieken[2]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[2]; }
         }
         public string Aard
         {
-            get { return Rubrieken[2].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<string>)Rubrieken[2]).Value; }
             set
             {
                 Rubrieken[2].Value = value;
@@ -37,7 +37,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<int> VermoedelijkeGebruiksduurRubriek
         {
-            get { return Rubrieken[3]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<int>)Rubrieken[3]; }
         }
         /// <summary>
         /// Column 3 is registered as NonNegativeInteger6, so the value is expected to be a
@@ -45,7 +45,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         /// </summary>
         public int VermoedelijkeGebruiksduur
         {
-            get { return Rubrieken[3].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<int>)Rubrieken[3]).Value; }
             set
             {
                 Rubrieken[3].Value = value;
@@ -54,7 +54,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<System.DateTime> DatumVerkrijgingRubriek
         {
-            get { return Rubrieken[4]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<System.DateTime>)Rubrieken[4]; }
         }
         /// <summary>
         /// The rubriek holds a non-nullable DateTime, and RubriekHelper converts between it and
@@ -71,11 +71,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         }
         public Velrorel.Core.Domain.Rubrieken.Rubriek<double> AfschaffingswaardeRubriek
         {
-            get { return Rubrieken[5]; }
+            get { return (Velrorel.Core.Domain.Rubrieken.Rubriek<double>)Rubrieken[5]; }
         }
         public double Afschaffingswaarde
         {
-            get { return Rubrieken[5].Value; }
+            get { return ((Velrorel.Core.Domain.Rubrieken.Rubriek<double>)Rubrieken[5]).Value; }
             set
             {
                 Rubrieken[5].Value = value;

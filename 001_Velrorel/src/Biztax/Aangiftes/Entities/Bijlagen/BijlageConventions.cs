@@ -13,17 +13,17 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
     {
         public Rubriek<string> Bijlage1
         {
-            get { return Rubrieken[1]; }
+            get { return (Rubriek<string>)Rubrieken[1]; }
         }
 
         public Rubriek<string> Bijlage2
         {
-            get { return Rubrieken[2]; }
+            get { return (Rubriek<string>)Rubrieken[2]; }
         }
 
         public Rubriek<string> Bijlage3
         {
-            get { return Rubrieken[3]; }
+            get { return (Rubriek<string>)Rubrieken[3]; }
         }
 
         public BijlageConventions(IAangifteMetConstraints aangifte)
