@@ -6,7 +6,7 @@ namespace Velrorel.Biztax.Entities.ExactOnline
     /// One division from the divisions listing. FromExactXml fills it from XML, while Parameters is
     /// filled elsewhere.
     /// </summary>
-    public class ExactOnlineDivision
+    public partial class ExactOnlineDivision
     {
         public string Description { get; set; }
 

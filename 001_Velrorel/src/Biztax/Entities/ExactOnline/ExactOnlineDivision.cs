@@ -2,7 +2,7 @@ using System;
 
 namespace Velrorel.Biztax.Entities.ExactOnline
 {
-    public class ExactOnlineDivision
+    public partial class ExactOnlineDivision
     {
         public string Division { get; set; }
 
