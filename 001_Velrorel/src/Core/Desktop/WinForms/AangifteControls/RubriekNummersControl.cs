@@ -5,6 +5,7 @@ using NLog;
 using Velrorel.Core.Desktop.WinForms.ViewModels;
 using Velrorel.MvvmFramework;
 using WelmeNex.Velrorel.Utility;
+using LiteratuurLinks = WelmeNex.Velrorel.Utility.LiteratuurLinks;
 
 // ReSharper disable once CheckNamespace
 namespace Velrorel.Core.Desktop.WinForms.AangifteControls
