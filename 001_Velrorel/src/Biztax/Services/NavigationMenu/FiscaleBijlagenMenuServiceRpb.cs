@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using JetBrains.Annotations;
 using Velrorel.Biztax.Aangiftes.Entities;
-using Velrorel.Biztax.Domain.Exceptions;
 using Velrorel.Biztax.Domain.Navigation;
 using Velrorel.Biztax.Services.Schermen;
 using Velrorel.Biztax.ViewModels.NavigationMenu;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Domain.RegisterItems;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.Services;
 

@@ -3,7 +3,6 @@ using Velrorel.Biztax.Printing.PrintoutFactories;
 using Velrorel.Biztax.Domain.AanslagBiljet;
 using Velrorel.Biztax.Services.Printing;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Printing;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Printing;
 using System;

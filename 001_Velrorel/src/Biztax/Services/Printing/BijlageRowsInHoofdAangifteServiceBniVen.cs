@@ -2,7 +2,6 @@ using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
-using Velrorel.Core.Printing;
 using Velrorel.Printing.Elements;
 using System;
 using System.Collections.Generic;

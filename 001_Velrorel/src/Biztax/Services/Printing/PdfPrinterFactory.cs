@@ -1,9 +1,7 @@
 using Caliburn.Micro;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Printing.PrintoutFactories;
-using Velrorel.Core.Domain.AangifteDocuments.Renderers;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Domain.Dossiers;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Velrorel.Core.WPF.Services;
 using Velrorel.Core.WPF.UserControls.ViewModels.Common;
@@ -12,7 +10,6 @@ using Velrorel.Core.WPF.Windows.Views;
 using Velrorel.PdfPrinting;
 using Velrorel.PdfPrinting.Converters;
 using Velrorel.PdfPrinting.Palettes;
-using Velrorel.PdfPrinting.Renderers;
 using Velrorel.Printing;
 
 namespace Velrorel.Biztax.Services.Printing

@@ -4,7 +4,6 @@ using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels;
-using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.Hulpschermen;
 using Velrorel.Core.Services.Localization;
 using Velrorel.Printing;
 using RalnoTia.Core.Translations;

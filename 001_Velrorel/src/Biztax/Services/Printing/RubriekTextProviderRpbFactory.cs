@@ -1,5 +1,4 @@
 using Velrorel.Core.Domain.AangifteDocuments;
-using Velrorel.Core.Domain.AangifteDocuments.Renderers;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WelmeNex.Velrorel.Utility.Wpf.ValidationRules;
 using Caliburn.Micro;
 using Velrorel.Core.Domain.AangifteDocuments;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;

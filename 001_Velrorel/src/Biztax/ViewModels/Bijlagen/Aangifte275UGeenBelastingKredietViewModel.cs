@@ -1,12 +1,8 @@
 using System.Linq.Expressions;
 using Caliburn.Micro;
-using MRG.Controls.UI;
-using Velrorel.Biztax.Aangiftes.AangiftePdfs;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.WPF.Commands.AppCommands;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
-using Velrorel.Core.WPF.Windows.AppFactories;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen
 {

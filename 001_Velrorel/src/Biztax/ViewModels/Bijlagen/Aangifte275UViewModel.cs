@@ -1,12 +1,9 @@
 using System.Linq.Expressions;
 using Caliburn.Micro;
-using Velrorel.Biztax.Aangiftes.AangiftePdfs;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Resources;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
-using Velrorel.Core.WPF.Commands.AppCommands;
-using Velrorel.Core.WPF.Windows.AppFactories;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen
 {

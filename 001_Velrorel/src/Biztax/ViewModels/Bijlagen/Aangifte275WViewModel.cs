@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using Velrorel.Biztax.Aangiftes.AangiftePdfs;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.WPF.Factories;

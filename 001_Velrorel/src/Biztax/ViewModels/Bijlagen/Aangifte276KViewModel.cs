@@ -1,11 +1,9 @@
 using Caliburn.Micro;
-using Velrorel.Biztax.Aangiftes.AangiftePdfs;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Resources;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
-using Velrorel.Core.WPF.Windows.AppFactories;
 using System.Linq.Expressions;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen

@@ -1,5 +1,4 @@
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.ViewModels.Bijlagen.Shared;
 using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
 using Velrorel.Core.Domain.Biztax;
 

@@ -1,5 +1,4 @@
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Common.Utils;
 using Velrorel.Core.Domain;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 

@@ -1,7 +1,6 @@
 using Caliburn.Micro;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
-using Velrorel.Core.Common;
 using Velrorel.Core.Domain;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen

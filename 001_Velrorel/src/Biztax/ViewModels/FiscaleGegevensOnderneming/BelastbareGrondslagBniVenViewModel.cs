@@ -2,11 +2,9 @@ using Caliburn.Micro;
 using Velrorel.Biztax.Aangiftes;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.Resources.Dossiers.Vennootschappen;
 using Velrorel.Biztax.ViewModels.Bijlagen;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Dossier;
-using Velrorel.Core.Resources.Translations.General;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 using System;
 

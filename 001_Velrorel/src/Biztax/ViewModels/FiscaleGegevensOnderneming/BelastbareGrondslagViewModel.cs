@@ -2,11 +2,8 @@ using System;
 using Caliburn.Micro;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.Resources.Dossiers.Vennootschappen;
 using Velrorel.Biztax.ViewModels.Bijlagen;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Resources.Translations.General;
-using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.FiscaleGegevensOnderneming;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 
 namespace Velrorel.Biztax.ViewModels.FiscaleGegevensOnderneming

@@ -1,7 +1,4 @@
 using Caliburn.Micro;
-using Velrorel.Biztax.Resources.Dossiers.Vennootschappen;
-using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.FiscaleGegevensOnderneming;
-using Velrorel.Core.WPF.ViewModels;
 
 namespace Velrorel.Biztax.ViewModels.FiscaleGegevensOnderneming
 {

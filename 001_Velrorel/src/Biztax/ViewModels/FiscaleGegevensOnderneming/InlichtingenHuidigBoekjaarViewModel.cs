@@ -4,8 +4,6 @@ using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Resources.Translations.Vennootschappen.CoreDialogs;
-using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.FiscaleGegevensOnderneming;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 using System;
 

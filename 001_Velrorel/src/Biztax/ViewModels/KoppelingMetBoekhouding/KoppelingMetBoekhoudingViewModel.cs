@@ -7,7 +7,6 @@ using Velrorel.Biztax.Services.Importers.KoppelingMetBoekhouding;
 using Velrorel.Biztax.ViewModels.Bijlagen;
 using Velrorel.Biztax.ViewModels.Importers;
 using Velrorel.Core.Domain;
-using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.Hulpschermen;
 using Velrorel.Core.WPF.Dialogs;
 using Velrorel.Core.WPF.Dialogs.ViewModels;
 using Velrorel.Core.WPF.Windows.ViewModels;

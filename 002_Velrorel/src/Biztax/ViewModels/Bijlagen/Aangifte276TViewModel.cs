@@ -2,7 +2,6 @@ using Caliburn.Micro;
 using JetBrains.Annotations;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Navigation;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen
 {

@@ -5,7 +5,6 @@ using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
 using Velrorel.Core;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Navigation;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen
 {

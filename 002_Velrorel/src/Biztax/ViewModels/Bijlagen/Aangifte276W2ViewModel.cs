@@ -3,7 +3,6 @@ using JetBrains.Annotations;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Navigation;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen
 {

@@ -1,6 +1,5 @@
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.Services;
-using Velrorel.Core.Common.Extensions;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 

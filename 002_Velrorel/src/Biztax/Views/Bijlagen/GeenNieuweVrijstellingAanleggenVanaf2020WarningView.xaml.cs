@@ -1,4 +1,3 @@
-using MahApps.Metro.Controls.Dialogs;
 using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Controls;

@@ -4,7 +4,6 @@ using System.Linq;
 using Velrorel.Biztax.Entities.Biztax;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.Services.Persistence.Connection;
 using Velrorel.Biztax.Services.Persistence.XmlLoaders;
 using Velrorel.Biztax.Services.Xbrl;
 using Velrorel.Core.Domain.Biztax;

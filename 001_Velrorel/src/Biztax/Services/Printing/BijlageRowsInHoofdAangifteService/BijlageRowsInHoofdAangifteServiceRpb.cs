@@ -1,6 +1,5 @@
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Aangiftes.Rules;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Printing.Elements;
