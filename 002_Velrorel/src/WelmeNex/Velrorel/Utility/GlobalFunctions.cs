@@ -20,6 +20,16 @@ namespace WelmeNex.Velrorel.Utility
         }
 
         /// <summary>
+        /// A client number that is not a positive number belongs to no registered customer (the
+        /// licence needs K &gt; 0), so the update server has nothing to answer for it.
+        /// </summary>
+        public static bool IsKlantWithoutUpdates(string klant)
+        {
+            int nummer;
+            return !int.TryParse(klant, out nummer) || nummer <= 0;
+        }
+
+        /// <summary>
         /// The Windows installation id; empty where the machine has none.
         /// </summary>
         public static string GetMachineGuid()

@@ -43,6 +43,15 @@ namespace WelmeNex.Velrorel.Utility {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Het bestand {0} kon niet opgeslagen worden. Is het nog geopend in een ander programma?
+        /// </summary>
+        public static string ExternalProgram_ShowPDFSaveError_Bestand_niet_opgeslagen {
+            get {
+                return ResourceManager.GetString("ExternalProgram_ShowPDFSaveError_Bestand_niet_opgeslagen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Deze map altijd gebruiken om afdrukken op te slaan?.
         /// </summary>
         public static string FileAccessTools_AskSavePathInSettings_Deze_map_altijd_gebruiken_om_afdrukken_op_te_slaan {

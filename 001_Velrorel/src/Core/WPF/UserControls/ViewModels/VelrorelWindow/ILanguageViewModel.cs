@@ -1,6 +1,5 @@
 using System;
 using Caliburn.Micro;
-using Velrorel.Core.LocalSettings;
 
 namespace Velrorel.Core.WPF.UserControls.ViewModels.VelrorelWindow
 {

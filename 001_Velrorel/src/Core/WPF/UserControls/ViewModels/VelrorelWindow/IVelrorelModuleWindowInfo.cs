@@ -1,5 +1,4 @@
 using Caliburn.Micro;
-using Velrorel.Core.LocalSettings;
 
 namespace Velrorel.Core.WPF.UserControls.ViewModels.VelrorelWindow
 {

@@ -1,6 +1,6 @@
 using Caliburn.Micro;
 using Velrorel.Core.Services.Commands;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 using System;
 using Velrorel.Core.Resources.Translations.Common;
 
