@@ -7,6 +7,6 @@ public interface IVerworpenUitgavenBniVenViewModelService
     /// <summary>
     /// The Count attribute tags this method with the key vu_detail.
     /// </summary>
-    [CountAttribute("vu_detail")]
+    [Count("vu_detail")]
     void ShowVerworpenUitgavenScherm(int rubriekId);
 }

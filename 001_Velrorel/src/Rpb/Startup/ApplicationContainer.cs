@@ -1,7 +1,6 @@
 using Castle.MicroKernel;
 using Castle.MicroKernel.Registration;
 using Castle.Windsor;
-using ceTe.DynamicPDF.Util;
 
 namespace Velrorel.Rpb.Startup
 {

@@ -1,7 +1,6 @@
 using Castle.Core;
 using Castle.MicroKernel.Registration;
 using Castle.Windsor;
-using Castle.MicroKernel.Interceptors;
 using Castle.MicroKernel;
 using Castle.MicroKernel.SubSystems.Configuration;
 using Velrorel.Biztax.Services.Schermen;
