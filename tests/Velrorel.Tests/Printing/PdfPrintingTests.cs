@@ -26,31 +26,23 @@ namespace Velrorel.Tests.Printing
         }
 
         /// <summary>
-        /// The steps of PdfPdfPrinter.CreatePrintoutAndSave: convert each section, lay it out with
-        /// PdfEngine, add the footers, draw the file.
+        /// Answers the save dialog with cancel, as a user would when the file cannot be opened.
         /// </summary>
+        class AnnulerenDialog : IPdfOpslaanDialogService
+        {
+            public BestandOpslaanDialogResult ShowDialog(Func<string, bool> save, string file)
+            {
+                return BestandOpslaanDialogResult.Annuleren;
+            }
+        }
+
         static string Print(PrintDocument printDocument)
         {
-            var engine = new PdfEngine();
-            var converter = new Converter(new ThemeFactory(PrintPalettes.Color)) { DocumentInfo = printDocument.DocumentInfo };
-            var pdfDocument = new Velrorel.PdfPrinting.PdfDocument();
-            foreach (var section in printDocument.Sections)
-            {
-                var pdfSection = pdfDocument.NewSection(section.IsPageOrientationPortrait, section.StartOnNewPage);
-                var dim = engine.NewPage(pdfSection).Dimensions;
-                foreach (var element in section.Elements)
-                {
-                    var converted = element is Table ? converter.Convert(dim, (Table)element, section.PrintStyle) : converter.Convert(dim, (Textblock)element, section.PrintStyle);
-                    foreach (var pageElement in converted)
-                        pdfSection.AddElement(pageElement);
-                }
-            }
-            var doc = new Document();
-            engine.Process(doc, pdfDocument);
-            engine.AddPageFooters(doc, converter);
-            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            doc.Draw(file);
-            return file;
+            printDocument.DocumentInfo.RalnoTiaoutPath = Path.GetTempPath();
+            var printer = new PdfPdfPrinter(new PdfEngine(), new Converter(new ThemeFactory(PrintPalettes.Color)), printDocument.DocumentInfo, new AnnulerenDialog());
+            var fileName = Guid.NewGuid() + ".pdf";
+            printer.CreatePrintoutAndSave(printDocument, fileName);
+            return Path.Combine(Path.GetTempPath(), fileName);
         }
 
         [Fact]
