@@ -14,5 +14,10 @@ namespace Velrorel.Printing.Elements
         }
 
         public IList<ITableCell> Cells { get; set; }
+
+        public void AddCell(ITableCell cell)
+        {
+            Cells.Add(cell);
+        }
     }
 }
