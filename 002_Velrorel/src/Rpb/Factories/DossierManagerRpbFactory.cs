@@ -5,7 +5,6 @@ using Velrorel.Biztax.Services.Persistence.XmlSavers;
 using Velrorel.Biztax.Services.Persistence.XmlSavers.Bijlagen;
 using Velrorel.Biztax.Versioning;
 using Velrorel.Core;
-using Velrorel.Core.Dossiers;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Mru;
 using Velrorel.Rpb.Entities;

@@ -1,7 +1,7 @@
 using System;
 using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Domain.Constraints.GlobalConstraints;
+using Velrorel.Core.Domain.Constraints;
 
 namespace Velrorel.Rpb.Entities.Aangifte
 {

@@ -1,5 +1,3 @@
-using Velrorel.Biztax.Aangiftes.Entities.Bijlagen.Bijlage2769;
-
 namespace Velrorel.Rpb.Taxes.Aanslag
 {
     public interface IVermeerderingOnvoldoendeVoorafbetalingenGlobaalConfig
