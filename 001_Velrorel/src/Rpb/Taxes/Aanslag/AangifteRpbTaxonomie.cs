@@ -78,6 +78,12 @@ namespace Velrorel.Rpb.Taxes.Aanslag
         // 5300 R&V Diverse Inkomsten
         TaxableDividendsIntermunicipalAssociationsGranted_D = 5340,
 
+        /// <summary>
+        /// Start of the accounting year: the internal rubriek 495 (period start), as in the Venb and
+        /// BniVen taxonomies. AangifteRpb.StartdatumBoekjaar reads it.
+        /// </summary>
+        StartDate_D = 495,
+
         // 175 Voorboeken en overmakingen
         Prepayments_D = 175,
         /// <summary>
