@@ -1,7 +1,7 @@
 using System;
 using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Domain.Constraints;
+using static Velrorel.Core.Domain.Constraints.GlobalConstraints;
 
 namespace Velrorel.Rpb.Entities.Aangifte
 {

@@ -18,7 +18,7 @@ namespace Velrorel.Venb.Entities.Aangifte
         /// Returns IKoppelingMetBoekhouding through the alias declared in the using directives.
         /// </summary>
         KoppelingMetBoekhoudingEntity CreateKoppelingMetBoekhouding();
-        VerworpenUitgaven CreateVerworpenUitgaven();
+        Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven CreateVerworpenUitgaven();
         
         
 

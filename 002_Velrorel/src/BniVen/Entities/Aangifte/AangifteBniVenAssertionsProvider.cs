@@ -1,8 +1,6 @@
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Core.Dossier;
-using Velrorel.IoFramework.Providers;
-using Velrorel.BniVen.Entities.Auxiliary;
 using System;
 using System.Linq;
 

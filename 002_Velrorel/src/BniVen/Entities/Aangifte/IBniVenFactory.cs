@@ -15,7 +15,7 @@ namespace Velrorel.BniVen.Entities.Aangifte
         /// <summary>
         /// These four creators take no arguments and need no return to exist first.
         /// </summary>
-        VerworpenUitgaven CreateVerworpenUitgaven();
+        Velrorel.Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven CreateVerworpenUitgaven();
         DossierInfoVennootschap CreateDossierInfoVennootschap();
         BiztaxPersoonGegevens CreateBiztaxPersoonGegevens();
         BiztaxBijlagen CreateBiztaxBijlagen();

@@ -3,7 +3,7 @@ using System.Linq;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Core.Domain;
-using Velrorel.Core.Domain.Constraints.GlobalConstraints;
+using static Velrorel.Core.Domain.Constraints.GlobalConstraints;
 using Velrorel.Biztax.Aanslag;
 using Velrorel.Core.Dossier;
 

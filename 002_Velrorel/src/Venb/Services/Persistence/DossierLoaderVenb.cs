@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using Velrorel.Biztax.Services.Persistence.XmlLoaders.Bijlagen;
+using Velrorel.Core;
 using Velrorel.Core.Domain;
 using Velrorel.Core.DossierContainer;
 using Velrorel.Core.DossierLoader;
