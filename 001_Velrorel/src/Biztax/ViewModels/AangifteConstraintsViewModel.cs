@@ -10,7 +10,7 @@ namespace Velrorel.Biztax.ViewModels
     using Velrorel.Core.Domain.Aangiftes;
     using Velrorel.Core.Domain.Biztax;
     using Velrorel.Core.Domain.Constraints;
-    using Velrorel.Core.Domain.Constraints.GlobalConstraints;
+    using static Velrorel.Core.Domain.Constraints.GlobalConstraints;
     using Velrorel.Core.WPF.UserControls.ViewModels.ConstraintMessages;
 
     /// <summary>

@@ -16,7 +16,7 @@ namespace Velrorel.Biztax.Services.Schermen.Implementation
 	/// a constructor parameter and its assignment, a GetBijlageScreen method, a switch case and an
 	/// IsBijlage method.
 	/// </summary>
-	public class FiscaleBijlagenContentServiceBniVen : IFiscaleBijlagenContentService
+	public partial class FiscaleBijlagenContentServiceBniVen : IFiscaleBijlagenContentService
 	{
 		private readonly IFactory<IAangifte2043ViewModel> _aangifte2043ViewModelFactory;
 		private readonly IFactory<IAangifte275InnoViewModel> _aangifte275InnoViewModelFactory;

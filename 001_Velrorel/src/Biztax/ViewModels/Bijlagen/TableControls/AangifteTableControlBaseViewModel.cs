@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
-using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Core.WPF.Windows.ViewModels;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen.TableControls
