@@ -65,7 +65,7 @@ namespace Velrorel.Biztax.Anonimizer
         /// Set is guarded by ContainsKey, so a rubriek missing in a given aangifte year never
         /// causes an error.
         /// </summary>
-        private static void UpdateAangifteCode<T>(this IAangifte aangifte, int rubriekId, T value)
+        private static void UpdateAangifteCode<T>(this IAangifte aangifte, int rubriekId, T value) where T : System.IComparable
         {
             if (aangifte.Rubrieken.ContainsKey(rubriekId))
             {

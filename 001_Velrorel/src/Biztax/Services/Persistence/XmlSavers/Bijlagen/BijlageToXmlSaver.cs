@@ -1,5 +1,6 @@
 using System.Xml;
 using Velrorel.Biztax.Entities;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Core.Dossier;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Core.Domain.Aangiftes;
