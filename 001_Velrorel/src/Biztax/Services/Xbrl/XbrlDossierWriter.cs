@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
+using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Services.Xbrl.ModuleMappings;
 using Velrorel.Core.Domain.Aangiftes;
