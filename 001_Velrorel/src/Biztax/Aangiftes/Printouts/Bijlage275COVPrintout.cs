@@ -5,6 +5,8 @@ using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;
+using AanslagEnBerekeningen = Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
+using BiztaxAangiften = Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 
 #endregion
 

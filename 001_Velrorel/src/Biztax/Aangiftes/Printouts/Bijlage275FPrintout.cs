@@ -4,6 +4,7 @@ using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Printing;
 using Velrorel.Printing.Elements;
 using System.Collections.Generic;
+using BiztaxAangiften = Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 
 namespace Velrorel.Biztax.Aangiftes.Printouts
 {

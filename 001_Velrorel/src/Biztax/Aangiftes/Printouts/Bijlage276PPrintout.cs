@@ -7,6 +7,7 @@ using Velrorel.Biztax.Aangiftes.Printouts;
 using Velrorel.Biztax.Printing;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Velrorel.Biztax.HelperFunctions;
+using Translations = Velrorel.Core.Resources.Translations;
 
 namespace Velrorel.Biztax.Aangiftes.Printouts
 {

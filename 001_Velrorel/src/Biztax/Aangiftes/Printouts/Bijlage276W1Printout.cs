@@ -6,6 +6,7 @@ using Velrorel.Biztax.Printing;
 using Velrorel.Printing.Elements;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
+using BiztaxAangiften = Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 
 
 namespace Velrorel.Biztax.Aangiftes.Printouts
