@@ -22,6 +22,9 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
             OorspronkelijkBedrag = oorspronkelijkBedrag;
             PctVerworpen = pctVerworpen;
             PctBeperkenTot = pctBeperkenTot;
+            // Zonder taalgebonden omschrijvingen gelden beide talen de gewone omschrijving.
+            OmschrijvingNl = omschrijving;
+            OmschrijvingFr = omschrijving;
             _id = id;
         }
 
