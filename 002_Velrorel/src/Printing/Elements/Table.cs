@@ -22,6 +22,13 @@ namespace Velrorel.Printing.Elements
             Rows = new List<TableRow>();
         }
 
+        /// <summary>
+        /// A table without title, with column headers (new Table { Columns = ..., Rows = ... }).
+        /// </summary>
+        public Table() : this(string.Empty)
+        {
+        }
+
         public string Title { get; set; }
 
         public bool ShowHeader { get; set; }
