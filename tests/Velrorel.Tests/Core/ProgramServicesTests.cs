@@ -67,8 +67,7 @@ namespace Velrorel.Tests.Core
         {
             private readonly HttpListener _listener = new HttpListener();
             private readonly Func<string, string, string> _answer;
-            public readonly List<string> Requests = new List<string>();
-            public readonly SemaphoreSlim Received = new SemaphoreSlim(0);
+            private readonly List<string> _requests = new List<string>();
             public string Url { get; }
 
             public LocalServer(Func<string, string, string> answer)
@@ -95,14 +94,21 @@ namespace Velrorel.Tests.Core
                     var action = context.Request.Headers["SOAPAction"] ?? context.Request.HttpMethod;
                     var body = new StreamReader(context.Request.InputStream).ReadToEnd();
                     var reply = _answer(action.Trim('"'), body);
-                    lock (Requests) Requests.Add(action.Trim('"') + " " + body);
+                    lock (_requests) _requests.Add(action.Trim('"') + " " + body);
                     context.Response.StatusCode = reply == null ? 404 : 200;
                     context.Response.ContentType = "text/xml; charset=utf-8";
                     var bytes = System.Text.Encoding.UTF8.GetBytes(reply ?? string.Empty);
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     context.Response.Close();
-                    Received.Release();
                 }
+            }
+
+            /// <summary>
+            /// The requests so far, each as "SOAPAction-or-method body".
+            /// </summary>
+            public string[] Requests
+            {
+                get { lock (_requests) return _requests.ToArray(); }
             }
 
             public void Dispose()
@@ -304,10 +310,11 @@ namespace Velrorel.Tests.Core
                     uploader["utility2010_be_velrorel_support_FileUploader"] = adres;
                 }
 
-                Assert.Equal(2, server.Requests.Count);
-                Assert.StartsWith("GET", server.Requests[0]);
-                Assert.StartsWith("http://www.welmenex.be/UploadBugReportWithPrefix", server.Requests[1]);
-                Assert.Contains("<prefix>0000042</prefix><data>UEsD", server.Requests[1]);
+                var requests = server.Requests;
+                Assert.Equal(2, requests.Length);
+                Assert.StartsWith("GET", requests[0]);
+                Assert.StartsWith("http://www.welmenex.be/UploadBugReportWithPrefix", requests[1]);
+                Assert.Contains("<prefix>0000042</prefix><data>UEsD", requests[1]);
             }
         }
 

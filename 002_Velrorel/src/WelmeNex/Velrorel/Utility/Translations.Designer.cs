@@ -77,5 +77,14 @@ namespace WelmeNex.Velrorel.Utility {
                 return ResourceManager.GetString("T_De_map_waarin_het_geselecteerde_bestand_staat_is_niet_de_hoofdmap", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fout tijdens update.
+        /// </summary>
+        public static string T_Fout_tijdens_update {
+            get {
+                return ResourceManager.GetString("T_Fout_tijdens_update", resourceCulture);
+            }
+        }
     }
 }
