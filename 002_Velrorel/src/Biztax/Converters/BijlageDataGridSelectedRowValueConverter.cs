@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes;
 
 namespace Velrorel.Biztax.Converters
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using JetBrains.Annotations;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Domain.Navigation;
 using Velrorel.Biztax.Services.Schermen;

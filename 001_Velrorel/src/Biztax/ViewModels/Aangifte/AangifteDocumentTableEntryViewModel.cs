@@ -10,7 +10,7 @@ using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 using Velrorel.Core.WPF.Windows.ViewModels;
 using WelmeNex.Velrorel.Utility.LiteratuurLinks;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.Biztax.ViewModels.Aangifte
 {

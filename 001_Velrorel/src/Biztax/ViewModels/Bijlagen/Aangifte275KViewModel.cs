@@ -3,7 +3,7 @@ using Caliburn.Micro;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Resources.Translations;
+using Vennootschappen = Velrorel.Core.Resources.Translations.Vennootschappen;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen
 {

@@ -4,6 +4,7 @@ using Velrorel.Biztax.ViewModels.Bijlagen.TableControls;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Resources;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
+using BiztaxAangiften = Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using System.Linq.Expressions;
 
 namespace Velrorel.Biztax.ViewModels.Bijlagen

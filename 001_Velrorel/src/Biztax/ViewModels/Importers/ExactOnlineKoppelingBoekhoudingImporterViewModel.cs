@@ -8,7 +8,7 @@ using Velrorel.Biztax.Services.Importers;
 using Velrorel.Core.Domain;
 using Velrorel.Core.WPF.Dialogs;
 using Velrorel.Core.WPF.Windows.ViewModels;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 using WelmeNex.Velrorel.Utility.VelrorelSettings;
 using Velrorel.Biztax.Entities;
 

@@ -8,7 +8,8 @@ namespace Velrorel.Biztax.ViewModels.Bijlagen
 {
     /// <summary>
     /// Screen for annex 275A: one input control per rubriek of the annex, in rubriek order. A later
-    /// Set reuses the controls shown for the same rubrieken.
+    /// Set reuses the controls shown for the same rubrieken. The annex commits itself when one of
+    /// its rubrieken changes.
     /// </summary>
     public class Aangifte275AViewModel : FiscaleBijlageBaseViewModel, IAangifte275AViewModel
     {
@@ -40,14 +41,6 @@ namespace Velrorel.Biztax.ViewModels.Bijlagen
             Rubrieken = bijlage.Rubrieken.OrderBy(r => r.Key)
                 .Select((r, i) => _rubriekViewModelCreaterService.CreateOrUpdate(i < huidige.Count ? huidige[i] : null, r.Value))
                 .ToList();
-        }
-
-        protected override void OnDeactivate(bool close)
-        {
-            // Nothing is committed before Set has stored an annex.
-            if (Bijlage != null)
-                Bijlage.Commit();
-            base.OnDeactivate(close);
         }
     }
 }
