@@ -129,7 +129,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             section.AddElement(table);
 
             // The continuation table goes in its own section, created with firstPage: false.
-            section = doc.NewSection(firstPage: false);
+            section = doc.NewSection(onNewPage: false);
 
             // The spans here total 1+1+3+1+1 = 7 columns. The decrease title spans the three
             // decrease columns that the second header row splits into final write-down, collection
@@ -276,7 +276,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             section.Elements.Add(table2);
 
             // The provisions continuation goes in its own section, created with firstPage: false.
-            section = doc.NewSection(firstPage: false);
+            section = doc.NewSection(onNewPage: false);
 
             // This table has a single header row, and its five header cells map one-to-one onto
             // the five columns.

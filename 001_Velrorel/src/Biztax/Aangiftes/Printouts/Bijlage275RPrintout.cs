@@ -32,7 +32,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
         {
             // Only this first section divides the document. The second section below does not
             // divide it, but it keeps the same "275R" title.
-            var divisie = document.NewSection(displayInMenu: true, divideSection: true);
+            var divisie = document.NewSection(true, true);
             divisie.SectionTitle = "275R";
 
             divisie.AddElement(new H1(MenuTranslation.Aangifte275R));
@@ -79,7 +79,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 
             // This section is not divided, so the investment list and balance follow the overview
             // under the same title.
-            divisie = document.NewSection(displayInMenu: true, divideSection: false);
+            divisie = document.NewSection(true, false);
             divisie.SectionTitle = "275R";
             // Five columns, with a field column before the description. The cells in each row must
             // add up to five. For example, the first row is 2 + 1 + 2, and the header rows are a

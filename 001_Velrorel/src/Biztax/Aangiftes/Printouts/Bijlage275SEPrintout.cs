@@ -26,7 +26,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
         public void AddTo(PrintDocument document)
         {
             // Starts its own divided section titled "275SE", shown in the menu.
-            var divisie = document.NewSection(displayInMenu: true, divideSection: true);
+            var divisie = document.NewSection(true, true);
             divisie.SectionTitle = "275SE";
 
             divisie.AddElement(new H2(MenuTranslation.Aangifte275SE));
