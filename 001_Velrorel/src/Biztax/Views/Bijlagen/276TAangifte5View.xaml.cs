@@ -9,7 +9,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     public partial class Bijlage276TAangifte5View : UserControl
     {
         /// <summary>
-        /// The XAML holds only an empty Grid, so there are no names to bind.
+        /// The XAML lists the chapter's input controls through the name Rubrieken.
         /// </summary>
         public Bijlage276TAangifte5View()
         {
