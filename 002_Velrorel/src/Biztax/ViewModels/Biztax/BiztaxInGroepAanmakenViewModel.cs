@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Caliburn.Micro;
-using ICSharpCode.SharpZipLib.Zip;
 using Velrorel.Biztax.Services.Xbrl;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
@@ -13,14 +12,15 @@ using WelmeNex.Velrorel.Utility;
 namespace Velrorel.Biztax.ViewModels.Biztax
 {
     /// <summary>
-    /// Gathers Biztax files of the Biztax folder into one group: the user moves files from the
-    /// folder list to the group list and back, and Aanmaken writes the files of the group into one
-    /// zip file that is filed as a whole.
+    /// Gathers Biztax files of the Biztax folder into one group filing: the user moves files from
+    /// the folder list to the group list and back, and Aanmaken combines the returns of the group
+    /// into numbered group files (as many as the combiner needs) under the name the user chooses.
     /// </summary>
     public class BiztaxInGroepAanmakenViewModel : ToolWindowContentScreen, IBiztaxInGroepAanmakenViewModel
     {
         private const string BiztaxBestandPatroon = "*.xbrl";
 
+        private readonly IBiztaxCombinerService _biztaxCombinerService;
         private readonly IVelrorelFileDialogs _fileDialogs;
         private readonly IMessageBoxDialogs _messageBoxDialogs;
 
@@ -33,8 +33,9 @@ namespace Velrorel.Biztax.ViewModels.Biztax
             get { return BestandenInGroep.Count > 0; }
         }
 
-        public BiztaxInGroepAanmakenViewModel(IVelrorelFileDialogs fileDialogs, IMessageBoxDialogs messageBoxDialogs)
+        public BiztaxInGroepAanmakenViewModel(IBiztaxCombinerService biztaxCombinerService, IVelrorelFileDialogs fileDialogs, IMessageBoxDialogs messageBoxDialogs)
         {
+            _biztaxCombinerService = biztaxCombinerService;
             _fileDialogs = fileDialogs;
             _messageBoxDialogs = messageBoxDialogs;
             AlleBiztaxBestanden = new BindableCollection<IBiztaxFileInfoAndSize>();
@@ -75,19 +76,14 @@ namespace Velrorel.Biztax.ViewModels.Biztax
 
         public void Aanmaken()
         {
-            var result = _fileDialogs.SaveFileDialog("Zip (*.zip)|*.zip", ".zip", Settings.Default.BiztaxMap);
+            var result = _fileDialogs.SaveFileDialog("Biztax (*.biztax)|*.biztax", ".biztax", Settings.Default.BiztaxMap);
             if (result == null || !result.DialogResult) return;
 
-            using (var zip = new ZipOutputStream(File.Create(result.FullFilename)))
-            {
-                foreach (var bestand in BestandenInGroep)
-                {
-                    zip.PutNextEntry(new ZipEntry(bestand.FileName));
-                    var inhoud = File.ReadAllBytes(bestand.FullFileName);
-                    zip.Write(inhoud, 0, inhoud.Length);
-                    zip.CloseEntry();
-                }
-            }
+            // The combiner numbers its output files itself: "groep.biztax" gives groep1.biztax,
+            // groep2.biztax and so on.
+            var prefix = Path.Combine(Path.GetDirectoryName(result.FullFilename) ?? string.Empty,
+                Path.GetFileNameWithoutExtension(result.FullFilename));
+            _biztaxCombinerService.Combine(prefix, BestandenInGroep.Select(b => b.FullFileName).ToList());
             _messageBoxDialogs.ShowInformation(Messages.BiztaxGroepAanmakenGelukt, Messages.BiztaxGroepAanmakenCaption);
         }
 
