@@ -68,7 +68,7 @@ namespace Velrorel.Biztax.Services
             }
 
             // Throws if the hook names an assertion that was never added.
-            GlobalConstraints.Constraint constraint = Assertions.Constraints[assertion];
+            GlobalConstraints.ConstraintEventArgs constraint = Assertions.Constraints[assertion];
 
             // set no error on the contextrubrieken, zodat error wordt weggehaald in ui.
             foreach (int context in (int[])constraint.Context)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using JeffFerguson.Gepsio;
+using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Entities.Biztax;
 using Velrorel.Core.Entities;
 using Velrorel.Core.Services.FileSystemServices;

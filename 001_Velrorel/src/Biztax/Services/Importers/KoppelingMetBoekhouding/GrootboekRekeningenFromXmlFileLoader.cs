@@ -226,7 +226,7 @@ namespace Velrorel.Biztax.Services.Importers.KoppelingMetBoekhouding
 
                 // Dutch uses the Dutch description. Every other language uses the French one, even
                 // if it is empty.
-                var nlOfFrString = (Settings.Default.language == Languages.Dutch) ? omschrijvingNl : omschrijvingFr;
+                var nlOfFrString = (Settings.Default.language.Value == Languages.Dutch) ? omschrijvingNl : omschrijvingFr;
 
                 var importedGrootboekRekeningType = ImportedGrootboekRekeningTypes.BedragEnPercentages;
                 // Only an exact 0 makes this an amount-only account. Any other value, including a
