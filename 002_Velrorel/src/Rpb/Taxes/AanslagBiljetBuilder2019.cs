@@ -201,7 +201,7 @@ namespace Velrorel.Rpb.Taxes
 			(
 				voorafbetalingen.TeBetalenVermeerdering,
 				"VerhogingOntoereikendeVoorafbetalingen",
-				isBetalen: false
+				isTotaal: false
 			);
 		}
 
@@ -214,7 +214,7 @@ namespace Velrorel.Rpb.Taxes
 			// out entirely when there are none or the value is zero or below.
 			if (gewoonStelsel.Voorafbetalingen > 0) yield return _entryFactories.AanslagBiljetEntryFactory.Create(-gewoonStelsel.Voorafbetalingen, "Voorafbetalingen", false);
 			// The empty rubric id marks this as a total line rather than a labelled item.
-			yield return _entryFactories.AanslagBiljetEntryFactory.Create(gewoonStelsel.Totaal, string.Empty, isBetalen: true);
+			yield return _entryFactories.AanslagBiljetEntryFactory.Create(gewoonStelsel.Totaal, string.Empty, isTotaal: true);
 		}
 
 		private IAanslagBiljetEntryBasisTarief CreateFromBelastbaar
@@ -225,10 +225,10 @@ namespace Velrorel.Rpb.Taxes
 		{
 			return _entryFactories.BasisTariefFactory.Create
 			(
-				bruto: belastbaar.Bruto,
+				basis: belastbaar.Bruto,
 				tarief: belastbaar.Tarief * 100,
-				netto: belastbaar.Netto,
-				rubriekId: rubriekId
+				resultaat: belastbaar.Netto,
+				descriptionId: rubriekId
 			);
 		}
 
