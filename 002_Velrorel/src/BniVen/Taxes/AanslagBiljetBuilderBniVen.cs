@@ -5,7 +5,6 @@ using Velrorel.BniVen.Taxes.Aanslag;
 using Velrorel.Biztax.Creation.Builders;
 using Velrorel.Core.Domain.AanslagBiljet;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Domain.Aanslagen;
 using Velrorel.Core.Domain.Biztax;
 
 namespace Velrorel.BniVen.Taxes

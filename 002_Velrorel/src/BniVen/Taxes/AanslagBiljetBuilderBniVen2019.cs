@@ -109,7 +109,7 @@ namespace Velrorel.BniVen.Taxes
       // a crisis Netto of 200 give 10200.
       var totaal = new List<IAanslagBiljetEntry>
         {
-          _entryFactory.AanslagBiljetEntryBelastingFactory.Create(tarief.Netto + stelsel.ACBBelastbaarGewoonTarief.Netto, string.Empty, isTotal: true)
+          _entryFactory.AanslagBiljetEntryBelastingFactory.Create(tarief.Netto + stelsel.ACBBelastbaarGewoonTarief.Netto, string.Empty, isTotaal: true)
         };
       // The bands and the total are yielded as two separate chapters, so the total has its own row
       // without a heading.

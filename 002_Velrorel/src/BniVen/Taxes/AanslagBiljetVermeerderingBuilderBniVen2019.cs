@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Velrorel.Biztax.Aanslag;
 using Velrorel.BniVen.Taxes.Aanslag;
 using Velrorel.Core.Domain.AanslagBiljet;
-using Velrorel.Core.Domain.Resources;
-using Resources = Velrorel.Core.Domain.Resources.Resources;
 
 namespace Velrorel.BniVen.Taxes
 {

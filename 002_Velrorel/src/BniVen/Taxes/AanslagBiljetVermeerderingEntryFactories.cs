@@ -1,8 +1,6 @@
 using Velrorel.Biztax.Aanslag;
 using Velrorel.BniVen.Taxes.Aanslag;
 using Velrorel.Core.Domain.AanslagBiljet;
-using Velrorel.Core.Domain.Resources;
-using Resources = Velrorel.Core.Domain.Resources.Resources;
 
 namespace Velrorel.BniVen.Taxes
 {

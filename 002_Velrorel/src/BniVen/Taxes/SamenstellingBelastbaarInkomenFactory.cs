@@ -3,14 +3,14 @@ using System.Linq;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.BniVen.Taxes.Aanslag;
 using Velrorel.Core.Domain.AanslagBiljet;
-using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes;
 
 namespace Velrorel.BniVen.Taxes
 {
     public class SamenstellingBelastbaarInkomenFactory
     {
         private readonly SamenstellingBelastbaarInkomenHelper _biHelper;
-        private IAangifteBniVen _aangifte;
+        private Aanslag.IAangifteBniVen _aangifte;
 
         public SamenstellingBelastbaarInkomenFactory(AanslagBiljetEntryFactories entryFactory)
         {
@@ -85,7 +85,7 @@ namespace Velrorel.BniVen.Taxes
         /// Iterator method: nothing below runs until the caller starts enumerating, and each new
         /// enumeration rebuilds every entry from the return again.
         /// </summary>
-        public IEnumerable<IAanslagBiljetChapter> Create(IAangifteBniVen aangifte)
+        public IEnumerable<IAanslagBiljetChapter> Create(Aanslag.IAangifteBniVen aangifte)
         {
             // The concept-only CreateEntry overload reads this field, so it must be set before any
             // entry is built. Two enumerations of this factory interleaved on different returns

@@ -1,12 +1,8 @@
 using Velrorel.Biztax.Aanslag;
-using Velrorel.Biztax.Aanslag.Akkoord;
-using Velrorel.Biztax.ArtikelDataResolver;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.BniVen.Taxes;
 using Velrorel.Core.Domain.Aangiftes;
-using Velrorel.Core.Domain.Aanslagen;
 using Velrorel.Core.Domain.AanslagBiljet;
-using Velrorel.Core.Domain.Resources;
 
 namespace Velrorel.BniVen.Taxes
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Velrorel.Core.Domain.AanslagBiljet;
-using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Biztax.Aangiftes.Entities.Interfaces;
 using Velrorel.Venb.Entities.Aangifte;
 using Velrorel.Venb.Taxes;

@@ -14,6 +14,8 @@ namespace Velrorel.BniVen.Taxes.Configs
         double TariefVerwezenlijkteMeerwaarden2958 { get; }
         double TariefInvesteringsreserve3399 { get; }
         double TariefInvesteringsreserve2958 { get; }
+        double TariefGemobiliseerdeReserves1500 { get; }
+        double TariefGemobiliseerdeReserves1000 { get; }
         double ExitTarief1250 { get; }
         double ExitTarief1500 { get; }
         double GedeelteAfzBelastbaarTarief2500 { get; }

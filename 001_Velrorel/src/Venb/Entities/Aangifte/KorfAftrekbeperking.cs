@@ -1,6 +1,6 @@
 using System;
 using Velrorel.Biztax.Aanslag;
-using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Venb.Taxes;
 
 namespace Velrorel.Venb.Entities.Aangifte

@@ -1,4 +1,4 @@
-using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Biztax.Aanslag;
 using Velrorel.BniVen.Taxes;
 using System;

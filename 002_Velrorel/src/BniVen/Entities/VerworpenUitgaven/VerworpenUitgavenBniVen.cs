@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Windows;
 using Caliburn.Micro;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
+using BiztaxAangiften = Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Velrorel.Biztax.Services.VerworpenUitgaven;
 
 namespace Velrorel.BniVen.Entities.VerworpenUitgaven
