@@ -33,7 +33,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
         {
             // The section may be split because the table grows by one row per asset and has no
             // fixed length.
-            var section = document.NewSection(canBeSplit: true);
+            var section = document.NewSection();
             section.SectionTitle = "328K";
 
             var title = Aangifte328KTxt_g.DegressiveDepreciationFixedAssetsForm;
