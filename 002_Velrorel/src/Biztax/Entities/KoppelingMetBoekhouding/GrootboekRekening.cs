@@ -1,3 +1,4 @@
+using Velrorel.Biztax.Entities.ExactOnline;
 using Velrorel.Biztax.Entities.VerworpenUitgaven;
 
 namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
@@ -99,6 +100,21 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
                 rekening.OorspronkelijkBedrag = uitgave.Bedrag;
             }
             return rekening;
+        }
+
+        /// <summary>
+        /// Een rekening uit de proef- en saldibalans van Exact Online. Die geeft enkel een saldo,
+        /// dus de percentages komen uit de koppeling of de historiek (standaard 100 en 100). Een
+        /// rekeningcode die geen getal is geeft nummer 0.
+        /// </summary>
+        public static GrootboekRekening From(ExactOnlineBalansEntry entry)
+        {
+            int nummer;
+            int.TryParse((entry.RekeningNummer ?? string.Empty).Trim(), out nummer);
+            return new GrootboekRekening(nummer, entry.Omschrijving ?? string.Empty, entry.Saldo, entry.Saldo, 100, 100, null)
+            {
+                ImportedGrootboekRekeningType = ImportedGrootboekRekeningTypes.Bedrag
+            };
         }
 
         public static string GenerateId(int grootboekRekeningNummer, string omschrijving)
