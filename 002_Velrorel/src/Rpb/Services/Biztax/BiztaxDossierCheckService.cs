@@ -1,7 +1,6 @@
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Services;
-using Velrorel.Core.Dossiers;
 using Velrorel.Core.Entities;
 using Velrorel.Utility;
 
