@@ -55,7 +55,7 @@ namespace Velrorel.Biztax.Services.Printing
         public IPdfPrinter Create(bool useColors)
         {
             // true maps to the colour palette, false to the black-and-white palette.
-            return Create(useColors ? PrintPalettes.Kleur : PrintPalettes.ZwartWit);
+            return Create(useColors ? PrintPalettes.Color : PrintPalettes.BlackAndWhite);
         }
 
         public IPdfPrinter Create(PrintPalettes palette)
