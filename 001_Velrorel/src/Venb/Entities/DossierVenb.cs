@@ -17,10 +17,6 @@ using WelmeNex.Velrorel.Utility;
 using System.Reflection;
 using System.IO;
 using System.Collections;
-using Velrorel.Core.AutoDocumentation;
-using Velrorel.Biztax.Aangiftes.Entities.Extensions;
-using Velrorel.Biztax.Entities.FBAPData;
-using Velrorel.Core.Interfaces.Biztax;
 using Velrorel.Venb.Entities.VenbDirect;
 
 namespace Velrorel.Venb.Entities

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Caliburn.Micro;
 
-using Velrorel.Box.Services.Aangifte;
 using Velrorel.Biztax.Aangiftes.Factories;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Velrorel.Core.Domain.AanslagBiljet;
 using Velrorel.Biztax.Aangiftes;
-using Velrorel.Biztax.Aangiftes.Entities.Interfaces;
 using Velrorel.Venb.Entities.Aangifte;
 using Velrorel.Venb.Taxes;
 using Velrorel.Venb.Taxes.Aanslag;

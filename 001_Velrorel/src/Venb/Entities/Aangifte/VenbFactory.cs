@@ -10,7 +10,6 @@ using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.AangifteDocuments;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
-using Velrorel.Venb.Aangiftes.Assertions;
 using Velrorel.Venb.Factories;
 using Velrorel.Venb.Services;
 

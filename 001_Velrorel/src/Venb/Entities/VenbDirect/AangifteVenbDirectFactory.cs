@@ -5,7 +5,6 @@ using Velrorel.Biztax.Aangiftes.Factories;
 using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
-using Velrorel.Box.Box.Services;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Aangiftes;
 

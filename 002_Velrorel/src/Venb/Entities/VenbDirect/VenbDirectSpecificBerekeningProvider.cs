@@ -2,9 +2,7 @@ using System;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Biztax.Aanslag;
-using Velrorel.Core.Domain.Aangiftes.Calculation;
 using Velrorel.Core.Domain.Rubrieken;
-using Velrorel.Venb.Entities.Common;
 
 namespace Velrorel.Venb.Entities.VenbDirect
 {
