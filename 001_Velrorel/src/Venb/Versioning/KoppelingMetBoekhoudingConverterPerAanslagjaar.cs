@@ -1,7 +1,7 @@
 using System;
 using Velrorel.Biztax.Entities.KoppelingMetBoekhouding;
 using Velrorel.Biztax.Versioning;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.Venb.Versioning
 {

@@ -54,7 +54,7 @@ namespace Velrorel.Venb.Taxes
             var totaalVoorafbetalingenSectieEntries = new List<IAanslagBiljetEntry> { spacerEntry, totaalVermeerdering };
             var totaalVoorafbetalingenSectie = new AanslagBiljetSectie { Entries = totaalVoorafbetalingenSectieEntries };
 
-            result.GlobalVermeerdering = globaleVermeerdering;
+            ((IAanslagBiljetVermeerdering)result).GlobalVermeerdering = globaleVermeerdering;
             result.Voorafbetalingen = voordelenVerbondenAanVoorafbetalingen;
             result.TotaalVoorafbetalingen = _entryFactories.PredicateAndAbsFactory.Create(aanslag.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering, "Vermeerdering", true);
 

@@ -12,6 +12,7 @@ using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Entities;
 using Velrorel.Core.Resources.Translations;
+using Vennootschappen = Velrorel.Core.Resources.Translations.Vennootschappen;
 
 namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 {
