@@ -10,6 +10,14 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 {
     public class Bijlage275B : Bijlage
     {
+        /// <summary>
+        /// Heading of the tabs on the annex screen, named after table 1.
+        /// </summary>
+        public static string Table1TabTitel
+        {
+            get { return Core.Resources.Translations.Vennootschappen.BiztaxAangiften.Aangifte275BTxt_g.CapitalGainsSeaVesselSection; }
+        }
+
         public AangifteTable<Bijlage275BDataTable1RowEntry> Table1 { get; private set; }
         public AangifteTable<Bijlage275BDataTable2RowEntry> Table2 { get; private set; }
 

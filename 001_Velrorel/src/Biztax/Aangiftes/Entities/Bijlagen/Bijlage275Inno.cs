@@ -13,6 +13,14 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 {
     public class Bijlage275Inno : Bijlage
     {
+        /// <summary>
+        /// Heading of the tabs on the annex screen, named after annex 1 (the net innovation income).
+        /// </summary>
+        public static string Bijlage1VasteStellingTabTitel
+        {
+            get { return Aangifte275Inno.Bijlage1VasteStellingNettoInkomstenTitel; }
+        }
+
         #region Tables
 
         public AangifteTable<Bijlage275InnoDataTable1RowEntry> Table1 { get; private set; }

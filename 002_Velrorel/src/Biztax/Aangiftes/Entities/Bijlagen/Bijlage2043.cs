@@ -16,6 +16,14 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
     /// </summary>
     public class Bijlage2043 : Bijlage
     {
+        /// <summary>
+        /// Heading of the tabs on the annex screen, named after table 1.
+        /// </summary>
+        public static string Table1TabTitel
+        {
+            get { return Core.Resources.Translations.Vennootschappen.BiztaxAangiften.Aangifte2043Txt_g.WriteDownsDebtClaimsSection; }
+        }
+
         public Bijlage2043(IAangifteMetConstraints aangifte)
             : base(aangifte, BiztaxAangifteNummers.Aangifte204_3)
             
