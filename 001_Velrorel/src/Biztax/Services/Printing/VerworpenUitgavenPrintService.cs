@@ -37,7 +37,7 @@ namespace Velrorel.Biztax.Services.Printing
             // this point.
             pd.DocumentInfo.VoorlopigeVersie = RalnoTia.Core.Translations.InlineResource.VoorlopigeVersie;
 
-            IOndernemingsGegevensMinimaalPrintout ondernemingsGegevens = _ondernemingsGegevensPrintoutFactory.Create();
+            IPrintout ondernemingsGegevens = _ondernemingsGegevensPrintoutFactory.Create();
             // Company details are added before the disallowed expenses, so they come first in the
             // document.
             ondernemingsGegevens.AddTo(pd);
