@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using Velrorel.Biztax.Aangiftes.Entities;
+using Velrorel.Biztax.Aangiftes.Providers;
+using Velrorel.Core.Domain.Rubrieken;
+using Velrorel.Core.Dossier;
+using Velrorel.BniVen.Entities.Aangifte;
+using Xunit;
+using BniVen = Velrorel.BniVen;
+using Venb = Velrorel.Venb;
+
+namespace Velrorel.Tests.Products
+{
+    /// <summary>
+    /// J9: a Venb and a BniVen return with a taxable result at the common rate give the tax of the
+    /// BiztaxAangifteParameters rates.
+    /// </summary>
+    public class VenbBniVenAanslagbiljetTests
+    {
+        /// <summary>
+        /// The public rubrieken of the return as its provider creates them (with the starting-SME
+        /// flag 497), the start date, and every other taxonomy rubriek the assessment reads at 0.
+        /// </summary>
+        static RubriekCollection Aangifte<TTaxonomie>(IEnumerable<IRubriek> publiekeRubrieken, DateTime startdatum)
+        {
+            var rubrieken = new RubriekCollection();
+            foreach (var rubriek in publiekeRubrieken)
+                rubrieken.Add(rubriek);
+            rubrieken.Add(495, startdatum);
+            if (!rubrieken.Has(497))
+                rubrieken.Add(497, false);
+            foreach (int concept in Enum.GetValues(typeof(TTaxonomie)))
+                if (!rubrieken.Has(concept))
+                    rubrieken.Add(concept, 0d);
+            return rubrieken;
+        }
+
+        // Taxable result 200000 at the common rate, no prepayments, a starting SME (no surcharge):
+        //  boekjaar 2020 (new system): 200000 x 25% = 50000, crisis contribution 0%      -> 50000
+        //  boekjaar 2019 (old system): 200000 x 29% = 58000, plus 2% of it = 1160        -> 59160
+        //                              (= 200000 x 29.58%, MaximumRateCorporateTaxOldSystem)
+        //  reduced SME rate, 2020:     100000 x 20% + 100000 x 25% = 20000 + 25000       -> 45000
+        [Theory]
+        [InlineData(2020, false, 200000 * BiztaxAangifteParameters.OrdinaryRateNewSystem)]
+        [InlineData(2019, false, 200000 * BiztaxAangifteParameters.MaximumRateCorporateTaxOldSystem)]
+        [InlineData(2020, true, 100000 * 0.2 + 100000 * BiztaxAangifteParameters.OrdinaryRateNewSystem)]
+        public void TaxableResultAtTheCommonRateGivesTheTaxOfTheRates(int boekjaar, bool verlaagdTarief, double belasting)
+        {
+            var venb = Aangifte<AangifteVenbTaxonomie>(new Venb.Entities.Aangifte.AangifteVenbRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(boekjaar, 1, 1));
+            venb.Set(497, true);
+            venb.Set((int)AangifteVenbTaxonomie.FirstBracketReducedRate2000_D, verlaagdTarief);
+            venb.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            var aangifteVenb = new Venb.Taxes.Aanslag.AangifteVenb(venb, nr => null);
+            var aanslagVenb = new Venb.Taxes.Aanslag.Aanslagbiljet(new Venb.Taxes.Aanslag.AanslagbiljetConfig(aangifteVenb.StartdatumBoekjaar), aangifteVenb);
+
+            Assert.Equal(belasting, aanslagVenb.BelastbaarGewoonStelsel.Totaal, 2);
+            Assert.Equal(belasting, aanslagVenb.BelastingTeBetalen, 2);
+
+            var bniVen = Aangifte<AangifteBniVenTaxonomie>(new AangifteBniVenRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(boekjaar, 1, 1));
+            bniVen.Set(497, true);
+            bniVen.Set((int)AangifteBniVenTaxonomie.FirstBracketReducedRate2000ForeignCompany_D, verlaagdTarief);
+            bniVen.Set((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            var aangifteBniVen = new BniVen.Taxes.Aanslag.AangifteBniVen(bniVen, nr => null);
+            var aanslagBniVen = new BniVen.Taxes.Aanslag.Aanslagbiljet(new BniVen.Taxes.Aanslag.Aanslagbiljet2019Config(new DateTime(boekjaar, 1, 1)), aangifteBniVen);
+
+            Assert.Equal(belasting, aanslagBniVen.BelastingTeBetalen, 2);
+        }
+
+        [Fact]
+        public void WithoutPrepaymentsAVenbCompanyThatIsNoStartingSmePaysTheIncrease()
+        {
+            var venb = Aangifte<AangifteVenbTaxonomie>(new Venb.Entities.Aangifte.AangifteVenbRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(2020, 1, 1));
+            venb.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            venb.Add(436, 4); // quarters in the tax period (an internal rubriek)
+            var aangifte = new Venb.Taxes.Aanslag.AangifteVenb(venb, nr => null);
+
+            var aanslag = new Venb.Taxes.Aanslag.Aanslagbiljet(new Venb.Taxes.Aanslag.AanslagbiljetConfig(aangifte.StartdatumBoekjaar), aangifte);
+
+            // 50000 tax; the increase for a full year is 6.75% of it: 3375, so 53375 in all.
+            Assert.Equal(3375, aanslag.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering, 2);
+            Assert.Equal(53375, aanslag.BelastingTeBetalen, 2);
+        }
+    }
+}
