@@ -1,5 +1,4 @@
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.HelperFunctions;
 using Velrorel.Biztax.Printing;
 using Velrorel.Biztax.Printing.Tables;
 using Velrorel.Core.Domain.Aangiftes;

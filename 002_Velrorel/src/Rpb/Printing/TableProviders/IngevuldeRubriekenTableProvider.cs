@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.HelperFunctions;
 using Velrorel.Biztax.Printing.Tables;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Rpb.Printing.Tables;
