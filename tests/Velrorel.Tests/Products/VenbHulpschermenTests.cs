@@ -1,8 +1,9 @@
 using System;
 using Caliburn.Micro;
 using Velrorel.Biztax.Aangiftes.Providers;
-using Velrorel.Core.Domain;
 using Velrorel.Biztax.Services;
+using Velrorel.Biztax.ViewModels.Bijlagen;
+using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Constraints;
 using Velrorel.Core.Domain.Rubrieken;
@@ -10,13 +11,17 @@ using Velrorel.Core.Dossier;
 using Velrorel.Core.WPF.Factories;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Entities.VerworpenUitgaven;
+using Velrorel.Venb.Services;
 using Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen;
+using Velrorel.Venb.ViewModels.Hulpschermen.VenbDirect;
 using Xunit;
 
 namespace Velrorel.Tests.Products
 {
     /// <summary>
-    /// J10 and J11: the Venb helper screens, advance-payment optimisation and VenbDirect.
+    /// J10 and J11: the Venb helper screens, advance-payment optimisation and VenbDirect, on a
+    /// return of boekjaar 2020 (rates of BiztaxAangifteParameters and AanslagbiljetConfig).
     /// </summary>
     public class VenbHulpschermenTests
     {
@@ -36,21 +41,24 @@ namespace Velrorel.Tests.Products
         }
 
         /// <summary>
-        /// A Venb return of boekjaar 2020 (4 quarters, no starting SME) with 200000 taxable at the
-        /// common rate: the public rubrieken as their provider makes them, every other rubriek the
-        /// assessment reads at 0.
+        /// A Venb return as the product assembles it (public and internal rubrieken, the Venb
+        /// calculations): boekjaar 2020, 4 quarters, no starting SME. The internal rubrieken
+        /// replace public ones of the same id (99311 is first a flag, then the amount the
+        /// calculations write); taxonomy rubrieken neither provider makes yet are added at 0.
         /// </summary>
-        private static RubriekCollection Aangifte200000()
+        private static RubriekCollection Aangifte2751A(double belastbareReserves)
         {
+            var creater = new RubriekCreater();
             var rubrieken = new RubriekCollection();
-            foreach (var rubriek in new AangifteVenbRubriekenProvider(new RubriekCreater()).GetRubrieken())
-                rubrieken.Add(rubriek);
-            rubrieken.Add(495, new DateTime(2020, 1, 1));
-            rubrieken.Add(436, 4);
+            foreach (var rubriek in new AangifteVenbRubriekenProvider(creater).GetRubrieken())
+                rubrieken[rubriek.Id] = rubriek;
+            foreach (var rubriek in new AangifteVenbRubriekenInternProvider(creater).GetRubrieken())
+                rubrieken[rubriek.Id] = rubriek;
             foreach (int concept in Enum.GetValues(typeof(AangifteVenbTaxonomie)))
                 if (!rubrieken.Has(concept))
                     rubrieken.Add(concept, 0d);
-            rubrieken.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            new AangifteVenbBerekeningProvider(new VerworpenUitgavenRubriekenProvider()).Add(rubrieken);
+            rubrieken.Set((int)AangifteVenbTaxonomie.TaxableReservedProfit_D, belastbareReserves);
             return rubrieken;
         }
 
@@ -64,7 +72,7 @@ namespace Velrorel.Tests.Products
         [InlineData(true)]
         public void OptimalisatieSteltVoorafbetalingenVoorZonderVermeerdering(bool verdeelOver4)
         {
-            var rubrieken = Aangifte200000();
+            var rubrieken = Aangifte2751A(200000);
             var vm = new OptimalisatieVoorafbetalingenViewModel(new Velden());
             vm.Set(new AangifteMetConstraints(rubrieken, new BiztaxGlobalConstraints(rubrieken, new BiztaxAssertionsResourceManagerProviderService())), Berekeningsprotocol.HervormingVenbVanaf2019);
             Assert.True(vm.CanBereken);
@@ -86,6 +94,33 @@ namespace Velrorel.Tests.Products
                 Assert.Equal(0d, rubrieken.Get(171) + rubrieken.Get(172) + rubrieken.Get(173));
             }
             Assert.Equal(0d, (double)vm.ResultaatViewModel.VermeerderingViewModel.Get().Value);
+            // Left to pay: the tax less the payments.
+            Assert.Equal(50000d - rubrieken.Get(170) - rubrieken.Get(171) - rubrieken.Get(172) - rubrieken.Get(173),
+                (double)vm.ResultaatViewModel.BelastingViewModel.Get().Value, 2);
+        }
+
+        // Reserved profit 100000 taxed at 25% = 25000, with the 6.75% surcharge of 1687.50 when
+        // nothing is prepaid: 26687.50. A starting SME pays no surcharge: 25000. With the reduced
+        // rate on the first 100000 (20%): 20000.
+        [Fact]
+        public void VenbDirectGeeftDeGeschatteBelasting()
+        {
+            var service = new VenbDirectAangifteService { Aangifte2751A = new Aangifte(Aangifte2751A(0)) };
+            var velden = new Velden();
+            var berekening = new VenbDirectBerekeningViewModel(velden, service);
+            var invoer = new VenbDirectInputViewModel(service, new RubriekViewModelCreaterService(velden), berekening);
+            service.OvernameWaardesAangifte();
+
+            invoer.WinstVerlies.Get().Value = 100000d;
+            Assert.Equal(1687.5, (double)berekening.Vermeerdering.Get().Value, 2);
+            Assert.Equal(26687.5, (double)berekening.Totaal.Get().Value, 2);
+            Assert.Equal(string.Format("{0:0.00} %", 25d), berekening.GemiddeldAanslagTariefPct);
+
+            invoer.StartendeKmo.Get().Value = true;
+            Assert.Equal(25000d, (double)berekening.Totaal.Get().Value, 2);
+
+            invoer.VerlaagdTariefEerste100k.Get().Value = true;
+            Assert.Equal(20000d, (double)berekening.Totaal.Get().Value, 2);
         }
     }
 }
