@@ -5,6 +5,7 @@ using Velrorel.Biztax.Services.Persistence.XmlSavers;
 using Velrorel.Biztax.Services.Persistence.XmlSavers.Bijlagen;
 using Velrorel.Biztax.Versioning;
 using Velrorel.Core;
+using DossierContainer = Velrorel.Core.DossierContainer;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Mru;
 using Velrorel.Rpb.Entities;
