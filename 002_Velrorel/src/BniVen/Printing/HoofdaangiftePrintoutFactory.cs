@@ -2,7 +2,6 @@ using System;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.BniVen.Entities;
-using Velrorel.BniVen.Entities.Bijlagen;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Printing;

@@ -1,6 +1,5 @@
 using System;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.BniVen.Entities.Bijlagen;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Printing;

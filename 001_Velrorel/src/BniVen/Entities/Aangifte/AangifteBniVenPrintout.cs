@@ -2,10 +2,8 @@ using System.Linq.Expressions;
 using Caliburn.Micro;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Entities;
-using Velrorel.Biztax.Helpers;
 using Velrorel.Biztax.Printing;
 using Velrorel.Biztax.Services;
-using Velrorel.Biztax.Services.Bijlagen.Columns;
 using Velrorel.BniVen.Printing;
 
 namespace Velrorel.BniVen.Entities.Aangifte

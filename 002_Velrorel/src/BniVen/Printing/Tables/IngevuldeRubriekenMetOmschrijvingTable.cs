@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.BniVen.Entities.Bijlagen;
 using Velrorel.Biztax.Printing.TableCreaters;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Entities;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.Printing.Elements;
-using Velrorel.Printing.ValueFormatting;
 
 namespace Velrorel.BniVen.Printing.Tables
 {

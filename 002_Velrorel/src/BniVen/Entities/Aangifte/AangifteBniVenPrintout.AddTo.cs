@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Velrorel.Core.Domain.Rubrieken;
+using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
+using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
+using Velrorel.Printing;
+using Velrorel.Printing.Elements;
+
+namespace Velrorel.BniVen.Entities.Aangifte
+{
+    public partial class AangifteBniVenPrintout
+    {
+        /// <summary>
+        /// Prints the return in the shape of the Rpb printout: the title on a first section of its own,
+        /// then one table with every amount of the 275.1.B taxonomy that is filled in (not 0), each with
+        /// its text and its field code, in the order of the taxonomy.
+        /// </summary>
+        public void AddTo(PrintDocument document)
+        {
+            PrintDocumentSection<IPrintElement> section = document.NewSection(true, true);
+            section.SectionTitle = "";
+            section.AddElement(new H1(Aangifte2752A1Txt_g.Title));
+
+            section = document.NewSection(true, false);
+            section.SectionTitle = "";
+            section.AddElement(new Table(Aangifte2752A1Txt_g.Title, true)
+            {
+                Columns = new List<TableColumn>
+                {
+                    new TableColumnOmschrijving(),
+                    new TableColumnRubriekNummers { Header = ColumnHeadersTxt.Rubrieknummers },
+                    new TableColumnAangifteRubriek { Header = ColumnHeadersTxt.BelastbaarTijdperk }
+                },
+                Rows = IngevuldeBedragen().ToList()
+            });
+        }
+
+        private IEnumerable<TableRow> IngevuldeBedragen()
+        {
+            var rubrieken = _am.GetRubriekCollection();
+            foreach (var concept in Enum.GetNames(typeof(AangifteBniVenTaxonomie)))
+            {
+                var id = (int)Enum.Parse(typeof(AangifteBniVenTaxonomie), concept);
+                if (!(rubrieken.Has(id) && rubrieken.GetRubriek(id) is Rubriek<double> bedrag) || bedrag.Value == 0) continue;
+                // The texts are keyed by the concept name without its "_D" (duration) suffix.
+                var omschrijving = Aangifte2752A1Txt_g.ResourceManager.GetString(concept.EndsWith("_D") ? concept.Substring(0, concept.Length - 2) : concept) ?? concept;
+                yield return new TableRow(new List<ITableCell>
+                {
+                    new TableCellOmschrijving(omschrijving),
+                    new TableCellRubriekNummers(id.ToString()),
+                    new TableCellInputNumeric(bedrag.Value)
+                });
+            }
+        }
+    }
+}
