@@ -93,5 +93,23 @@ namespace Velrorel.Core.Translations {
                 return ResourceManager.GetString("RubriekStringMinLengthError", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Deze functie is niet beschikbaar in de voorlopige versie.
+        /// </summary>
+        public static string NietInVoorlopigeVersie {
+            get {
+                return ResourceManager.GetString("NietInVoorlopigeVersie", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Voorlopige versie
+        /// </summary>
+        public static string T_Voorlopige_versie {
+            get {
+                return ResourceManager.GetString("T_Voorlopige_versie", resourceCulture);
+            }
+        }
     }
 }

@@ -6,6 +6,7 @@ using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 using System;
+using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.Hulpschermen;
 
 namespace Velrorel.Biztax.ViewModels.FiscaleGegevensOnderneming
 {

@@ -11,6 +11,7 @@ using Velrorel.Core.WPF.Windows.ViewModels;
 using WelmeNex.Velrorel.Utility;
 using WelmeNex.Velrorel.Utility.VelrorelSettings;
 using Velrorel.Biztax.Entities;
+using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.Hulpschermen;
 
 namespace Velrorel.Biztax.ViewModels.Importers
 {

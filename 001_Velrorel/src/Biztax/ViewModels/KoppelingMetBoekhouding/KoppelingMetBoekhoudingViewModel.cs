@@ -13,6 +13,7 @@ using Velrorel.Core.WPF.Windows.ViewModels;
 using Velrorel.Biztax.Entities.ExactOnline;
 using Velrorel.Biztax.Entities.KoppelingMetBoekhouding;
 using Settings = WelmeNex.Velrorel.Utility.Settings;
+using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.Hulpschermen;
 
 namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
 {

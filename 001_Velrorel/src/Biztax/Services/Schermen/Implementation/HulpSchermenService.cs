@@ -6,6 +6,7 @@ using Velrorel.Core.WPF.UserControls.ViewModels.Common;
 using Velrorel.Core.WPF.Windows.ViewModels;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Biztax;
+using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels.Hulpschermen;
 
 namespace Velrorel.Biztax.Services.Schermen.Implementation
 {

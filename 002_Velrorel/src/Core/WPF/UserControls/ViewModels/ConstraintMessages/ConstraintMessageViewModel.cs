@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Caliburn.Micro;
 using Velrorel.Core.Domain;
-using Velrorel.Core.Domain.Constraints;
+using static Velrorel.Core.Domain.Constraints.GlobalConstraints;
 
 namespace Velrorel.Core.WPF.UserControls.ViewModels.ConstraintMessages
 {
