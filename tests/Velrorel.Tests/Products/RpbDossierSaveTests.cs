@@ -13,7 +13,7 @@ namespace Velrorel.Tests.Products
     /// </summary>
     public class RpbDossierSaveTests
     {
-        [Fact(Skip = "RubriekCollection.Add throws on the id 437 that AangifteRpbRubriekenInternProvider lists twice (as its comment says)")]
+        [Fact]
         public void ANewDossierSavedIntoAContainerAndLoadedAgainGivesBackItsValues()
         {
             var dossier = new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory());

@@ -39,9 +39,13 @@ namespace Velrorel.Core.Domain.Rubrieken
             Add(rubriek.Id, rubriek);
         }
 
+        /// <summary>
+        /// A rubriek added under an id that is already there replaces the earlier one: the
+        /// internal rubrieken of an aangifte are added after the public ones and win.
+        /// </summary>
         public new void Add(int id, IRubriek rubriek)
         {
-            base.Add(id, rubriek);
+            this[id] = rubriek;
             rubriek.OnValueChanged += (sender, args) => NotifyOfPropertyChange(id.ToString());
         }
 
