@@ -9,7 +9,6 @@ using Velrorel.Biztax.Printing.PrintoutFactories;
 using Velrorel.Biztax.Printing.Tables;
 using Velrorel.Biztax.Services.Printing;
 using Velrorel.Biztax.Services.Schermen;
-using Velrorel.Biztax.Tables;
 using Velrorel.Venb.Printing;
 
 namespace Velrorel.Venb.Startup.Installers
