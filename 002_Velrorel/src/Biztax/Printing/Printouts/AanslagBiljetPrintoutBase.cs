@@ -10,8 +10,8 @@ namespace Velrorel.Biztax.Printing.Printouts
     /// <summary>
     /// Drukt hoofdstukken van een aanslagbiljet af: per hoofdstuk een sectie met zijn titel, per
     /// sectie de omschrijving en een tabel van de entries. Hoofdstukken met de kolommen van de
-    /// aanslag (basis, tarief, belasting) gaan door de aangifterubrieken-tabel, de andere door de
-    /// tabel van ingevulde aangifterubrieken (code, belastbaar tijdperk).
+    /// aangifte (code, belastbaar tijdperk) gaan door de tabel van ingevulde aangifterubrieken,
+    /// de andere (basis, tarief, belasting; ook zonder kolomhoofden) door de aangifterubrieken-tabel.
     /// </summary>
     public abstract class AanslagBiljetPrintoutBase : IPrintout
     {
@@ -55,9 +55,12 @@ namespace Velrorel.Biztax.Printing.Printouts
                 section.AddElement(_rowFactory.CreateSectionDescription(sectie.Description));
             if (sectie.Entries == null || sectie.Entries.Count == 0) return;
 
-            var tableCreater = headers == AanslagBiljetSectieColumnHeaders.Aanslag
-                ? _aangifteRubriekenTableCreaterFactory.Create(sectie, headers)
-                : _ingevuldeAangifteRubriekenTableCreaterFactory.Create(sectie, headers);
+            // Only the return's rubrieken (code, taxable period) take the three-column table; an
+            // assessment section, also one without headers, has the base, rate and tax columns.
+            var isAangifte = headers == AanslagBiljetSectieColumnHeaders.Aangifte || headers == AanslagBiljetSectieColumnHeaders.SamenstellingBelastbaarInkomen;
+            var tableCreater = isAangifte
+                ? _ingevuldeAangifteRubriekenTableCreaterFactory.Create(sectie, headers)
+                : _aangifteRubriekenTableCreaterFactory.Create(sectie, headers);
             section.AddElement(tableCreater.Table());
         }
     }
