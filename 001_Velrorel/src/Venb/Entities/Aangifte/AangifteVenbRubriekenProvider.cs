@@ -375,7 +375,13 @@ Creater.CreateRubriek<string>(202010676, string.Empty, AangifteRestrictions.Stri
 Creater.CreateRubriek<string>(202010677, string.Empty, AangifteRestrictions.String),
 Creater.CreateRubriek<string>(202010678, string.Empty, AangifteRestrictions.String),
 Creater.CreateRubriek<string>(202010679, string.Empty, AangifteRestrictions.String),
-Creater.CreateRubriek<string>(2020106710, string.Empty, AangifteRestrictions.String)
+Creater.CreateRubriek<string>(2020106710, string.Empty, AangifteRestrictions.String),
+// Gemobiliseerde reserves (vanaf aanslagjaar 2021): begin, einde, aangroei, belastbaar aan 15% en aan 10%
+Creater.CreateRubriek<double>(2021001, 0, AangifteRestrictions.NonNegativeMonetary14D2),
+Creater.CreateRubriek<double>(2021002, 0, AangifteRestrictions.NonNegativeMonetary14D2),
+Creater.CreateRubriek<double>(2021003, 0, AangifteRestrictions.NonNegativeMonetary14D2),
+Creater.CreateRubriek<double>(2021004, 0, AangifteRestrictions.NonNegativeMonetary14D2),
+Creater.CreateRubriek<double>(2021005, 0, AangifteRestrictions.NonNegativeMonetary14D2)
             };
         }
     }

@@ -28,7 +28,7 @@ namespace Velrorel.BniVen.Entities.Aangifte
             var rubriekenProvider = new VerworpenUitgavenRubriekenProvider();
             var defaultValuesProvider = new VerworpenUitgavenDefaultValuesProviderService();
 
-            return Velrorel.Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(rubriekenProvider, defaultValuesProvider);
+            return (Velrorel.Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven)Velrorel.Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(rubriekenProvider, defaultValuesProvider);
         }
 
         /// <summary>
