@@ -83,7 +83,7 @@ namespace Velrorel.Venb.Factories
             var rubriekenProvider = new VerworpenUitgavenRubriekenProvider();
             // These defaults are the fallback the disallowed expenses loader gets, for use when a
             // dossier holds no disallowed expenses.
-            VerworpenUitgaven defaultVerworpenUitgaven = VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(rubriekenProvider, defaultRubriekValuesProvider);
+            VerworpenUitgaven defaultVerworpenUitgaven = (VerworpenUitgaven)VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(rubriekenProvider, defaultRubriekValuesProvider);
 
             var aangifteFromXmlLoader = new AangifteFromDossierXmlLoader(rubriekenFromXmlLoaderAll, new RubriekBaseCollection());
             var venbRubrieken = new VenbDirectFromDossierXmlLoader(rubriekenFromXmlLoaderAll, new RubriekBaseCollection());

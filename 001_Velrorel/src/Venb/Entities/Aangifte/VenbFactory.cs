@@ -41,7 +41,7 @@ namespace Velrorel.Venb.Entities.Aangifte
         {
             // Unlike the ledger link, this fills the disallowed expenses with their default
             // values.
-            return Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(new VerworpenUitgaven.VerworpenUitgavenRubriekenProvider(), new VerworpenUitgaven.VerworpenUitgavenDefaultValuesProviderService());
+            return (Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven)Biztax.Entities.VerworpenUitgaven.VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(new VerworpenUitgaven.VerworpenUitgavenRubriekenProvider(), new VerworpenUitgaven.VerworpenUitgavenDefaultValuesProviderService());
         }
 
 
