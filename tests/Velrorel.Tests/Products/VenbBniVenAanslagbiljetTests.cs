@@ -5,6 +5,10 @@ using Velrorel.Biztax.Aangiftes.Providers;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
 using Velrorel.BniVen.Entities.Aangifte;
+using Velrorel.Biztax.Entities;
+using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
+using Velrorel.Printing;
+using Velrorel.Printing.Elements;
 using Xunit;
 using BniVen = Velrorel.BniVen;
 using Venb = Velrorel.Venb;
@@ -79,6 +83,23 @@ namespace Velrorel.Tests.Products
             // 50000 tax; the increase for a full year is 6.75% of it: 3375, so 53375 in all.
             Assert.Equal(3375, aanslag.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering, 2);
             Assert.Equal(53375, aanslag.BelastingTeBetalen, 2);
+        }
+
+        [Fact]
+        public void TheBniVenReturnPrintoutListsOnlyTheFilledInAmounts()
+        {
+            var bniVen = Aangifte<AangifteBniVenTaxonomie>(new AangifteBniVenRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(2020, 1, 1));
+            bniVen.Set((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            var document = new PrintDocument();
+
+            new AangifteBniVenPrintout(new AangifteManager(bniVen), null).AddTo(document);
+
+            // The title section, then one table with the single amount that is not 0.
+            Assert.Equal(2, document.Sections.Count);
+            var tabel = Assert.IsType<Table>(Assert.Single(document.Sections[1].Elements));
+            var rij = Assert.Single(tabel.Rows);
+            Assert.Equal(Aangifte2752A1Txt_g.BasicTaxableAmountCommonRateCITRN, rij.Cells[0].GetData());
+            Assert.Equal(((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D).ToString(), rij.Cells[1].GetData());
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Velrorel.Venb.Entities.Aangifte
         /// <summary>
         /// Prints the return in the shape of the Rpb printout: the title on a first section of its own,
         /// then one table with every amount of the 275.1.A taxonomy that is filled in (not 0), each with
-        /// its text and its field code, in the order of the taxonomy.
+        /// its text and its field code, in the order of the field codes.
         /// </summary>
         public void AddTo(PrintDocument document)
         {
@@ -39,12 +39,14 @@ namespace Velrorel.Venb.Entities.Aangifte
         private IEnumerable<TableRow> IngevuldeBedragen()
         {
             var rubrieken = _am.GetRubriekCollection();
-            foreach (var concept in Enum.GetNames(typeof(AangifteVenbTaxonomie)))
+            // Some fields have more than one name in the taxonomy: each field is printed once.
+            foreach (var namen in Enum.GetNames(typeof(AangifteVenbTaxonomie)).GroupBy(naam => (int)Enum.Parse(typeof(AangifteVenbTaxonomie), naam)))
             {
-                var id = (int)Enum.Parse(typeof(AangifteVenbTaxonomie), concept);
+                var id = namen.Key;
                 if (!(rubrieken.Has(id) && rubrieken.GetRubriek(id) is Rubriek<double> bedrag) || bedrag.Value == 0) continue;
                 // The texts are keyed by the concept name without its "_D" (duration) suffix.
-                var omschrijving = Aangifte2751ATxt_g.ResourceManager.GetString(concept.EndsWith("_D") ? concept.Substring(0, concept.Length - 2) : concept) ?? concept;
+                var omschrijving = namen.Select(naam => Aangifte2751ATxt_g.ResourceManager.GetString(naam.EndsWith("_D") ? naam.Substring(0, naam.Length - 2) : naam))
+                    .FirstOrDefault(tekst => tekst != null) ?? namen.First();
                 yield return new TableRow(new List<ITableCell>
                 {
                     new TableCellOmschrijving(omschrijving),
