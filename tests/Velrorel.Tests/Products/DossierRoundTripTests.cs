@@ -16,11 +16,7 @@ namespace Velrorel.Tests.Products
     /// </summary>
     public class DossierRoundTripTests
     {
-        // The internal rubrieken providers list 437 twice (as the Rpb one's comment says); the
-        // return is built once RubriekCollection.Add accepts a repeated id.
-        const string HerhaaldeRubriek = "RubriekCollection.Add throws on the repeated rubriek id 437";
-
-        [Fact(Skip = HerhaaldeRubriek)]
+        [Fact]
         public void Rpb()
         {
             var dossier = new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory());
@@ -37,7 +33,7 @@ namespace Velrorel.Tests.Products
             Assert.Equal("Vzw De Test", geladen.DossierInfoVennootschap.DossierNaam);
         }
 
-        [Fact(Skip = HerhaaldeRubriek)]
+        [Fact]
         public void BniVen()
         {
             var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
