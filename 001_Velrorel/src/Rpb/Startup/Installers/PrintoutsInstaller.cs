@@ -3,7 +3,6 @@ using Castle.MicroKernel.SubSystems.Configuration;
 using Castle.Windsor;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Creation.Factories;
-using Velrorel.Biztax.CustomControls.DocumentTextEdit;
 using Velrorel.Biztax.Printing;
 using Velrorel.Biztax.Printing.PrintoutFactories;
 using Velrorel.Biztax.Printing.Tables;

@@ -6,7 +6,6 @@ using Velrorel.Biztax.CustomControls;
 using Velrorel.Biztax.Services;
 using Velrorel.Biztax.Services.Localization;
 using Velrorel.Biztax.Services.Printing;
-using Velrorel.Biztax.Services.RubriekTeksten;
 using Velrorel.Core.Domain.AangifteDocuments;
 using Velrorel.Rpb.Entities.Aangifte;
 
