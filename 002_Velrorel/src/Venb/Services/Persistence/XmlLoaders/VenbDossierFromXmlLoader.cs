@@ -50,7 +50,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
             Load(dossierxmlLoaders, xmlLoaderService);
         }
 
-        public void LoadKoppelingBoekhouding(IDossierFromXmlLoaderService xmlLoaderService, Biztax.Entities.AangifteManager aangifte)
+        public void LoadKoppelingBoekhouding(IDossierFromXmlLoaderService xmlLoaderService, Velrorel.Biztax.Entities.AangifteManager aangifte)
         {
             // A null link loader is allowed and simply means no link is loaded.
             if(KoppelingBoekhoudingLoader != null)
