@@ -5,8 +5,6 @@ using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Services;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
-using Velrorel.Biztax.Aangiftes.Entities.Bijlagen.Corporate;
-using Velrorel.Core.Common.Rubrieken;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Domain.Aangiftes;
@@ -18,7 +16,7 @@ using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Math = System.Math;
 using Messages = Velrorel.Core.Resources.Translations.Vennootschappen.Messages;
 using System.Linq;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.Venb.Services.Biztax
 {

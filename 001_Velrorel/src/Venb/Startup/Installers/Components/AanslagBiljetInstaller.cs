@@ -11,7 +11,6 @@ using Velrorel.Biztax.Domain.AanslagBiljet;
 using Velrorel.Biztax.ViewModels.AanslagBiljet;
 using Velrorel.Biztax.ViewModels.AanslagBiljet.Entries;
 using Velrorel.Core.Domain.AanslagBiljet;
-using Velrorel.Core.Domain.AanslagBiljet.Entries;
 using Velrorel.Venb.Taxes;
 
 #endregion
