@@ -9,13 +9,11 @@ using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Printing;
 using Velrorel.Biztax.Printing.PrintoutFactories;
 using Velrorel.Biztax.Services;
-using Velrorel.Biztax.Services.Localization;
 using Velrorel.Biztax.Services.Printing;
 using Velrorel.Biztax.ViewModels;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Velrorel.Core.Services.DataFormatter;
 using Velrorel.Core.Domain;
-using Velrorel.Core.Domain.AangifteDocuments;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.PdfPrinting;
 using Velrorel.PdfPrinting.Converters;
@@ -68,9 +66,10 @@ namespace Velrorel.Tests.Printing
         }
 
         /// <summary>
-        /// The container as the product starts it for printing: its printout, assessment and
-        /// return installers, the dossier container, settings and text services, the print dialog;
-        /// then the dossier is opened.
+        /// The container as the product starts it: its installers of the printouts, the assessment,
+        /// the return and the texts; by hand what its services installer adds (the dossier
+        /// container, the typed factories, the settings) and the print dialog (its view model
+        /// installer loads WPF types). Then the dossier is opened.
         /// </summary>
         Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(IDossierBiztaxModule dossier)
         {
@@ -81,10 +80,9 @@ namespace Velrorel.Tests.Printing
                 Component.For<ICurrentDossierContainer>().ImplementedBy<CurrentDossierContainer>().DependsOn(Dependency.OnValue<BiztaxModules>(BiztaxModules.Rpb)),
                 Component.For(typeof(IFactory<>)).AsFactory(),
                 Component.For<ISettingsHelper>().ImplementedBy<SettingsHelper>(),
-                Component.For<IRubriekTextProviderFactory>().ImplementedBy<RubriekTextProviderRpbFactory>(),
-                Component.For<IAanslagBiljetLocalizationService>().ImplementedBy<AanslagBiljetLocalizationService>(),
-                Component.For<IAfdrukkenViewModel>().ImplementedBy<Rpb.ViewModels.AfdrukkenViewModel>().LifestyleTransient());
-            container.Install(new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(), new Rpb.Startup.Installers.AangifteInstaller());
+                Component.For<IAfdrukkenViewModel>().ImplementedBy<Rpb.ViewModels.AfdrukkenViewModel>());
+            container.Install(new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(),
+                new Rpb.Startup.Installers.AangifteInstaller(), new Rpb.Startup.Installers.ResourceTextProviderInstaller());
 
             // The printout factories follow the dossier from the moment they exist, as in the
             // program, where the shell builds them before a dossier is opened.
