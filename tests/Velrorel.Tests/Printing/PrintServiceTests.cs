@@ -9,6 +9,9 @@ using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Printing;
 using Velrorel.Biztax.Printing.PrintoutFactories;
 using Velrorel.Biztax.Services;
+using Velrorel.BniVen.Entities;
+using Velrorel.BniVen.Entities.Aangifte;
+using Velrorel.BniVen.Factories;
 using Velrorel.Biztax.Services.Printing;
 using Velrorel.Biztax.ViewModels;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
@@ -66,29 +69,54 @@ namespace Velrorel.Tests.Printing
         }
 
         /// <summary>
-        /// The container as the product starts it: its installers of the printouts, the assessment,
-        /// the return and the texts; by hand what its services installer adds (the dossier
-        /// container, the typed factories, the settings) and the print dialog (its view model
-        /// installer loads WPF types). Then the dossier is opened.
+        /// The container as the product starts it: its installers of the printouts, the assessment
+        /// and the texts (and of the return where it compiles); by hand what its services
+        /// installer adds (the dossier container, the typed factories, the settings) and the print
+        /// dialog (its view model installer loads WPF types). Then the dossier is opened.
         /// </summary>
-        Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(IDossierBiztaxModule dossier)
+        TAfdrukken Afdrukken<TAfdrukken>(BiztaxModules module, IDossierBiztaxModule dossier, IWindsorInstaller[] installers, params IRegistration[] registraties)
+            where TAfdrukken : class, IAfdrukkenViewModel
         {
             var container = new WindsorContainer();
             container.AddFacility<TypedFactoryFacility>();
             container.Register(
                 Component.For<IPdfPrinterFactory>().ImplementedBy<TestPdfPrinterFactory>().DependsOn(Dependency.OnValue("Map", _map)),
-                Component.For<ICurrentDossierContainer>().ImplementedBy<CurrentDossierContainer>().DependsOn(Dependency.OnValue<BiztaxModules>(BiztaxModules.Rpb)),
+                Component.For<ICurrentDossierContainer>().ImplementedBy<CurrentDossierContainer>().DependsOn(Dependency.OnValue<BiztaxModules>(module)),
                 Component.For(typeof(IFactory<>)).AsFactory(),
                 Component.For<ISettingsHelper>().ImplementedBy<SettingsHelper>(),
-                Component.For<IAfdrukkenViewModel>().ImplementedBy<Rpb.ViewModels.AfdrukkenViewModel>());
-            container.Install(new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(),
-                new Rpb.Startup.Installers.AangifteInstaller(), new Rpb.Startup.Installers.ResourceTextProviderInstaller());
+                Component.For<IAfdrukkenViewModel>().ImplementedBy<TAfdrukken>());
+            container.Register(registraties);
+            container.Install(installers);
 
             // The printout factories follow the dossier from the moment they exist, as in the
             // program, where the shell builds them before a dossier is opened.
             container.Resolve<IPrintService>();
             container.Resolve<ICurrentDossierContainer>().SetDossier(dossier);
-            return (Rpb.ViewModels.AfdrukkenViewModel)container.Resolve<IAfdrukkenViewModel>();
+            return (TAfdrukken)container.Resolve<IAfdrukkenViewModel>();
+        }
+
+        Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(DossierRpb dossier)
+        {
+            return Afdrukken<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
+            {
+                new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(),
+                new Rpb.Startup.Installers.AangifteInstaller(), new Rpb.Startup.Installers.ResourceTextProviderInstaller()
+            });
+        }
+
+        /// <summary>
+        /// BniVen's return installer waits on its AangifteDocumentFactory: its annex service (an
+        /// internal class, so named) and rubriek mapper are registered here as it would.
+        /// </summary>
+        BniVen.ViewModels.AfdrukkenViewModel AfdrukkenBniVen(DossierBniVen dossier)
+        {
+            return Afdrukken<BniVen.ViewModels.AfdrukkenViewModel>(BiztaxModules.BniVen, dossier, new IWindsorInstaller[]
+            {
+                new BniVen.Startup.Installers.PrintoutsInstaller(), new BniVen.Startup.Installers.Components.AanslagBiljetInstaller(),
+                new BniVen.Startup.Installers.ResourceTextProviderInstaller()
+            },
+                Component.For<IBijlageFromDossierService>().ImplementedBy(typeof(DossierBniVen).Assembly.GetType("Velrorel.BniVen.Services.BijlageFromDossierBniVenService", true)),
+                Component.For<IInternalRubriekToAangifteRubriekMapper>().ImplementedBy<BniVen.Entities.Aangifte.InternalRubriekToAangifteRubriekMapper>());
         }
 
         static DossierRpb DossierRpb()
@@ -152,6 +180,33 @@ namespace Velrorel.Tests.Printing
             Assert.Contains(Aangifte274APT8.Titel.Replace(" ", string.Empty), text);
             Assert.Contains("verslag-raad-van-bestuur.pdf", text);
             Assert.False(File.Exists(Path.Combine(_map, ColumnHeadersTxt.PrintPDFVenb + ".pdf")));
+        }
+
+        /// <summary>
+        /// BniVen: the short version holds the taxable result at the common rate and its tax of
+        /// 25% (a starting SME pays no increase); the full return holds the filled annex.
+        /// </summary>
+        [Fact]
+        public void BniVenBeknoptEnBiztaxAangifte()
+        {
+            var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
+            dossier.DossierInfoVennootschap.DossierNaam = "Foreign Printer Ltd";
+            dossier.HoofdAangifte.Rubrieken.Set(497, true);
+            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            dossier.Aangifte274APT8.Bijlage1.Value = "jaarrekening-bijkantoor.pdf";
+
+            AfdrukkenBniVen(dossier).Print();
+            var afdrukken = AfdrukkenBniVen(dossier);
+            afdrukken.PrintoutSelectie.BiztaxAangifte = true;
+            afdrukken.Print();
+
+            var beknopt = PdfText(ColumnHeadersTxt.PrintPDFVenb);
+            Assert.Contains("ForeignPrinterLtd", beknopt);
+            Assert.Contains(Bedrag(200000), beknopt);
+            Assert.Contains(Bedrag(50000), beknopt);
+            var aangifte = PdfText(ColumnHeadersTxt.PrintPDFBiztax);
+            Assert.Contains("ForeignPrinterLtd", aangifte);
+            Assert.Contains("jaarrekening-bijkantoor.pdf", aangifte);
         }
 
         public void Dispose()
