@@ -28,6 +28,6 @@ namespace Velrorel.Venb.Factories
             => VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(new VerworpenUitgavenRubriekenProvider(), new VerworpenUitgavenDefaultValuesProviderService());
 
         static IVerworpenUitgaven Create()
-            => new VerworpenUitgaven(new VerworpenUitgavenRubriekenProvider(), new VerworpenUitgavenDefaultValuesProviderService());
+            => new VerworpenUitgaven { RubriekenProviderService = new VerworpenUitgavenRubriekenProvider() };
     }
 }
