@@ -1,3 +1,8 @@
+using System.Globalization;
+using System.Linq;
+using System.Xml.Linq;
+using Velrorel.Biztax.Services.Persistence.XmlSavers;
+using Velrorel.Biztax.Services.Persistence.XmlSavers.Bijlagen;
 using Velrorel.BniVen.Entities;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.BniVen.Factories;
@@ -6,6 +11,10 @@ using Velrorel.Core.DossierContainer;
 using Velrorel.Rpb.Entities;
 using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Rpb.Factories;
+using Velrorel.Venb.Entities;
+using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Services.Persistence;
+using Velrorel.Venb.Services.Persistence.XmlSavers;
 using Xunit;
 
 namespace Velrorel.Tests.Products
@@ -47,6 +56,34 @@ namespace Velrorel.Tests.Products
 
             Assert.Equal(12500d, geladen.HoofdAangifte.Rubrieken.Get((int)AangifteBniVenTaxonomie.PrepaymentFirstQuarter_D));
             Assert.Equal("Foreign Test Ltd", geladen.DossierInfoVennootschap.DossierNaam);
+        }
+
+        /// <summary>
+        /// Venb's loader factory waits on VerworpenUitgavenOldToNewRubriekMapperService, so this saves
+        /// with the savers DossierManagerVenbFactory wires and reads dossier.xml back.
+        /// </summary>
+        [Fact]
+        public void VenbIsSavedWithItsValues()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            dossier.DossierInfoVennootschap.DossierNaam = "Test NV";
+            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D, 12500d);
+            var rubriekSaver = new RubriekToXmlSaver();
+            var verworpenUitgavenSaver = new VerworpenUitgavenToXmlSaver(new VerworpenUitgaveToXmlSaver());
+            var saver = new VenbDossierToDossierContainerSaver(
+                new VenbDossierToXmlSaver(new AangifteRubriekenToXmlSaver(rubriekSaver), new DossierInfoToXmlSaver(), verworpenUitgavenSaver,
+                    new BiztaxPersoonGegevensToXmlSaver(), new BiztaxBijlagenToXmlSaver(), new KoppelingBoekhoudingToXmlSaver(new KoppelingPlanToXmlSaver(), verworpenUitgavenSaver)),
+                new BijlageToXmlSaver(rubriekSaver, new BijlageTableToXmlSaver(rubriekSaver)));
+            var container = new InMemoryDossierContainer();
+
+            new DossierLoaderVenb(null, null, saver).Save(container, dossier);
+
+            XDocument xml;
+            using (var stream = container.OpenRead("dossier.xml"))
+                xml = XDocument.Load(stream);
+            var rubriek = xml.Descendants().First(e => (string)e.Attribute("id") == ((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D).ToString());
+            Assert.Equal(12500d, double.Parse((string)rubriek.Attribute("waarde"), CultureInfo.InvariantCulture));
+            Assert.Contains("Test NV", xml.ToString());
         }
     }
 }

@@ -44,6 +44,9 @@ namespace Velrorel.Venb.Entities.Aangifte
 				Creater.CreateRubriek(390,0.0,AangifteRestrictions.NonNegativeMonetary14D2),
 				Creater.CreateRubriek(391,0.0,AangifteRestrictions.NonNegativeMonetary14D2),
 				Creater.CreateRubriek(1506,0.0,AangifteRestrictions.Monetary14D2),
+				// Remaining result before the distribution by origin, Belgium and no tax treaty (set by the calculation)
+				Creater.CreateRubriek(202114301,0.0,AangifteRestrictions.NonNegativeMonetary14D2),
+				Creater.CreateRubriek(202114302,0.0,AangifteRestrictions.NonNegativeMonetary14D2),
 				Creater.CreateRubriek(437,false,AangifteRestrictions.Boolean),
 				Creater.CreateRubriek(294,false,AangifteRestrictions.Boolean),
 				Creater.CreateRubriek(295,false,AangifteRestrictions.Boolean),
