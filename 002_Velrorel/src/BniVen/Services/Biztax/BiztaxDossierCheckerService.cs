@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using Velrorel.Biztax.Services;
 using Velrorel.Biztax.Entities;
-using Velrorel.BniVen.Entities.Bijlagen;
 using Velrorel.Biztax.Domain;
 using Velrorel.BniVen.Entities;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 
 namespace Velrorel.BniVen.Services.Biztax

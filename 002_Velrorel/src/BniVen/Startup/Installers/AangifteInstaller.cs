@@ -3,8 +3,6 @@ using Castle.MicroKernel.SubSystems.Configuration;
 using Castle.Windsor;
 using Velrorel.Core.Domain.Constraints;
 using Velrorel.BniVen.Entities.Aangifte;
-using Velrorel.BniVen.Entities.AangifteDocuments;
-using Velrorel.BniVen.Interfaces;
 using Velrorel.BniVen.Services;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Domain.AangifteDocumentFactories;

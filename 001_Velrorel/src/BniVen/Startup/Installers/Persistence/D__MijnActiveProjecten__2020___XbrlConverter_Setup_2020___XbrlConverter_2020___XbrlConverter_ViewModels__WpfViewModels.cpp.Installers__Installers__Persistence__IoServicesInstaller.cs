@@ -4,10 +4,7 @@ using Castle.Windsor;
 using Castle.MicroKernel.SubSystems.Configuration;
 
 
-using Velrorel.Biztax.Domain.Services.Dossiers;
 using Velrorel.Biztax.Services.Persistence;
-using Velrorel.Biztax.Services.SerializationServices.XmlLoaders;
-using Velrorel.Biztax.Services.SerializationServices.XmlLoaders.Interfaces;
 using Velrorel.Biztax.Services.Persistence.XmlLoaders;
 using Velrorel.Biztax.Services.DossierDialogs;
 

@@ -6,9 +6,7 @@ using Castle.MicroKernel.SubSystems.Configuration;
 using Velrorel.Biztax.Services.Schermen;
 using Velrorel.Biztax.Services.Schermen.Implementation;
 using Velrorel.Core.Domain;
-using Velrorel.Biztax.Services.Schermen.JumpTo;
 using Velrorel.Biztax.GebruikStatistiek;
-using Velrorel.Biztax.Entities.Aangifte.Vennootschap.Factories;
 using Velrorel.BniVen.Entities;
 
 namespace Velrorel.BniVen.Startup.Installers.Services

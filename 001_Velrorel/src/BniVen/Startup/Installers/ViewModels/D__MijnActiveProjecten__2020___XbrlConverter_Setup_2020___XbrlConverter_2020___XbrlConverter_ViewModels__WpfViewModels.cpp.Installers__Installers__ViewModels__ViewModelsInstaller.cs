@@ -8,17 +8,12 @@ using Castle.MicroKernel.SubSystems.Configuration;
 using Velrorel.Core.Domain;
 using Velrorel.Core.WPF.UserControls.ViewModels.VelrorelWindow;
 using Velrorel.Biztax.ViewModels;
-using Velrorel.Biztax.CoreNavigationMenu;
-using Velrorel.Biztax.Features.FeatureConstraints;
 using Velrorel.Core.WPF.UserControls.ViewModels.ConstraintMessages;
 
 using Velrorel.Biztax.ViewModels.Bijlagen;
 using Velrorel.Biztax.ViewModels.CoreDialogs;
 using Velrorel.BniVen.ViewModels;
-using Velrorel.Biztax.FeatureConstraints;
 
-using Velrorel.Biztax.Features.Interfaces;
-using Velrorel.Biztax.App.Features.FeatureConstraints;
 
 using Velrorel.Biztax.Domain.Navigation;
 
@@ -26,40 +21,23 @@ using Velrorel.Biztax.Entities;
 using Velrorel.BniVen.Entities;
 
 
-using Velrorel.Biztax.CoreNavigationMenu.Interfaces;
 
-using Velrorel.Biztax.CoreNavigationMenu;
 using Velrorel.Biztax.Services.NavigationMenu;
 
-using Velrorel.Biztax.Domain.Services.Dossiers;
 using Velrorel.Biztax.Services.Persistence;
 
 
 
-using Velrorel.Biztax.Services.SerializationServices.XmlLoaders;
-using Velrorel.Biztax.Services.SerializationServices.XmlLoaders.Interfaces;
-using Velrorel.Biztax.Entities.HulpData;
 using Velrorel.Biztax.Services.Persistence.XmlLoaders;
 using Velrorel.Biztax.Services.Persistence.XmlSavers;
-using Velrorel.Biztax.Services.Persistence.Interfaces;
 using Velrorel.Biztax.Services.DossierDialogs;
 using Velrorel.Biztax.ViewModels.DetailSchermenAangifte;
-using Velrorel.Biztax.Dialogs;
-using Velrorel.Biztax.ViewModels.DetailSchermenAangifte.Interfaces;
-using Velrorel.Biztax.Services.Schermen.JumpTo;
 using Velrorel.Biztax.ViewModels.Taxwin;
 using Velrorel.Core.WPF.UserControls.ViewModels;
-using Velrorel.Biztax.CoreViewModels;
-using Velrorel.Biztax.CoreBindableModels;
-using Velrorel.Biztax.Services.CoreWindows.CommonControls.Interfaces;
-using Velrorel.Biztax.Services.CoreWindows.CommonControls;
 using Velrorel.Core.WPF.UserControls.ViewModels.Common;
 using Velrorel.Core.WPF.Windows.ViewModels;
-using Velrorel.Biztax.ViewModels.Enums;
 using Velrorel.Biztax.ViewModels.Toolbar;
 using Velrorel.Biztax.ViewModels.NavigationMenu;
-using Velrorel.Biztax.Services.NavigationMenu.Factories;
-using Velrorel.Core.WPF.Services.ThreadDispatcher;
 using WelmeNex.Velrorel.Utility;
 
 

@@ -2,7 +2,6 @@ using Castle.MicroKernel.Registration;
 using Castle.MicroKernel.SubSystems.Configuration;
 using Castle.Windsor;
 using Velrorel.Core.Services;
-using Velrorel.Core.WPF.UserControls.ViewModels.Controls;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
 
 namespace Velrorel.BniVen.Startup.Installers.ViewModels
