@@ -2,20 +2,14 @@ using Castle.MicroKernel.Registration;
 using Castle.MicroKernel.SubSystems.Configuration;
 using Castle.Windsor;
 using Velrorel.Biztax.Aangiftes.Entities;
-using Velrorel.Biztax.Aangiftes.Entities.FiscaleConstraints;
 using Velrorel.Core.DossierContainer;
-using Velrorel.Biztax.Aangiftes.Entities.Persistence;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Domain.AangifteDocumentFactories;
-using Velrorel.Biztax.Entities.Persistence;
 using Velrorel.Biztax.Services;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Constraints;
 using Velrorel.Venb.Entities.Aangifte;
-using Velrorel.Venb.Entities.AangifteConstraints;
 using Velrorel.Venb.Entities.AangifteDocuments;
-using Velrorel.Venb.Entities.Persistence;
-using Velrorel.Venb.Entities.XavierDocuments;
 using Velrorel.Venb.Services;
 
 namespace Velrorel.Venb.Startup.Installers

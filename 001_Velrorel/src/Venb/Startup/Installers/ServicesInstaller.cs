@@ -16,12 +16,10 @@ using Velrorel.Core.Services;
 using Velrorel.Core.Services.ControleUpdate;
 using Velrorel.Core.Services.Wrappers;
 using Velrorel.Core.Services.Wrappers.Implementations;
-using Velrorel.Core.Services.WPFdialogs;
 using Velrorel.Biztax.Services;
 using Velrorel.Biztax.Entities;
 using Velrorel.Core.Entities;
 using Velrorel.Core;
-using Velrorel.Core.DossierContainer.Persistence.Annotaties;
 using Velrorel.Core.Domain;
 using Velrorel.Biztax.Services.CommandLineArguments;
 using Velrorel.Biztax.Domain;
@@ -33,7 +31,6 @@ using Velrorel.Biztax.ViewModels;
 using Velrorel.Biztax.ViewModels.RecentlyUsedDossiers;
 using Velrorel.Venb.Services.Schermen;
 using Velrorel.Biztax.Services.Schermen;
-using Velrorel.Biztax.Domain.Bijlagen;
 
 namespace Velrorel.Venb.Startup.Installers
 {

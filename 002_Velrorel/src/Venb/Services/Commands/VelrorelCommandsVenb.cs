@@ -17,7 +17,6 @@ using Velrorel.Biztax.Services.Commands;
 using Velrorel.Core;
 using Velrorel.Core.Services.Commands;
 using Velrorel.Core.Services.ControleUpdate;
-using Velrorel.Core.Services.Printing;
 using Velrorel.Core.Services.Wrappers;
 using Velrorel.Core.WPF.Windows.ViewModels;
 using Velrorel.Venb.Entities;
@@ -32,9 +31,7 @@ using Velrorel.Venb.Entities.Aangifte;
 using System.IO;
 using Velrorel.Core.Resources.Translations.Vennootschappen.ViewModels;
 using Velrorel.Venb.ViewModels.NieuwDossierDialog;
-using Velrorel.Biztax.Entities.Entity_Tools;
 using Velrorel.Core.Resources;
-using Velrorel.Venb.Resources.Emails;
 using Velrorel.Venb.ViewModels.Importers;
 
 #endregion

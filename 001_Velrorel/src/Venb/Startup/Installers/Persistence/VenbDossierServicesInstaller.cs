@@ -4,8 +4,6 @@ using Castle.Windsor;
 using Velrorel.Biztax.GebruikStatistiek;
 using Velrorel.Biztax.Services.Commands;
 using Velrorel.Biztax.Services.DossierDialogs;
-using Velrorel.Biztax.Services.DossierServices;
-using Velrorel.Biztax.Services.DossierServices.Implementation;
 using Velrorel.Core;
 using Velrorel.Biztax.Entities;
 using Velrorel.Core.Services;
