@@ -2,7 +2,7 @@ using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Services;
 using Velrorel.Core.Entities;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.Rpb.Services.Biztax
 {

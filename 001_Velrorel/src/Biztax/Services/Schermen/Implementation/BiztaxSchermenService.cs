@@ -89,6 +89,10 @@ namespace Velrorel.Biztax.Services.Schermen.Implementation
 
         public void ShowBiztaxInGroepAanmaken()
         {
+            // The content service gives the group screen, or the preliminary-version notice in its
+            // place; both are tool window content.
+            var vm = (IToolWindowContentScreen) _biztaxSchermenContentService.GetBiztaxAanmakenInGroepScreen();
+            Show(BiztaxInGroepTranslation.Titel, vm);
         }
     }
 }
