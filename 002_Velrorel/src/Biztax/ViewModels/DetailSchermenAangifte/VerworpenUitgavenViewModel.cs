@@ -54,7 +54,6 @@ namespace Velrorel.Biztax.ViewModels.DetailSchermenAangifte
         public void Toevoegen()
         {
             var uitgave = VerworpenUitgaven.CreateVerworpenUitgaveFor(RubriekId);
-            VerworpenUitgaven.AddVerworpenUitgaveToRubriek(RubriekId, uitgave);
             VolgTotaal(uitgave);
             SelectedUitgave = uitgave;
             NotifyOfPropertyChange(() => Uitgaven);
