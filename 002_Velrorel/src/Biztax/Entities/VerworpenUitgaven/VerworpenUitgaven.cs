@@ -10,6 +10,17 @@ namespace Velrorel.Biztax.Entities.VerworpenUitgaven
     public class VerworpenUitgaven : IVerworpenUitgaven
     {
         private readonly Dictionary<int, IList<IVerworpenUitgave>> _uitgaven = new Dictionary<int, IList<IVerworpenUitgave>>();
+        private readonly IVerworpenUitgavenDefaultValuesProviderService _defaultValuesProvider;
+
+        /// <summary>
+        /// Zonder rubrieken; een uitgave die later voor een rubriek gemaakt wordt krijgt het
+        /// standaard percentage verworpen van die rubriek.
+        /// </summary>
+        public VerworpenUitgaven(IVerworpenUitgavenRubriekenProviderService rubriekenProvider, IVerworpenUitgavenDefaultValuesProviderService defaultValuesProvider)
+        {
+            RubriekenProviderService = rubriekenProvider;
+            _defaultValuesProvider = defaultValuesProvider;
+        }
 
         public IVerworpenUitgavenRubriekenProviderService RubriekenProviderService { get; set; }
 
@@ -19,13 +30,10 @@ namespace Velrorel.Biztax.Entities.VerworpenUitgaven
         /// </summary>
         public static IVerworpenUitgaven GenerateDefaultVerworpenUitgaven(IVerworpenUitgavenRubriekenProviderService rubriekenProvider, IVerworpenUitgavenDefaultValuesProviderService defaultValuesProvider)
         {
-            var verworpenUitgaven = new VerworpenUitgaven { RubriekenProviderService = rubriekenProvider };
+            var verworpenUitgaven = new VerworpenUitgaven(rubriekenProvider, defaultValuesProvider);
             foreach (var rubriekId in rubriekenProvider.GetRubrieken())
             {
-                verworpenUitgaven.AddRubriek(rubriekId);
-                var uitgave = verworpenUitgaven.CreateVerworpenUitgave();
-                uitgave.PctVerworpen = defaultValuesProvider.GetDefaultPctVerworpen(rubriekId);
-                verworpenUitgaven.AddVerworpenUitgaveToRubriek(rubriekId, uitgave);
+                verworpenUitgaven.CreateVerworpenUitgaveFor(rubriekId);
             }
             return verworpenUitgaven;
         }
@@ -74,7 +82,7 @@ namespace Velrorel.Biztax.Entities.VerworpenUitgaven
 
         public IVerworpenUitgaven Clone()
         {
-            var clone = new VerworpenUitgaven { RubriekenProviderService = RubriekenProviderService };
+            var clone = new VerworpenUitgaven(RubriekenProviderService, _defaultValuesProvider);
             foreach (var rubriek in _uitgaven)
             {
                 clone.AddRubriek(rubriek.Key);
@@ -86,6 +94,8 @@ namespace Velrorel.Biztax.Entities.VerworpenUitgaven
         public IVerworpenUitgave CreateVerworpenUitgaveFor(int rubriekId)
         {
             var uitgave = CreateVerworpenUitgave();
+            if (_defaultValuesProvider != null)
+                uitgave.PctVerworpen = _defaultValuesProvider.GetDefaultPctVerworpen(rubriekId);
             AddVerworpenUitgaveToRubriek(rubriekId, uitgave);
             return uitgave;
         }
