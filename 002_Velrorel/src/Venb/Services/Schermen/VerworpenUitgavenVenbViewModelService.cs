@@ -10,6 +10,7 @@ using Velrorel.Biztax.Domain;
 using System.Collections.Generic;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Velrorel.Biztax.Entities.VerworpenUitgaven;
+using Velrorel.Biztax.Services.VerworpenUitgaven;
 
 namespace Velrorel.Venb.Services.Schermen
 {
