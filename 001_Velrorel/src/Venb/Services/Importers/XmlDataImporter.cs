@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using NLog;
+using Velrorel.Biztax.Aangiftes;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.HelperFunctions;
 using Velrorel.Biztax.Services.Importers;
@@ -106,7 +107,7 @@ namespace Velrorel.Venb.Services.Importers
             // Records the export as the sync source and marks the link type before any data is
             // read in.
             _dossierPersistenceService.DossierManager.Dossier.XmlSyncFile = filename;
-            _dossierPersistenceService.DossierManager.Dossier.DossierKoppelingType = Biztax.Entities.DossierKoppelingTypes.Adsolut;
+            _dossierPersistenceService.DossierManager.Dossier.DossierKoppelingType = Velrorel.Biztax.Entities.DossierKoppelingTypes.Adsolut;
 
             // Runs after Dossier is assigned, because Sync writes into that property.
             Sync(filename);

@@ -26,7 +26,7 @@ namespace Velrorel.Venb.Services.Importers.ExactOnline
         /// </summary>
         [Count("import_exactonline")]
         DossierVenb LoadAll(ExactOnlineBedrijfsGegevens bedrijfsgegevens, int boekjaar, Berekeningsprotocol protocol);
-        void LoadBedrijfsgegevens(Biztax.Entities.IDossierVenb dossier, ExactOnlineBedrijfsGegevens bedrijfsgegevens, int boekjaar);
-        IEnumerable<ExactOnlineBalansEntry> LoadBalans(Biztax.Entities.IDossierVenb dossier, ExactOnlineBedrijfsGegevens bedrijfsgegevens, int boekjaar);
+        void LoadBedrijfsgegevens(Velrorel.Biztax.Entities.IDossierVenb dossier, ExactOnlineBedrijfsGegevens bedrijfsgegevens, int boekjaar);
+        IEnumerable<ExactOnlineBalansEntry> LoadBalans(Velrorel.Biztax.Entities.IDossierVenb dossier, ExactOnlineBedrijfsGegevens bedrijfsgegevens, int boekjaar);
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Velrorel.Biztax.Entities.ExactOnline;
 using Velrorel.Biztax.Entities.KoppelingMetBoekhouding;
-using Velrorel.Core.Entities.Extensions;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.WPF.Dialogs.ViewModels;
 using Velrorel.Core.WPF.Windows.ViewModels;
