@@ -22,8 +22,8 @@ namespace Velrorel.Tests.Products
     public class VenbBniVenAanslagbiljetTests
     {
         /// <summary>
-        /// The public rubrieken of the return as its provider creates them (with the starting-SME
-        /// flag 497), the start date, and every other taxonomy rubriek the assessment reads at 0.
+        /// For the printout: only the public rubrieken of the return as its provider creates them
+        /// (no calculations), the start date, and every other taxonomy rubriek at 0.
         /// </summary>
         static RubriekCollection Aangifte<TTaxonomie>(IEnumerable<IRubriek> publiekeRubrieken, DateTime startdatum)
         {
@@ -39,7 +39,8 @@ namespace Velrorel.Tests.Products
             return rubrieken;
         }
 
-        // Taxable result 200000 at the common rate, no prepayments, a starting SME (no surcharge):
+        // The returns as VenbFactory/BniVenFactory create them, with a taxable result of 200000 at
+        // the common rate, no prepayments, a starting SME (no surcharge):
         //  boekjaar 2020 (new system): 200000 x 25% = 50000, crisis contribution 0%      -> 50000
         //  boekjaar 2019 (old system): 200000 x 29% = 58000, plus 2% of it = 1160        -> 59160
         //                              (= 200000 x 29.58%, MaximumRateCorporateTaxOldSystem)
@@ -50,7 +51,8 @@ namespace Velrorel.Tests.Products
         [InlineData(2020, true, 100000 * 0.2 + 100000 * BiztaxAangifteParameters.OrdinaryRateNewSystem)]
         public void TaxableResultAtTheCommonRateGivesTheTaxOfTheRates(int boekjaar, bool verlaagdTarief, double belasting)
         {
-            var venb = Aangifte<AangifteVenbTaxonomie>(new Venb.Entities.Aangifte.AangifteVenbRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(boekjaar, 1, 1));
+            var venb = new Venb.Entities.Aangifte.VenbFactory().CreateAangifte2751A().Rubrieken;
+            venb.Set((int)AangifteVenbTaxonomie.StartDate_D, new DateTime(boekjaar, 1, 1));
             venb.Set(497, true);
             venb.Set((int)AangifteVenbTaxonomie.FirstBracketReducedRate2000_D, verlaagdTarief);
             venb.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
@@ -60,7 +62,8 @@ namespace Velrorel.Tests.Products
             Assert.Equal(belasting, aanslagVenb.BelastbaarGewoonStelsel.Totaal, 2);
             Assert.Equal(belasting, aanslagVenb.BelastingTeBetalen, 2);
 
-            var bniVen = Aangifte<AangifteBniVenTaxonomie>(new AangifteBniVenRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(boekjaar, 1, 1));
+            var bniVen = new BniVenFactory().CreateAangifteBniVen(Velrorel.Core.Domain.Berekeningsprotocol.HervormingVenbVanaf2019).Rubrieken;
+            bniVen.Set((int)AangifteBniVenTaxonomie.StartDate_D, new DateTime(boekjaar, 1, 1));
             bniVen.Set(497, true);
             bniVen.Set((int)AangifteBniVenTaxonomie.FirstBracketReducedRate2000ForeignCompany_D, verlaagdTarief);
             bniVen.Set((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
@@ -73,9 +76,9 @@ namespace Velrorel.Tests.Products
         [Fact]
         public void WithoutPrepaymentsAVenbCompanyThatIsNoStartingSmePaysTheIncrease()
         {
-            var venb = Aangifte<AangifteVenbTaxonomie>(new Venb.Entities.Aangifte.AangifteVenbRubriekenProvider(new RubriekCreater()).GetRubrieken(), new DateTime(2020, 1, 1));
+            var venb = new Venb.Entities.Aangifte.VenbFactory().CreateAangifte2751A().Rubrieken;
+            venb.Set((int)AangifteVenbTaxonomie.StartDate_D, new DateTime(2020, 1, 1));
             venb.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
-            venb.Add(436, 4); // quarters in the tax period (an internal rubriek)
             var aangifte = new Venb.Taxes.Aanslag.AangifteVenb(venb, nr => null);
 
             var aanslag = new Venb.Taxes.Aanslag.Aanslagbiljet(new Venb.Taxes.Aanslag.AanslagbiljetConfig(aangifte.StartdatumBoekjaar), aangifte);
