@@ -12,6 +12,8 @@ using Velrorel.Biztax.Services.Xbrl;
 using Velrorel.Biztax.Services.Xbrl.ModuleMappings;
 using Velrorel.Biztax.ViewModels.Biztax;
 using Velrorel.Biztax.ViewModels.CoreDialogs;
+using Velrorel.BniVen.Entities;
+using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
@@ -29,8 +31,11 @@ using RpbBiztaxAanmakenViewModel = Velrorel.Rpb.ViewModels.Biztax.BiztaxAanmaken
 namespace Velrorel.Tests.Biztax
 {
     /// <summary>
-    /// J13 and J14: the Biztax file of a filled-in dossier, alone and combined with others.
+    /// J13 and J14: the Biztax file of a filled-in dossier, alone and combined with others. The
+    /// Biztax folder is a setting, so the tests share a collection with the others that change
+    /// Settings.Default.
     /// </summary>
+    [Collection("Settings.Default")]
     public class BiztaxBestandTests : IDisposable
     {
         private static readonly XNamespace Xbrli = "http://www.xbrl.org/2003/instance";
@@ -107,6 +112,34 @@ namespace Velrorel.Tests.Biztax
             Assert.Contains(xbrl.Elements(Xbrli + "context"), c => (string)c.Attribute("id") == (string)datum.Attribute("contextRef")
                 && c.Descendants().Any(e => e.Value == "Coupon"));
             Assert.Equal("%PDF-1.4 jaarrekening", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Fact(xbrl, mappings.GetMapping(97003).Concept).Value)));
+        }
+
+        [Fact]
+        public void TheBniVenFilingHoldsTheReturnTheAnnexAndTheBalanceSheetPdf()
+        {
+            var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
+            dossier.DossierInfoVennootschap.DossierNaam = "Branch NV";
+            dossier.Aangifte2752A1.Rubrieken.Set(6, 2500d);
+            dossier.Aangifte275U.Rubrieken.Set(1, 800d);
+            var pdf = Path.Combine(_map, "balans.pdf");
+            File.WriteAllText(pdf, "%PDF-1.4 balans");
+            dossier.BiztaxDocumenten.BalansBni = pdf;
+            var huidig = new CurrentDossierContainer(BiztaxModules.BniVen);
+            var writerFactory = new BiztaxWriterServiceFactoryBniVen(huidig);
+            huidig.SetDossier(dossier);
+            var bestand = Path.Combine(_map, "bni.xbrl");
+
+            Assert.True(writerFactory.Create().WriteBiztax(bestand));
+
+            var xbrl = XDocument.Load(bestand).Root.Element(Xbrli + "xbrl");
+            var mappings = new XbrlAangifteFactory().Create(new XbrlMappingServiceBniVen());
+            Assert.Equal("2500.00", Fact(xbrl, mappings.GetMapping(6).Concept).Value);
+            // The annex fact lies in the context of its fixed dimensions.
+            var investering = Fact(xbrl, mappings.GetBijlage(BiztaxAangifteNummers.Aangifte275U).GetMapping(1).Concept);
+            Assert.Equal("800.00", investering.Value);
+            Assert.Contains(xbrl.Elements(Xbrli + "context"), c => (string)c.Attribute("id") == (string)investering.Attribute("contextRef")
+                && c.Descendants().Any(e => e.Value == "d-invc:PatentsMember"));
+            Assert.Equal("%PDF-1.4 balans", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Fact(xbrl, mappings.GetMapping(97014).Concept).Value)));
         }
 
         [Fact]

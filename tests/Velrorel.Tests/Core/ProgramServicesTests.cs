@@ -30,6 +30,7 @@ namespace Velrorel.Tests.Core
     /// through the program's own classes. The servers are a listener on 127.0.0.1 that the test
     /// starts; their addresses are the program's settings, set in memory and reloaded afterwards.
     /// </summary>
+    [Collection("Settings.Default")]
     public class ProgramServicesTests : IDisposable
     {
         private static readonly TimeSpan Wachttijd = TimeSpan.FromSeconds(20);

@@ -2,7 +2,7 @@ using Velrorel.Biztax.ViewModels.Biztax;
 using Velrorel.Biztax.Services.Printing;
 using Velrorel.Core.Domain;
 using Velrorel.Core.WPF.Dialogs;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 using Velrorel.Biztax.Services.Biztax;
 using Velrorel.Biztax.Entities;
 using Velrorel.Core.Entities;

@@ -8,7 +8,7 @@ using Velrorel.Core.Services.Wrappers;
 using Velrorel.Core.WPF.Dialogs;
 using Velrorel.Biztax.ViewModels.Biztax;
 using Velrorel.Biztax.Entities;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 namespace Velrorel.Venb.ViewModels.Biztax
 {
