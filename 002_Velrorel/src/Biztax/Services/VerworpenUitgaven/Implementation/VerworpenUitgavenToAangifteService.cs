@@ -11,11 +11,18 @@ namespace Velrorel.Biztax.Services.VerworpenUitgaven.Implementation
     public class VerworpenUitgavenToAangifteService : IVerworpenUitgavenToAangifteService
     {
         /// <summary>
-        /// Een rubriek zonder uitgaven krijgt 0. Een negatief totaal blijft alleen staan in de
-        /// negatief te compenseren rubrieken (terugbetaalde belastingen); elders wordt het 0.
-        /// Met of zonder koppeling met de boekhouding gaan de totalen op dezelfde manier naar de
-        /// aangifte: bij een actieve koppeling zijn de uitgaven zelf uit de grootboekrekeningen
-        /// gemaakt.
+        /// De interne rubriek die het scherm van de andere aanpassingen in meer van de reserves als
+        /// te compenseren negatieve verworpen uitgaven toont.
+        /// </summary>
+        private const int TeCompenserenNegatieveVerworpenUitgavenRubriek = 951;
+
+        /// <summary>
+        /// Een rubriek zonder uitgaven krijgt 0, een negatief totaal ook. Het negatieve totaal van
+        /// een negatief te compenseren rubriek (terugbetaalde belastingen) gaat als te compenseren
+        /// negatieve verworpen uitgaven naar rubriek 951, die de berekening bij de andere
+        /// aanpassingen in meer van de reserves (rubriek 7) telt. Met of zonder koppeling met de
+        /// boekhouding gaan de totalen op dezelfde manier naar de aangifte: bij een actieve
+        /// koppeling zijn de uitgaven zelf uit de grootboekrekeningen gemaakt.
         /// </summary>
         public void UpdateAangifteFromVerworpenUitgaven(IAangifte aangifte, IVerworpenUitgaven verworpenUitgaven, bool isKbActive = false)
         {
@@ -24,6 +31,7 @@ namespace Velrorel.Biztax.Services.VerworpenUitgaven.Implementation
 
             var rubriekenProvider = verworpenUitgaven.RubriekenProviderService;
             var negatiefTeCompenseren = rubriekenProvider.GetNegatiefTeCompenserenRubrieken();
+            double teCompenseren = 0;
 
             foreach (var rubriekId in rubriekenProvider.GetRubrieken())
             {
@@ -31,11 +39,18 @@ namespace Velrorel.Biztax.Services.VerworpenUitgaven.Implementation
                     continue;
 
                 var totaal = verworpenUitgaven.GetTotal(rubriekId);
-                if (totaal < 0 && !negatiefTeCompenseren.Contains(rubriekId))
+                if (totaal < 0)
+                {
+                    if (negatiefTeCompenseren.Contains(rubriekId))
+                        teCompenseren -= totaal;
                     totaal = 0;
+                }
 
                 aangifte.Rubrieken.Set(rubriekId, totaal);
             }
+
+            if (aangifte.Rubrieken.Has(TeCompenserenNegatieveVerworpenUitgavenRubriek))
+                aangifte.Rubrieken.Set(TeCompenserenNegatieveVerworpenUitgavenRubriek, teCompenseren);
         }
     }
 }
