@@ -1,4 +1,3 @@
-using System;
 using Velrorel.Biztax.Entities.VerworpenUitgaven;
 using Velrorel.Core.Domain.Aangiftes;
 
@@ -26,9 +25,6 @@ namespace Velrorel.Biztax.Services.VerworpenUitgaven.Implementation
         /// </summary>
         public void UpdateAangifteFromVerworpenUitgaven(IAangifte aangifte, IVerworpenUitgaven verworpenUitgaven, bool isKbActive = false)
         {
-            if (aangifte == null) throw new ArgumentNullException("aangifte");
-            if (verworpenUitgaven == null) throw new ArgumentNullException("verworpenUitgaven");
-
             var rubriekenProvider = verworpenUitgaven.RubriekenProviderService;
             var negatiefTeCompenseren = rubriekenProvider.GetNegatiefTeCompenserenRubrieken();
             double teCompenseren = 0;
