@@ -23,6 +23,8 @@ using Velrorel.PdfPrinting.Converters;
 using Velrorel.PdfPrinting.Palettes;
 using Velrorel.Printing;
 using Velrorel.Rpb.Entities;
+using Velrorel.Venb.Entities;
+using Velrorel.Venb.Entities.Aangifte;
 using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Rpb.Factories;
 using Velrorel.Rpb.Taxes.Aanslag;
@@ -121,6 +123,21 @@ namespace Velrorel.Tests.Printing
                 Component.For<IInternalRubriekToAangifteRubriekMapper>().ImplementedBy<BniVen.Entities.Aangifte.InternalRubriekToAangifteRubriekMapper>());
         }
 
+        /// <summary>
+        /// Venb's return installer waits on its AangifteDocumentVenbFactory: its annex service is
+        /// registered here as it would.
+        /// </summary>
+        Venb.ViewModels.AfdrukkenViewModel AfdrukkenVenb(DossierVenb dossier)
+        {
+            return Afdrukken<Venb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Venb, dossier, new IWindsorInstaller[]
+            {
+                new Venb.Startup.Installers.PrintoutsInstaller(), new Venb.Startup.Installers.Components.AanslagBiljetInstaller(),
+                new Venb.Startup.Installers.ResourceTextProviderInstaller(), new Venb.Startup.Installers.Components.VerworpenUitgavenInstaller(),
+                new Venb.Startup.Installers.Components.KoppelingBoekhoudingInstaller()
+            },
+                Component.For<IBijlageFromDossierService>().ImplementedBy<BijlageFromDossierVenbService>());
+        }
+
         static DossierRpb DossierRpb()
         {
             var dossier = new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory());
@@ -209,6 +226,41 @@ namespace Velrorel.Tests.Printing
             var aangifte = PdfText(ColumnHeadersTxt.PrintPDFBiztax);
             Assert.Contains("ForeignPrinterLtd", aangifte);
             Assert.Contains("jaarrekening-bijkantoor.pdf", aangifte);
+        }
+
+        /// <summary>
+        /// Venb, each of the three exclusive choices of the dialog: the short version with the
+        /// tax (50000 at 25%, and 6.75% increase without advance payments: 53375), the Biztax
+        /// return with the filled 275U annex, and the disallowed expenses on their own.
+        /// </summary>
+        [Fact]
+        public void VenbBeknoptBiztaxAangifteEnVerworpenUitgaven()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            dossier.DossierInfoVennootschap.DossierNaam = "Drukkerij Test NV";
+            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            dossier.Aangifte275U.Rubrieken.Set(1, 4321.5);
+            var uitgave = dossier.VerworpenUitgaven.CreateVerworpenUitgaveFor((int)AangifteVenbTaxonomie.NonDeductibleRestaurantExpenses_D);
+            uitgave.Omschrijving = "Etentje klanten";
+            uitgave.Bedrag = 1000;
+
+            AfdrukkenVenb(dossier).Print();
+            var afdrukken = AfdrukkenVenb(dossier);
+            afdrukken.PrintoutSelectie.BiztaxAangifte = true;
+            afdrukken.Print();
+            afdrukken = AfdrukkenVenb(dossier);
+            afdrukken.PrintoutSelectie.VerworpenUitgavenAlsKeuzeAfdruk = true;
+            afdrukken.Print();
+
+            var beknopt = PdfText(ColumnHeadersTxt.PrintPDFVenb);
+            Assert.Contains("DrukkerijTestNV", beknopt);
+            Assert.Contains(Bedrag(200000), beknopt);
+            Assert.Contains(Bedrag(53375), beknopt);
+            var aangifte = PdfText(ColumnHeadersTxt.PrintPDFBiztax);
+            Assert.Contains("275U", aangifte);
+            Assert.Contains(Bedrag(4321.5), aangifte);
+            var verworpenUitgaven = PdfText(ColumnHeadersTxt.PrintPDFVu);
+            Assert.Contains("Etentjeklanten", verworpenUitgaven);
         }
 
         public void Dispose()

@@ -35,6 +35,8 @@ namespace Velrorel.Biztax.Services.BijlageFromDossier
             {
                 case BiztaxAangifteNummers.Aangifte204_3:
                     return new Bijlage2043Printout(this.Dossier.Aangifte2043);
+                case BiztaxAangifteNummers.Aangifte275A:
+                    return new Bijlage275APrintout(this.Dossier.Aangifte275A);
                 case BiztaxAangifteNummers.Aangifte275B:
                     return new Bijlage275BPrintout(this.Dossier.Aangifte275B);
                 case BiztaxAangifteNummers.Aangifte275K:
