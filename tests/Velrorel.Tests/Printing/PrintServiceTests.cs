@@ -25,6 +25,7 @@ using Velrorel.Printing;
 using Velrorel.Rpb.Entities;
 using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Services;
 using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Rpb.Factories;
 using Velrorel.Rpb.Taxes.Aanslag;
@@ -78,7 +79,7 @@ namespace Velrorel.Tests.Printing
         /// installer adds (the dossier container, the typed factories, the settings) and the print
         /// dialog (its view model installer loads WPF types). Then the dossier is opened.
         /// </summary>
-        TAfdrukken Afdrukken<TAfdrukken>(BiztaxModules module, IDossierBiztaxModule dossier, IWindsorInstaller[] installers, params IRegistration[] registraties)
+        IWindsorContainer Programma<TAfdrukken>(BiztaxModules module, IDossierBiztaxModule dossier, IWindsorInstaller[] installers, params IRegistration[] registraties)
             where TAfdrukken : class, IAfdrukkenViewModel
         {
             var container = new WindsorContainer();
@@ -96,16 +97,16 @@ namespace Velrorel.Tests.Printing
             // program, where the shell builds them before a dossier is opened.
             container.Resolve<IPrintService>();
             container.Resolve<ICurrentDossierContainer>().SetDossier(dossier);
-            return (TAfdrukken)container.Resolve<IAfdrukkenViewModel>();
+            return container;
         }
 
         Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(DossierRpb dossier)
         {
-            return Afdrukken<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
+            return (Rpb.ViewModels.AfdrukkenViewModel)Programma<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
             {
                 new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(),
                 new Rpb.Startup.Installers.AangifteInstaller(), new Rpb.Startup.Installers.ResourceTextProviderInstaller()
-            });
+            }).Resolve<IAfdrukkenViewModel>();
         }
 
         /// <summary>
@@ -114,22 +115,23 @@ namespace Velrorel.Tests.Printing
         /// </summary>
         BniVen.ViewModels.AfdrukkenViewModel AfdrukkenBniVen(DossierBniVen dossier)
         {
-            return Afdrukken<BniVen.ViewModels.AfdrukkenViewModel>(BiztaxModules.BniVen, dossier, new IWindsorInstaller[]
+            return (BniVen.ViewModels.AfdrukkenViewModel)Programma<BniVen.ViewModels.AfdrukkenViewModel>(BiztaxModules.BniVen, dossier, new IWindsorInstaller[]
             {
                 new BniVen.Startup.Installers.PrintoutsInstaller(), new BniVen.Startup.Installers.Components.AanslagBiljetInstaller(),
                 new BniVen.Startup.Installers.ResourceTextProviderInstaller()
             },
                 Component.For<IBijlageFromDossierService>().ImplementedBy(typeof(DossierBniVen).Assembly.GetType("Velrorel.BniVen.Services.BijlageFromDossierBniVenService", true)),
-                Component.For<IInternalRubriekToAangifteRubriekMapper>().ImplementedBy<BniVen.Entities.Aangifte.InternalRubriekToAangifteRubriekMapper>());
+                Component.For<IInternalRubriekToAangifteRubriekMapper>().ImplementedBy<BniVen.Entities.Aangifte.InternalRubriekToAangifteRubriekMapper>())
+                .Resolve<IAfdrukkenViewModel>();
         }
 
         /// <summary>
         /// Venb's return installer waits on its AangifteDocumentVenbFactory: its annex service is
         /// registered here as it would.
         /// </summary>
-        Venb.ViewModels.AfdrukkenViewModel AfdrukkenVenb(DossierVenb dossier)
+        IWindsorContainer ProgrammaVenb(DossierVenb dossier)
         {
-            return Afdrukken<Venb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Venb, dossier, new IWindsorInstaller[]
+            return Programma<Venb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Venb, dossier, new IWindsorInstaller[]
             {
                 new Venb.Startup.Installers.PrintoutsInstaller(), new Venb.Startup.Installers.Components.AanslagBiljetInstaller(),
                 new Venb.Startup.Installers.ResourceTextProviderInstaller(), new Venb.Startup.Installers.Components.VerworpenUitgavenInstaller(),
@@ -231,7 +233,8 @@ namespace Velrorel.Tests.Printing
         /// <summary>
         /// Venb, each of the three exclusive choices of the dialog: the short version with the
         /// tax (50000 at 25%, and 6.75% increase without advance payments: 53375), the Biztax
-        /// return with the filled 275U annex, and the disallowed expenses on their own.
+        /// return with the filled 275U annex, and the disallowed expenses on their own; then the
+        /// VenbDirect estimate.
         /// </summary>
         [Fact]
         public void VenbBeknoptBiztaxAangifteEnVerworpenUitgaven()
@@ -244,13 +247,21 @@ namespace Velrorel.Tests.Printing
             uitgave.Omschrijving = "Etentje klanten";
             uitgave.Bedrag = 1000;
 
-            AfdrukkenVenb(dossier).Print();
-            var afdrukken = AfdrukkenVenb(dossier);
+            Venb.ViewModels.AfdrukkenViewModel Afdrukken(IWindsorContainer programma) => (Venb.ViewModels.AfdrukkenViewModel)programma.Resolve<IAfdrukkenViewModel>();
+            Afdrukken(ProgrammaVenb(dossier)).Print();
+            var afdrukken = Afdrukken(ProgrammaVenb(dossier));
             afdrukken.PrintoutSelectie.BiztaxAangifte = true;
             afdrukken.Print();
-            afdrukken = AfdrukkenVenb(dossier);
+            afdrukken = Afdrukken(ProgrammaVenb(dossier));
             afdrukken.PrintoutSelectie.VerworpenUitgavenAlsKeuzeAfdruk = true;
             afdrukken.Print();
+            // The VenbDirect screen prints its estimate (the same profit, entered as reserved profit)
+            // on its own.
+            var venbDirect = new VenbDirectAangifteService();
+            venbDirect.Set(dossier);
+            venbDirect.OvernameWaardesAangifte();
+            venbDirect.AangifteVenbDirect.Rubrieken.Set((int)AangifteVenbTaxonomie.TaxableReservedProfit_D, 200000d);
+            ProgrammaVenb(dossier).Resolve<IVenbDirectPintService>().PrintVenbDirectAsStandAlone(venbDirect.AangifteVenbDirect);
 
             var beknopt = PdfText(ColumnHeadersTxt.PrintPDFVenb);
             Assert.Contains("DrukkerijTestNV", beknopt);
@@ -261,6 +272,9 @@ namespace Velrorel.Tests.Printing
             Assert.Contains(Bedrag(4321.5), aangifte);
             var verworpenUitgaven = PdfText(ColumnHeadersTxt.PrintPDFVu);
             Assert.Contains("Etentjeklanten", verworpenUitgaven);
+            var direct = PdfText(ColumnHeadersTxt.PrintPDFVenbDirect);
+            Assert.Contains("DrukkerijTestNV", direct);
+            Assert.Contains(Bedrag(53375), direct);
         }
 
         public void Dispose()
