@@ -17,6 +17,7 @@ using Velrorel.Biztax.ViewModels;
 using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 using Velrorel.Core.Services.DataFormatter;
 using Velrorel.Core.Domain;
+using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.PdfPrinting;
 using Velrorel.PdfPrinting.Converters;
@@ -44,20 +45,23 @@ namespace Velrorel.Tests.Printing
         readonly string _map = Path.Combine(Path.GetTempPath(), "velrorel-print-" + Guid.NewGuid());
 
         /// <summary>
-        /// The program's printer factory, with the save dialog answered by cancel and the files
-        /// written to the test's own folder (the dialog is a WPF window).
+        /// The program's printer factory (the palette of the settings), with the save dialog
+        /// answered by cancel and the files written to the test's own folder (the dialog is a WPF
+        /// window).
         /// </summary>
         class TestPdfPrinterFactory : IPdfPrinterFactory
         {
             readonly IRalnoTiaDocumentInfoFactory _documentInfoFactory;
+            readonly ISettingsHelper _settingsHelper;
             public string Map { get; set; }
 
-            public TestPdfPrinterFactory(IRalnoTiaDocumentInfoFactory documentInfoFactory)
+            public TestPdfPrinterFactory(IRalnoTiaDocumentInfoFactory documentInfoFactory, ISettingsHelper settingsHelper)
             {
                 _documentInfoFactory = documentInfoFactory;
+                _settingsHelper = settingsHelper;
             }
 
-            public IPdfPrinter Create() { return Create(PrintPalettes.Color); }
+            public IPdfPrinter Create() { return Create(_settingsHelper.GetPrintPallet()); }
             public IPdfPrinter Create(bool useColors) { return Create(useColors ? PrintPalettes.Color : PrintPalettes.BlackAndWhite); }
 
             public IPdfPrinter Create(PrintPalettes palette)
@@ -100,13 +104,18 @@ namespace Velrorel.Tests.Printing
             return container;
         }
 
-        Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(DossierRpb dossier)
+        IWindsorContainer ProgrammaRpb(DossierRpb dossier)
         {
-            return (Rpb.ViewModels.AfdrukkenViewModel)Programma<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
+            return Programma<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
             {
                 new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(),
                 new Rpb.Startup.Installers.AangifteInstaller(), new Rpb.Startup.Installers.ResourceTextProviderInstaller()
-            }).Resolve<IAfdrukkenViewModel>();
+            });
+        }
+
+        Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(DossierRpb dossier)
+        {
+            return (Rpb.ViewModels.AfdrukkenViewModel)ProgrammaRpb(dossier).Resolve<IAfdrukkenViewModel>();
         }
 
         /// <summary>
@@ -184,14 +193,16 @@ namespace Velrorel.Tests.Printing
 
         /// <summary>
         /// Choosing the Biztax return switches the short version off; the full return ends with
-        /// the filled annex.
+        /// the filled annex. The annex screen prints the annex on its own, the Biztax screen the
+        /// list of the attached documents.
         /// </summary>
         [Fact]
         public void RpbBiztaxAangifteHoldsTheFilledAnnex()
         {
             var dossier = DossierRpb();
             dossier.Bijlage274APT8.Bijlage1.Value = "verslag-raad-van-bestuur.pdf";
-            var afdrukken = AfdrukkenRpb(dossier);
+            var programma = ProgrammaRpb(dossier);
+            var afdrukken = (Rpb.ViewModels.AfdrukkenViewModel)programma.Resolve<IAfdrukkenViewModel>();
 
             afdrukken.PrintoutSelectie.BiztaxAangifte = true;
             afdrukken.Print();
@@ -201,6 +212,13 @@ namespace Velrorel.Tests.Printing
             Assert.Contains(Aangifte274APT8.Titel.Replace(" ", string.Empty), text);
             Assert.Contains("verslag-raad-van-bestuur.pdf", text);
             Assert.False(File.Exists(Path.Combine(_map, ColumnHeadersTxt.PrintPDFVenb + ".pdf")));
+
+            programma.Resolve<IBijlagePrintService>().PrintBijlageAsStandAlone(BiztaxAangifteNummers.Aangifte274APT8);
+            Assert.Contains("verslag-raad-van-bestuur.pdf", PdfText("bijlageAangifte274APT8"));
+
+            dossier.BiztaxDocumenten.Jaarrekening = Path.Combine(_map, "jaarrekening-2020.pdf");
+            programma.Resolve<IBiztaxBestandPrintService>().PrintBiztaxBestandsInfo(dossier.BiztaxDocumenten);
+            Assert.Contains("jaarrekening-2020.pdf", PdfText(ColumnHeadersTxt.PrintPDFBiztax));
         }
 
         /// <summary>
