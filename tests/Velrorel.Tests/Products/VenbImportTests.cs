@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Velrorel.Biztax.Entities.KoppelingMetBoekhouding;
+using Velrorel.Biztax.Services.Importers.Biztax;
+using Velrorel.Biztax.Services.Importers.KoppelingMetBoekhouding;
+using Velrorel.Biztax.Services.Persistence;
+using Velrorel.Biztax.Services.Persistence.XmlLoaders;
+using Velrorel.Biztax.Services.Xbrl.ModuleMappings;
+using Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding;
+using Velrorel.Core;
+using Velrorel.Core.Domain;
+using Velrorel.Core.WPF.Dialogs;
+using Velrorel.Venb.Entities;
+using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Services.Importers;
+using Velrorel.Venb.Services.Importers.ExactOnline;
+using Velrorel.Venb.ViewModels.Importers;
+using Xunit;
+
+namespace Velrorel.Tests.Products
+{
+    /// <summary>
+    /// The Venb imports (J16-J19): a Biztax file, Exact Online, a ledger file and an XML data file
+    /// each fill a dossier through the program's own import chain.
+    /// </summary>
+    public class VenbImportTests : IDisposable
+    {
+        private const int Restaurant = (int)AangifteVenbTaxonomie.NonDeductibleRestaurantExpenses_D;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "venbimport-" + Guid.NewGuid().ToString("N"));
+
+        public VenbImportTests() { Directory.CreateDirectory(_dir); }
+
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        private string Write(string name, string content)
+        {
+            var path = Path.Combine(_dir, name);
+            File.WriteAllText(path, content);
+            return path;
+        }
+
+        class Dialogs : IMessageBoxDialogs
+        {
+            public readonly List<string> Errors = new List<string>();
+            public bool ShowYesNo(string messageText, string caption) { return false; }
+            public bool ShowOkCancel(string messageText, string caption) { return false; }
+            public bool ShowWarning(string messageText, string caption) { return false; }
+            public bool ShowError(string messageText, string caption) { Errors.Add(messageText); return true; }
+            public bool ShowInformation(string messageText, string caption) { return true; }
+        }
+
+        class Persistence : IDossierPersistenceService<DossierVenb>
+        {
+            public DossierManager<DossierVenb> DossierManager { get; } = new DossierManager<DossierVenb>(null, null, null, null, null, "ijr", null);
+            public void New() { DossierManager.NewWithoutDirtyCheck(); }
+            public void Load() { throw new NotSupportedException(); }
+            public void Load(string filename) { throw new NotSupportedException(); }
+            public void Save() { }
+            public void SaveAs() { }
+            public bool Exit() { return true; }
+        }
+
+        [Fact]
+        public void BiztaxFileImportsIntoNewDossier()
+        {
+            var file = Write("aangifte.xbrl",
+                "<xbrli:xbrl xmlns:xbrli='http://www.xbrl.org/2003/instance' xmlns:tax-inc='urn:tax-inc' xmlns:pfs-gcd='urn:pfs-gcd'>" +
+                "<xbrli:context id='D'><xbrli:period><xbrli:startDate>2020-01-01</xbrli:startDate><xbrli:endDate>2020-12-31</xbrli:endDate></xbrli:period></xbrli:context>" +
+                "<pfs-gcd:EntityInformation><pfs-gcd:EntityCurrentLegalName contextRef='D'>Brasserie NV</pfs-gcd:EntityCurrentLegalName></pfs-gcd:EntityInformation>" +
+                "<tax-inc:NonDeductibleRestaurantExpenses contextRef='D' unitRef='EUR' decimals='INF'>1234.50</tax-inc:NonDeductibleRestaurantExpenses>" +
+                "</xbrli:xbrl>");
+
+            var vm = new BiztaxImporterViewModel(new BiztaxFileLoader(new Velrorel.Core.Services.FileSystemServices.FileService()), new XbrlAangiteVenbFactory(), new RubriekFromXmlLoader(), new Persistence(), null)
+            {
+                CreateNewDossier = () => new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory())
+            };
+            var dossier = vm.Import(file);
+
+            Assert.Equal(1234.5, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+            Assert.Equal("Brasserie NV", dossier.DossierInfoVennootschap.DossierNaam);
+            Assert.Empty(vm.NietGevondenFeiten);
+        }
+        [Fact]
+        public void LedgerFileFillsLinkedRubriekenAndResyncFollowsChangedBalance()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            var service = new AangifteWithKoppelingMetBoekhoudingService();
+            service.Set(dossier);
+            var kbLoader = new KbLoaderService(null, null, service, new Dialogs());
+            var koppeling = dossier.KoppelingMetBoekhouding;
+            koppeling.IsActive = true;
+            var errors = new List<string>();
+
+            var file = Write("grootboek.txt", "640000;Restaurant;1000\n612000;Kantoor;300\n");
+            kbLoader.SyncWithFile(koppeling, file, () => false, (msg, inner) => errors.Add(msg));
+            // Link the restaurant account, as the Koppel button of the link screen does.
+            var plan = koppeling.KoppelingsMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven;
+            plan.Koppel(Restaurant, plan.GetOngekoppeldeRekeningen().Single(r => r.GrootboekRekeningNummer == 640000));
+            kbLoader.ApplyChanges();
+            Assert.Equal(1000, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+
+            // Next balance: synchronising relinks the account from history with its new amount.
+            File.WriteAllText(file, "640000;Restaurant;1500\n612000;Kantoor;300\n");
+            kbLoader.SyncWithFile(koppeling, file, () => true, (msg, inner) => errors.Add(msg));
+            Assert.Equal(1500, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+            Assert.Empty(errors);
+
+            service.UpdateAangifteAfterDisable();
+            Assert.True(dossier.Aangifte2751A.Rubrieken.GetRubriek(Restaurant).InputEnabled);
+        }
+
+        [Fact]
+        public void LedgerLinesTheImportersRejectAreSkippedOrReported()
+        {
+            var dialogs = new Dialogs();
+            var factory = new GrootboekRekeningFromFileLoaderFactory(dialogs);
+
+            // ASCII: a header, a line without a balance and a non-numeric account are skipped.
+            var ascii = Write("grootboek.csv", "rekening;omschrijving;saldo\n640000;Restaurant\nabc;Fout;10\n612000;Kantoor;12,5\n");
+            var rekening = factory.Create(ascii).Load(ascii).Single();
+            Assert.Equal(612000, rekening.GrootboekRekeningNummer);
+            Assert.Equal(12.5, rekening.Bedrag);
+
+            // XML that does not parse is reported in an error box and gives no accounts.
+            var xml = Write("grootboek.XML", "<BizTax><form-koppelingboekhouding>");
+            Assert.Empty(factory.Create(xml).Load(xml));
+            Assert.Equal(Velrorel.Core.Resources.Translations.Vennootschappen.Messages.OngeldigXmlBestand, dialogs.Errors.Single());
+        }
+
+        [Fact]
+        public void XmlDataFileFillsTheRubriekenOfItsFormsThenTheLedgerLink()
+        {
+            var file = Write("klant.xml",
+                "<BizTax><form-id><D0-EntityCurrentLegalName>Adsolut Klant NV</D0-EntityCurrentLegalName></form-id>" +
+                "<form-275_1_a><D0-NonDeductibleRestaurantExpenses>250.5</D0-NonDeductibleRestaurantExpenses></form-275_1_a>" +
+                "<form-koppelingboekhouding><record><rekening>640000</rekening><omschrijvingNl>Restaurant</omschrijvingNl><omschrijvingFr>Restaurant</omschrijvingFr>" +
+                "<saldo>800</saldo><rubriek>" + Restaurant + "</rubriek></record></form-koppelingboekhouding>" +
+                "<form-velrorel><softwareproducent>Adsolut</softwareproducent></form-velrorel></BizTax>");
+            var persistence = new Persistence();
+            var importer = new XmlDataImporter(new RubriekFromXmlLoader(), new XbrlAangiteVenbFactory(), persistence);
+
+            Assert.False(importer.LoadDossierAndImportData(file));
+            var dossier = persistence.DossierManager.Dossier;
+            Assert.Equal("Adsolut Klant NV", dossier.DossierInfoVennootschap.DossierNaam);
+            Assert.Equal(250.5, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+
+            // Then the ledger link of the same file, as CommandLineArgumentsImporterService does.
+            new KoppelingMetBoekhoudingFromExternalSourceLoaderServiceFactory(new GrootboekRekeningFromFileLoaderFactory(new Dialogs()), new AangifteWithKoppelingMetBoekhoudingService())
+                .Create(dossier).Import(file, false);
+            Assert.True(dossier.IsKoppelingBoekhoudingEnabled);
+            Assert.False(dossier.KoppelingMetBoekhouding.ShouldAddWinstVerliesRekeningen);
+            Assert.Equal(800, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+        }
+
+        [Fact]
+        public void ExactOnlineBalanceBecomesADossier()
+        {
+            var files = new Dictionary<string, string>
+            {
+                { "XMLDivisions.aspx", "<Administrations><Administration Code='101' Current='True'><Description>Brasserie</Description></Administration></Administrations>" },
+                { "Administrations", "<eExact><Administrations><Administration code='101'><Name>Brasserie NV</Name><VATNumber>BE0123456749</VATNumber><City>Gent</City></Administration></Administrations></eExact>" },
+                { "FinYears", "<eExact><FinYears><FinYear number='2020'><FinPeriod><DateStart>2020-01-01</DateStart></FinPeriod><FinPeriod><DateEnd>2020-12-31</DateEnd></FinPeriod></FinYear></FinYears></eExact>" },
+                { "Balances", "<eExact><Balances><Balance code='640000'><Description>Restaurant</Description><Years><Year ReportingYear='2020'><Close>1500.25</Close></Year></Years></Balance></Balances></eExact>" },
+            };
+            foreach (var f in files) Write(f.Key + ".xml", f.Value);
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            http.Start();
+            var server = new Thread(() => Serve(http)) { IsBackground = true };
+            server.Start();
+            try
+            {
+                var connector = new ExactOnlineConnector(null) { EndPoint = string.Format("http://127.0.0.1:{0}", port) };
+                var service = new ExactOnlineImporterService(connector);
+                var loader = new ExactOnlineToVenbLoader(service, new ExactOnlineToVenbDossierMapper(new ExactOnlineBusinessTypeToLegalFormMapper()),
+                    new KoppelingExactOnlineProefEnSaldiBalansMetKoppelingBoekhoudingService(null, null));
+                var settings = new ExactOnlineImportSettingsViewModel(loader) { Berekeningsprotocol = Berekeningsprotocol.HervormingVenbVanaf2019 };
+                var vm = new ExactOnlineImporterViewModel(settings, loader);
+
+                service.ImportBedrijfsgegevens();
+                Assert.Equal(2020, settings.GekozenBoekjaar);
+                vm.Importeer();
+
+                var dossier = (DossierVenb)settings.Dossier;
+                Assert.Equal("Brasserie NV", dossier.DossierInfoVennootschap.DossierNaam);
+                Assert.Equal("0123456749", dossier.DossierInfoVennootschap.NationaalNr);
+                Assert.Equal(new DateTime(2020, 12, 31), dossier.Aangifte2751A.EndDate);
+                Assert.Equal("Exact Online", dossier.KoppelingMetBoekhouding.Filename);
+                var rekening = dossier.KoppelingMetBoekhouding.KoppelingsMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven.GetOngekoppeldeRekeningen().Single();
+                Assert.Equal(1500.25, rekening.Bedrag);
+            }
+            finally
+            {
+                http.Stop();
+                server.Join(5000);
+            }
+        }
+
+        /// <summary>
+        /// Answers each request with the test's file named after its page or Topic; the division
+        /// switch gets an empty 200.
+        /// </summary>
+        private void Serve(HttpListener http)
+        {
+            while (http.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = http.GetContext(); }
+                catch (HttpListenerException) { return; }
+                catch (ObjectDisposedException) { return; }
+
+                var name = context.Request.QueryString["Topic"] ?? context.Request.Url.Segments.Last();
+                var path = Path.Combine(_dir, name + ".xml");
+                var body = File.Exists(path) ? File.ReadAllBytes(path) : new byte[0];
+                context.Response.ContentType = "text/xml";
+                context.Response.ContentLength64 = body.Length;
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+        }
+    }
+}
