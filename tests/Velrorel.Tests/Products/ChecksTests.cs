@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using Velrorel.Biztax.Aangiftes.Providers;
+using Velrorel.Biztax.Aangiftes.Providers.Berekeningen;
+using Velrorel.Biztax.Domain;
+using Velrorel.Biztax.Services;
+using Velrorel.Biztax.ViewModels;
+using Velrorel.BniVen.Entities;
+using Velrorel.BniVen.Entities.Aangifte;
+using Velrorel.Core.Domain;
+using Velrorel.Core.Domain.Aangiftes;
+using Velrorel.Core.Domain.Biztax;
+using Velrorel.Core.Domain.Rubrieken;
+using Velrorel.Core.Dossier;
+using Velrorel.Biztax.Printing;
+using Velrorel.Core.Resources.Translations.Vennootschappen;
+using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
+using Velrorel.Core.WPF.UserControls.ViewModels.ConstraintMessages;
+using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Entities.VerworpenUitgaven;
+using Xunit;
+
+namespace Velrorel.Tests.Products
+{
+    /// <summary>
+    /// A Venb return as VenbFactory.CreateAangifte2751A assembles it (rubrieken, calculations,
+    /// assertions and their hooks through AangifteAssertionService). The taxonomy rubrieken that
+    /// neither rubrieken provider makes yet (202114301/202114302 ...) are added at 0 with the
+    /// internal ones, so the calculations find them.
+    /// </summary>
+    internal class VenbAangifte : IAangifteRubriekenProvider
+    {
+        public IEnumerable<IRubriek> GetRubrieken()
+        {
+            var creater = new RubriekCreater();
+            var rubrieken = new RubriekCollection();
+            foreach (var rubriek in new AangifteVenbRubriekenProvider(creater).GetRubrieken())
+                rubrieken[rubriek.Id] = rubriek;
+            foreach (var rubriek in new AangifteVenbRubriekenInternProvider(creater).GetRubrieken())
+                rubrieken[rubriek.Id] = rubriek;
+            foreach (int concept in Enum.GetValues(typeof(AangifteVenbTaxonomie)))
+                if (!rubrieken.Has(concept))
+                    rubrieken.Add(concept, 0d);
+            return rubrieken.Values;
+        }
+
+        public IEnumerable<int> GetCalculatedRubrieken() { return new int[0]; }
+
+        public static IAangifteMetConstraints Create()
+        {
+            var creater = new RubriekCreater();
+            return new Venb.Entities.Aangifte.AangifteFactory(new AangifteVenbRubriekenProvider(creater), new VenbAangifte(),
+                new AangifteVenbBerekeningProvider(new VerworpenUitgavenRubriekenProvider()),
+                new DossierInfoSchermBerekeningProvider(),
+                new AangifteVenbAssertionsProvider(false), new AangifteVenbAssertionHooksProvider(false),
+                new AangifteAssertionService()).Create();
+        }
+    }
+
+    /// <summary>
+    /// J8: the assertions flag the rubrieken of a rule that does not hold, the side panel steps
+    /// through them, and the Biztax dossier check reports what blocks the file.
+    /// </summary>
+    public class ChecksTests
+    {
+        private class Factory<T> : IFactory<T>
+        {
+            private readonly Func<T> _create;
+            public Factory(Func<T> create) { _create = create; }
+            public T Create() { return _create(); }
+        }
+
+        private class Hulpschermen : IRubriekHulpschermProvider
+        {
+            public BiztaxAangifteNummers? Getoond;
+            public bool HasHulpschermFor(int rubriekId) { return false; }
+            public bool ShowHulpschermDialog(int rubriekId) { return false; }
+            public void ShowFiscaleBijlage(BiztaxAangifteNummers aangifteNummer) { Getoond = aangifteNummer; }
+            public void SetFiscaleBijlageNavigationService(IFiscaleBijlageNavigationService service) { }
+        }
+
+        private class GeenBijlagen : IBijlageFromDossierService
+        {
+            public IPrintout GetPrintout(BiztaxAangifteNummers aangifteNummer) { return null; }
+        }
+
+        // Exempt gifts (ExemptGifts_D) may not exceed the liberalities (f_corp_1403), and gifts
+        // need at least 40 of liberalities (f_corp_1405): gifts of 100 without liberalities break
+        // both. Liberalities of 2000 are disallowed expenses, so the result becomes 2000 and the
+        // gifts stay within 5% of it (f_corp_1404: 100): the return is complete again.
+        [Fact]
+        public void AVenbReturnBreakingARuleIsFlaggedAndTheCompleteOneIsNot()
+        {
+            var aangifte = VenbAangifte.Create();
+            var giften = aangifte.Rubrieken[(int)AangifteVenbTaxonomie.ExemptGifts_D];
+            var hulpschermen = new Hulpschermen();
+            var paneel = new AangifteConstraintsViewModel(new GeenBijlagen(), new Factory<IConstraintMessageViewModel>(() =>
+                new ConstraintMessageViewModel(new Factory<IErrorMsgTextPartViewModel>(() => new ErrorMsgTextPartViewModel()),
+                    new Factory<IErrorMsgLinkPartViewModel>(() => new ErrorMsgLinkPartViewModel()))), hulpschermen);
+            paneel.Set(aangifte, aangifte.Assertions);
+            Assert.Equal(0, paneel.AmountOfErrors);
+
+            aangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.ExemptGifts_D, 100d);
+
+            Assert.Equal(BiztaxAssertions.f_corp_1403, giften.Error);
+            Assert.Equal(2, aangifte.Assertions.ViolationsCount);
+            Assert.Equal(2, paneel.AmountOfErrors);
+            Assert.Equal("f_corp_1403", paneel.CurrentError.Id);
+            paneel.NextError();
+            Assert.Equal("f_corp_1405", paneel.CurrentError.Id);
+            Assert.False(paneel.CanErrorCountIncrease);
+            paneel.PreviousError();
+            Assert.Equal(1, paneel.Count);
+
+            var focus = false;
+            giften.OnFocus += (s, e) => focus = true;
+            paneel.ShowControl(((int)AangifteVenbTaxonomie.ExemptGifts_D).ToString());
+            paneel.ShowControl("275U");
+            Assert.True(focus);
+            Assert.Equal(BiztaxAangifteNummers.Aangifte275U, hulpschermen.Getoond);
+
+            aangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.Liberalities_D, 2000d);
+
+            Assert.Equal(string.Empty, giften.Error);
+            Assert.Equal(0, aangifte.Assertions.ViolationsCount);
+            Assert.Equal(0, paneel.AmountOfErrors);
+            Assert.False(paneel.IsVisible);
+        }
+
+        [Fact]
+        public void TheBiztaxCheckReportsMissingDossierDataAndBrokenRules()
+        {
+            var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
+            var huidig = new CurrentDossierContainer(BiztaxModules.BniVen);
+            var check = new BniVen.Services.Biztax.BiztaxDossierCheckerService(huidig);
+            huidig.SetDossier(dossier);
+
+            check.Check();
+            Assert.True(check.HasErrors);
+            Assert.Contains(Messages.DossierGegevensNaam, check.DossierInfoVerplichteVeldenList);
+            Assert.False(check.GlobalContraintsHasErrors);
+
+            // Gifts (1601) above the liberalities (1216): f_corp_1403_n.
+            dossier.HoofdAangifte.Rubrieken.Set(1601, 100d);
+            check.Check();
+            Assert.True(check.GlobalContraintsHasErrors);
+        }
+    }
+}
