@@ -36,10 +36,8 @@ namespace Velrorel.Tests.Printing
 {
     /// <summary>
     /// J12: the print service that a product's installers wire up prints the current dossier to a
-    /// PDF file; the text is read back from the file. The print dialog saves its choices in the
-    /// settings, so these tests run with the others that use Settings.Default.
+    /// PDF file; the text is read back from the file.
     /// </summary>
-    [Collection("Settings.Default")]
     public class PrintServiceTests : IDisposable
     {
         readonly string _map = Path.Combine(Path.GetTempPath(), "velrorel-print-" + Guid.NewGuid());
