@@ -23,6 +23,9 @@ using Velrorel.PdfPrinting.Converters;
 using Velrorel.PdfPrinting.Palettes;
 using Velrorel.Printing;
 using Velrorel.Rpb.Entities;
+using Velrorel.Venb.Entities;
+using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Services;
 using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Rpb.Factories;
 using Velrorel.Rpb.Taxes.Aanslag;
@@ -76,7 +79,7 @@ namespace Velrorel.Tests.Printing
         /// installer adds (the dossier container, the typed factories, the settings) and the print
         /// dialog (its view model installer loads WPF types). Then the dossier is opened.
         /// </summary>
-        TAfdrukken Afdrukken<TAfdrukken>(BiztaxModules module, IDossierBiztaxModule dossier, IWindsorInstaller[] installers, params IRegistration[] registraties)
+        IWindsorContainer Programma<TAfdrukken>(BiztaxModules module, IDossierBiztaxModule dossier, IWindsorInstaller[] installers, params IRegistration[] registraties)
             where TAfdrukken : class, IAfdrukkenViewModel
         {
             var container = new WindsorContainer();
@@ -94,16 +97,16 @@ namespace Velrorel.Tests.Printing
             // program, where the shell builds them before a dossier is opened.
             container.Resolve<IPrintService>();
             container.Resolve<ICurrentDossierContainer>().SetDossier(dossier);
-            return (TAfdrukken)container.Resolve<IAfdrukkenViewModel>();
+            return container;
         }
 
         Rpb.ViewModels.AfdrukkenViewModel AfdrukkenRpb(DossierRpb dossier)
         {
-            return Afdrukken<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
+            return (Rpb.ViewModels.AfdrukkenViewModel)Programma<Rpb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Rpb, dossier, new IWindsorInstaller[]
             {
                 new Rpb.Startup.Installers.PrintoutsInstaller(), new Rpb.Startup.Installers.Components.AanslagBiljetInstaller(),
                 new Rpb.Startup.Installers.AangifteInstaller(), new Rpb.Startup.Installers.ResourceTextProviderInstaller()
-            });
+            }).Resolve<IAfdrukkenViewModel>();
         }
 
         /// <summary>
@@ -112,13 +115,29 @@ namespace Velrorel.Tests.Printing
         /// </summary>
         BniVen.ViewModels.AfdrukkenViewModel AfdrukkenBniVen(DossierBniVen dossier)
         {
-            return Afdrukken<BniVen.ViewModels.AfdrukkenViewModel>(BiztaxModules.BniVen, dossier, new IWindsorInstaller[]
+            return (BniVen.ViewModels.AfdrukkenViewModel)Programma<BniVen.ViewModels.AfdrukkenViewModel>(BiztaxModules.BniVen, dossier, new IWindsorInstaller[]
             {
                 new BniVen.Startup.Installers.PrintoutsInstaller(), new BniVen.Startup.Installers.Components.AanslagBiljetInstaller(),
                 new BniVen.Startup.Installers.ResourceTextProviderInstaller()
             },
                 Component.For<IBijlageFromDossierService>().ImplementedBy(typeof(DossierBniVen).Assembly.GetType("Velrorel.BniVen.Services.BijlageFromDossierBniVenService", true)),
-                Component.For<IInternalRubriekToAangifteRubriekMapper>().ImplementedBy<BniVen.Entities.Aangifte.InternalRubriekToAangifteRubriekMapper>());
+                Component.For<IInternalRubriekToAangifteRubriekMapper>().ImplementedBy<BniVen.Entities.Aangifte.InternalRubriekToAangifteRubriekMapper>())
+                .Resolve<IAfdrukkenViewModel>();
+        }
+
+        /// <summary>
+        /// Venb's return installer waits on its AangifteDocumentVenbFactory: its annex service is
+        /// registered here as it would.
+        /// </summary>
+        IWindsorContainer ProgrammaVenb(DossierVenb dossier)
+        {
+            return Programma<Venb.ViewModels.AfdrukkenViewModel>(BiztaxModules.Venb, dossier, new IWindsorInstaller[]
+            {
+                new Venb.Startup.Installers.PrintoutsInstaller(), new Venb.Startup.Installers.Components.AanslagBiljetInstaller(),
+                new Venb.Startup.Installers.ResourceTextProviderInstaller(), new Venb.Startup.Installers.Components.VerworpenUitgavenInstaller(),
+                new Venb.Startup.Installers.Components.KoppelingBoekhoudingInstaller()
+            },
+                Component.For<IBijlageFromDossierService>().ImplementedBy<BijlageFromDossierVenbService>());
         }
 
         static DossierRpb DossierRpb()
@@ -209,6 +228,53 @@ namespace Velrorel.Tests.Printing
             var aangifte = PdfText(ColumnHeadersTxt.PrintPDFBiztax);
             Assert.Contains("ForeignPrinterLtd", aangifte);
             Assert.Contains("jaarrekening-bijkantoor.pdf", aangifte);
+        }
+
+        /// <summary>
+        /// Venb, each of the three exclusive choices of the dialog: the short version with the
+        /// tax (50000 at 25%, and 6.75% increase without advance payments: 53375), the Biztax
+        /// return with the filled 275U annex, and the disallowed expenses on their own; then the
+        /// VenbDirect estimate.
+        /// </summary>
+        [Fact]
+        public void VenbBeknoptBiztaxAangifteEnVerworpenUitgaven()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            dossier.DossierInfoVennootschap.DossierNaam = "Drukkerij Test NV";
+            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            dossier.Aangifte275U.Rubrieken.Set(1, 4321.5);
+            var uitgave = dossier.VerworpenUitgaven.CreateVerworpenUitgaveFor((int)AangifteVenbTaxonomie.NonDeductibleRestaurantExpenses_D);
+            uitgave.Omschrijving = "Etentje klanten";
+            uitgave.Bedrag = 1000;
+
+            Venb.ViewModels.AfdrukkenViewModel Afdrukken(IWindsorContainer programma) => (Venb.ViewModels.AfdrukkenViewModel)programma.Resolve<IAfdrukkenViewModel>();
+            Afdrukken(ProgrammaVenb(dossier)).Print();
+            var afdrukken = Afdrukken(ProgrammaVenb(dossier));
+            afdrukken.PrintoutSelectie.BiztaxAangifte = true;
+            afdrukken.Print();
+            afdrukken = Afdrukken(ProgrammaVenb(dossier));
+            afdrukken.PrintoutSelectie.VerworpenUitgavenAlsKeuzeAfdruk = true;
+            afdrukken.Print();
+            // The VenbDirect screen prints its estimate (the same profit, entered as reserved profit)
+            // on its own.
+            var venbDirect = new VenbDirectAangifteService();
+            venbDirect.Set(dossier);
+            venbDirect.OvernameWaardesAangifte();
+            venbDirect.AangifteVenbDirect.Rubrieken.Set((int)AangifteVenbTaxonomie.TaxableReservedProfit_D, 200000d);
+            ProgrammaVenb(dossier).Resolve<IVenbDirectPintService>().PrintVenbDirectAsStandAlone(venbDirect.AangifteVenbDirect);
+
+            var beknopt = PdfText(ColumnHeadersTxt.PrintPDFVenb);
+            Assert.Contains("DrukkerijTestNV", beknopt);
+            Assert.Contains(Bedrag(200000), beknopt);
+            Assert.Contains(Bedrag(53375), beknopt);
+            var aangifte = PdfText(ColumnHeadersTxt.PrintPDFBiztax);
+            Assert.Contains("275U", aangifte);
+            Assert.Contains(Bedrag(4321.5), aangifte);
+            var verworpenUitgaven = PdfText(ColumnHeadersTxt.PrintPDFVu);
+            Assert.Contains("Etentjeklanten", verworpenUitgaven);
+            var direct = PdfText(ColumnHeadersTxt.PrintPDFVenbDirect);
+            Assert.Contains("DrukkerijTestNV", direct);
+            Assert.Contains(Bedrag(53375), direct);
         }
 
         public void Dispose()
