@@ -3,7 +3,6 @@ using System.Linq;
 using Castle.Facilities.TypedFactory;
 using Castle.MicroKernel.Registration;
 using Castle.Windsor;
-using Velrorel.Biztax.Creation.Builders;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Services;
 using Velrorel.Biztax.Services.Localization;
@@ -16,7 +15,7 @@ using Velrorel.BniVen.Entities;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.AangifteDocuments;
-using Velrorel.Core.Domain.AanslagBiljet;
+using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
 using Xunit;
 
@@ -26,25 +25,28 @@ namespace Velrorel.Tests.Products
     /// J9: the product's AanslagBiljetInstaller registrations, as the calculation screen resolves
     /// them, give the assessment sections with their amounts (boekjaar 2020, 4 quarters, no
     /// starting SME; rates of BiztaxAangifteParameters and the AanslagbiljetConfigs).
+    /// The product factories read the Biztax setting (GlobalSettings.IsBiztaxEnabled), so these
+    /// run with the other tests of Settings.Default.
     /// </summary>
+    [Collection("Settings.Default")]
     public class BerekeningTests
     {
         /// <summary>
         /// The registrations the calculation screen needs besides the installer (from the
         /// product's ServicesInstaller, ResourceTextProviderInstaller and ViewModelsInstaller).
         /// </summary>
-        private static WindsorContainer Container(IWindsorInstaller aanslagBiljetInstaller, ICurrentDossierContainer huidig)
+        private static BerekeningViewModel Scherm(IWindsorInstaller aanslagBiljetInstaller, IRubriekTextProviderFactory teksten, ICurrentDossierContainer huidig)
         {
             var container = new WindsorContainer();
             container.AddFacility<TypedFactoryFacility>();
             container.Register(Component.For(typeof(IFactory<>)).AsFactory(),
                 Component.For<ICurrentDossierContainer>().Instance(huidig),
-                Component.For<IRubriekTextProviderFactory>().ImplementedBy<RubriekTextProviderBniVenFactory>(),
+                Component.For<IRubriekTextProviderFactory>().Instance(teksten),
                 Component.For<IAanslagBiljetLocalizationService>().ImplementedBy<AanslagBiljetLocalizationService>(),
                 Component.For<IFiscaleBijlageTabNavigationControlViewModelFactory>().ImplementedBy<FiscaleBijlageTabNavigationControlViewModelFactory>(),
                 Component.For<IBerekeningViewModel>().ImplementedBy<BerekeningViewModel>());
             container.Install(aanslagBiljetInstaller);
-            return container;
+            return (BerekeningViewModel)container.Resolve<IBerekeningViewModel>();
         }
 
         /// <summary>The single result line (tax to pay, or the increase) of a screen.</summary>
@@ -57,22 +59,21 @@ namespace Velrorel.Tests.Products
         // Taxable 200000 at the reduced SME rate: 100000 x 20% + 100000 x 25% = 45000. Without
         // prepayments the increase is 6.75% of it: 3037.50; tax to pay 48037.50.
         [Fact]
-        public void VenbReducedSmeBandNormalRateAndIncreaseInTheSections()
+        public void VenbReducedSmeBandNormalRateAndIncrease()
         {
-            var aangifte = VenbAangifte.Create();
-            aangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.TaxableReservedProfit_D, 200000d);
-            aangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.FirstBracketReducedRate2000_D, true);
-            var container = Container(new Venb.Startup.Installers.Components.AanslagBiljetInstaller(), new CurrentDossierContainer(BiztaxModules.Venb));
+            var huidig = new CurrentDossierContainer(BiztaxModules.Venb);
+            var scherm = Scherm(new Venb.Startup.Installers.Components.AanslagBiljetInstaller(), new RubriekTextProviderVenbFactory(), huidig);
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            huidig.SetDossier(dossier);
 
-            var aanslag = container.Resolve<IAanslagBiljetBuilder>().Build(aangifte, nr => null);
-            var vermeerdering = container.Resolve<IAanslagBiljetVermeerderingBuilder>().Build(aangifte, nr => null, Berekeningsprotocol.HervormingVenbVanaf2019);
+            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.TaxableReservedProfit_D, 200000d);
+            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.FirstBracketReducedRate2000_D, true);
 
-            var entries = aanslag.Chapters.SelectMany(c => c.Secties).SelectMany(s => s.Entries).ToList();
-            Assert.Equal(new[] { 20000d, 25000d }, entries.OfType<IAanslagBiljetEntryBasisTariefMetInterval>().Select(e => e.Resultaat));
-            Assert.Equal(48037.5, entries.OfType<IAanslagBiljetEntryMetPredicateAndAbs>().Single().Resultaat, 2);
-            Assert.True(vermeerdering.ShowBerekeningVermeerdering);
-            Assert.Equal(3037.5, vermeerdering.Chapters.SelectMany(c => c.Secties).SelectMany(s => s.Entries)
-                .OfType<IAanslagBiljetEntryMetPredicateAndAbs>().Single().Resultaat, 2);
+            var schalen = scherm.AanslagBiljetViewModel.ChapterViewModels.SelectMany(c => c.Secties).SelectMany(s => s.Entries)
+                .OfType<AanslagBiljetEntryBasisTariefMetIntervalViewModel>().Select(e => e.Entry.Resultaat);
+            Assert.Equal(new[] { 20000d, 25000d }, schalen);
+            Assert.Equal(48037.5, Resultaat(scherm.AanslagBiljetViewModel.ChapterViewModels), 2);
+            Assert.Equal(3037.5, Resultaat(scherm.AanslagBiljetVermeerderingViewModel.ChapterViewModels), 2);
         }
 
         // Taxable 200000 at 25%: 50000, increase 6.75%: 3375 -> 53375. A first-quarter prepayment
@@ -81,7 +82,7 @@ namespace Velrorel.Tests.Products
         public void BniVenCalculationScreenShowsTheTabsAndAmounts()
         {
             var huidig = new CurrentDossierContainer(BiztaxModules.BniVen);
-            var scherm = (BerekeningViewModel)Container(new BniVen.Startup.Installers.Components.AanslagBiljetInstaller(), huidig).Resolve<IBerekeningViewModel>();
+            var scherm = Scherm(new BniVen.Startup.Installers.Components.AanslagBiljetInstaller(), new RubriekTextProviderBniVenFactory(), huidig);
             var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
             huidig.SetDossier(dossier);
 

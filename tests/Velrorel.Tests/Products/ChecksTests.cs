@@ -1,66 +1,28 @@
 using System;
-using System.Collections.Generic;
-using Velrorel.Biztax.Aangiftes.Providers;
-using Velrorel.Biztax.Aangiftes.Providers.Berekeningen;
 using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Services;
 using Velrorel.Biztax.ViewModels;
 using Velrorel.BniVen.Entities;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.Core.Domain;
-using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.Domain.Rubrieken;
-using Velrorel.Core.Dossier;
 using Velrorel.Biztax.Printing;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Velrorel.Core.WPF.UserControls.ViewModels.ConstraintMessages;
+using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
-using Velrorel.Venb.Entities.VerworpenUitgaven;
 using Xunit;
 
 namespace Velrorel.Tests.Products
 {
     /// <summary>
-    /// A Venb return as VenbFactory.CreateAangifte2751A assembles it (rubrieken, calculations,
-    /// assertions and their hooks through AangifteAssertionService). The taxonomy rubrieken that
-    /// neither rubrieken provider makes yet (202114301/202114302 ...) are added at 0 with the
-    /// internal ones, so the calculations find them.
-    /// </summary>
-    internal class VenbAangifte : IAangifteRubriekenProvider
-    {
-        public IEnumerable<IRubriek> GetRubrieken()
-        {
-            var creater = new RubriekCreater();
-            var rubrieken = new RubriekCollection();
-            foreach (var rubriek in new AangifteVenbRubriekenProvider(creater).GetRubrieken())
-                rubrieken[rubriek.Id] = rubriek;
-            foreach (var rubriek in new AangifteVenbRubriekenInternProvider(creater).GetRubrieken())
-                rubrieken[rubriek.Id] = rubriek;
-            foreach (int concept in Enum.GetValues(typeof(AangifteVenbTaxonomie)))
-                if (!rubrieken.Has(concept))
-                    rubrieken.Add(concept, 0d);
-            return rubrieken.Values;
-        }
-
-        public IEnumerable<int> GetCalculatedRubrieken() { return new int[0]; }
-
-        public static IAangifteMetConstraints Create()
-        {
-            var creater = new RubriekCreater();
-            return new Venb.Entities.Aangifte.AangifteFactory(new AangifteVenbRubriekenProvider(creater), new VenbAangifte(),
-                new AangifteVenbBerekeningProvider(new VerworpenUitgavenRubriekenProvider()),
-                new DossierInfoSchermBerekeningProvider(),
-                new AangifteVenbAssertionsProvider(false), new AangifteVenbAssertionHooksProvider(false),
-                new AangifteAssertionService()).Create();
-        }
-    }
-
-    /// <summary>
     /// J8: the assertions flag the rubrieken of a rule that does not hold, the side panel steps
     /// through them, and the Biztax dossier check reports what blocks the file.
+    /// The product factories read the Biztax setting (GlobalSettings.IsBiztaxEnabled), so these
+    /// run with the other tests of Settings.Default.
     /// </summary>
+    [Collection("Settings.Default")]
     public class ChecksTests
     {
         private class Factory<T> : IFactory<T>
@@ -91,7 +53,7 @@ namespace Velrorel.Tests.Products
         [Fact]
         public void AVenbReturnBreakingARuleIsFlaggedAndTheCompleteOneIsNot()
         {
-            var aangifte = VenbAangifte.Create();
+            var aangifte = new VenbFactory().CreateAangifte2751A();
             var giften = aangifte.Rubrieken[(int)AangifteVenbTaxonomie.ExemptGifts_D];
             var hulpschermen = new Hulpschermen();
             var paneel = new AangifteConstraintsViewModel(new GeenBijlagen(), new Factory<IConstraintMessageViewModel>(() =>
@@ -130,6 +92,18 @@ namespace Velrorel.Tests.Products
         [Fact]
         public void TheBiztaxCheckReportsMissingDossierDataAndBrokenRules()
         {
+            var venb = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            var huidigVenb = new CurrentDossierContainer(BiztaxModules.Venb);
+            var checkVenb = new Venb.Services.Biztax.BiztaxDossierCheckerService(huidigVenb);
+            huidigVenb.SetDossier(venb);
+            checkVenb.Check();
+            Assert.True(checkVenb.HasErrors);
+            Assert.Contains(Messages.DossierGegevensNaam, checkVenb.DossierInfoVerplichteVeldenList);
+            Assert.False(checkVenb.GlobalContraintsHasErrors);
+            venb.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.ExemptGifts_D, 100d);
+            checkVenb.Check();
+            Assert.True(checkVenb.GlobalContraintsHasErrors);
+
             var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
             var huidig = new CurrentDossierContainer(BiztaxModules.BniVen);
             var check = new BniVen.Services.Biztax.BiztaxDossierCheckerService(huidig);
