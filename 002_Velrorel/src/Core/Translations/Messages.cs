@@ -59,7 +59,7 @@ namespace Velrorel.Core.Translations {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Nieuw dossier.
+        ///   Looks up a localized string similar to NieuwDossier.
         /// </summary>
         public static string NieuwDossier {
             get {
