@@ -2,7 +2,7 @@ using Velrorel.Core.Entities;
 using Velrorel.Core.Resources.Translations.OpstartModule;
 using Velrorel.Core.Services.Commands;
 using Velrorel.Core.WPF.UserControls.ViewModels.VelrorelWindow;
-using Velrorel.Utility;
+using WelmeNex.Velrorel.Utility;
 
 using Caliburn.Micro;
 

@@ -28,6 +28,6 @@ namespace Velrorel.Venb.Factories
             => VerworpenUitgaven.GenerateDefaultVerworpenUitgaven(new VerworpenUitgavenRubriekenProvider(), new VerworpenUitgavenDefaultValuesProviderService());
 
         static IVerworpenUitgaven Create()
-            => new VerworpenUitgaven { RubriekenProviderService = new VerworpenUitgavenRubriekenProvider() };
+            => new VerworpenUitgaven(new VerworpenUitgavenRubriekenProvider(), new VerworpenUitgavenDefaultValuesProviderService());
     }
 }
