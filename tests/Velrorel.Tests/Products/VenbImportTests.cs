@@ -5,7 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Velrorel.Biztax.Entities;
+using Velrorel.Biztax.Entities.ExactOnline;
 using Velrorel.Biztax.Entities.KoppelingMetBoekhouding;
+using Velrorel.Biztax.Services.Importers;
 using Velrorel.Biztax.Services.Importers.Biztax;
 using Velrorel.Biztax.Services.Importers.KoppelingMetBoekhouding;
 using Velrorel.Biztax.Services.Persistence;
@@ -201,6 +204,49 @@ namespace Velrorel.Tests.Products
             }
             finally
             {
+                http.Stop();
+                server.Join(5000);
+            }
+        }
+
+        [Fact]
+        public void ExactOnlineLedgerLinkReadsDivisionsYearsAndBalance()
+        {
+            Write("XMLDivisions.aspx.xml", "<Administrations><Administration Code='101' Current='True'><Description>Brasserie</Description></Administration></Administrations>");
+            Write("XMLTopicParameters.aspx.xml", "<eExact><Topics><Topic code='Balances'><Parameters><Export><Parameter name='Params_Year'><ParameterValues><ParameterValue value='2019'/><ParameterValue value='2020'/></ParameterValues></Parameter></Export></Parameters></Topic></Topics></eExact>");
+            Write("Balances.xml", "<eExact><Balances><Balance code='640000'><Description>Restaurant</Description><Years><Year ReportingYear='2020'><Close>1500.25</Close></Year></Years></Balance>" +
+                "<Balance code='700000'><Description>Omzet</Description><Years><Year ReportingYear='2019'><Close>9</Close></Year></Years></Balance></Balances>" +
+                "<Messages><Message type='2'><Description>Klaar</Description></Message></Messages></eExact>");
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            http.Start();
+            var server = new Thread(() => Serve(http)) { IsBackground = true };
+            server.Start();
+            var settings = new SettingsHelper();
+            var stored = settings.GetExactOnlineSettings();
+            try
+            {
+                settings.SetExactOnlineInfo("jan", "geheim", string.Format("http://127.0.0.1:{0}", port), "101", 2020, "sleutel");
+                var importer = new ExactOnlineXmlImporterServiceFactory(
+                    new ExactOnlineImportDataServiceFactory(new ExactOnlineWebServiceDataFactory(settings)), new ExactOnlineImportDataConverter()).Create();
+
+                Assert.True(importer.LogIn(new ExactOnlineAccountFactory(settings).Create()));
+                var division = importer.LoadAdministrations().Single();
+                Assert.Equal(new[] { "2019", "2020" }, division.Parameters.BalansYears);
+                var entry = importer.LoadBalans(division, "2020").Single();
+                Assert.Equal("640000", entry.RekeningNummer);
+                Assert.Equal(1500.25, entry.Saldo);
+                Assert.Equal("Klaar", importer.Messages.Single().Description);
+                Assert.Contains("700000", importer.BalansXml);
+            }
+            finally
+            {
+                settings.SetExactOnlineInfo(stored);
                 http.Stop();
                 server.Join(5000);
             }
