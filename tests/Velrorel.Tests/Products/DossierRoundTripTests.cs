@@ -1,20 +1,16 @@
-using System.Globalization;
-using System.Linq;
-using System.Xml.Linq;
-using Velrorel.Biztax.Services.Persistence.XmlSavers;
-using Velrorel.Biztax.Services.Persistence.XmlSavers.Bijlagen;
+using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.BniVen.Entities;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.BniVen.Factories;
 using Velrorel.Core.Domain;
+using Velrorel.Core.Domain.Biztax;
 using Velrorel.Core.DossierContainer;
 using Velrorel.Rpb.Entities;
 using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Rpb.Factories;
 using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
-using Velrorel.Venb.Services.Persistence;
-using Velrorel.Venb.Services.Persistence.XmlSavers;
+using Velrorel.Venb.Factories;
 using Xunit;
 
 namespace Velrorel.Tests.Products
@@ -58,32 +54,24 @@ namespace Velrorel.Tests.Products
             Assert.Equal("Foreign Test Ltd", geladen.DossierInfoVennootschap.DossierNaam);
         }
 
-        /// <summary>
-        /// Venb's loader factory waits on VerworpenUitgavenOldToNewRubriekMapperService, so this saves
-        /// with the savers DossierManagerVenbFactory wires and reads dossier.xml back.
-        /// </summary>
         [Fact]
-        public void VenbIsSavedWithItsValues()
+        public void Venb()
         {
             var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
             dossier.DossierInfoVennootschap.DossierNaam = "Test NV";
             dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D, 12500d);
-            var rubriekSaver = new RubriekToXmlSaver();
-            var verworpenUitgavenSaver = new VerworpenUitgavenToXmlSaver(new VerworpenUitgaveToXmlSaver());
-            var saver = new VenbDossierToDossierContainerSaver(
-                new VenbDossierToXmlSaver(new AangifteRubriekenToXmlSaver(rubriekSaver), new DossierInfoToXmlSaver(), verworpenUitgavenSaver,
-                    new BiztaxPersoonGegevensToXmlSaver(), new BiztaxBijlagenToXmlSaver(), new KoppelingBoekhoudingToXmlSaver(new KoppelingPlanToXmlSaver(), verworpenUitgavenSaver)),
-                new BijlageToXmlSaver(rubriekSaver, new BijlageTableToXmlSaver(rubriekSaver)));
+            dossier.GetBijlage<Bijlage275F>(BiztaxAangifteNummers.Aangifte275F).Table1.Rows.AddNew().Betaling = 250.5;
+            var loader = new DossierManagerVenbFactory(null, null, null).CreateDossierLoader();
             var container = new InMemoryDossierContainer();
 
-            new DossierLoaderVenb(null, null, saver).Save(container, dossier);
+            loader.Save(container, dossier);
+            var geladen = loader.Load(container);
 
-            XDocument xml;
-            using (var stream = container.OpenRead("dossier.xml"))
-                xml = XDocument.Load(stream);
-            var rubriek = xml.Descendants().First(e => (string)e.Attribute("id") == ((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D).ToString());
-            Assert.Equal(12500d, double.Parse((string)rubriek.Attribute("waarde"), CultureInfo.InvariantCulture));
-            Assert.Contains("Test NV", xml.ToString());
+            Assert.Equal(12500d, geladen.HoofdAangifte.Rubrieken.Get((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D));
+            Assert.Equal("Test NV", geladen.DossierInfoVennootschap.DossierNaam);
+            var bijlage = geladen.GetBijlage<Bijlage275F>(BiztaxAangifteNummers.Aangifte275F);
+            Assert.Equal(250.5, bijlage.Table1.Rows[0].Betaling);
+            Assert.Equal(250.5, bijlage.Rubriek100054.Value);
         }
     }
 }
