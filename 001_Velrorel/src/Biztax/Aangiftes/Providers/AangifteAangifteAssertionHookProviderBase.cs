@@ -28,6 +28,11 @@ namespace Velrorel.Biztax.Aangiftes.Providers
             AssertionHooks.Add(new AssertionHookData(assertionName, rubriekIds));
         }
 
+        protected void HookConstraint(string assertionName, params int[] rubriekIds)
+        {
+            HookConstraint(assertionName, (IEnumerable<int>)rubriekIds);
+        }
+
         public IEnumerable<AssertionHookData> GetAssertionHooks()
         {
             // Cleared before Hook so that repeated calls do not pile up duplicate hooks. The same
