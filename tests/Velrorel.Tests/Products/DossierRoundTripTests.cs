@@ -1,10 +1,15 @@
+using System;
+using System.IO;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
+using Velrorel.Biztax.Services.Persistence;
 using Velrorel.BniVen.Entities;
 using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.BniVen.Factories;
+using Velrorel.Core;
+using Velrorel.Core.Dossier;
+using Velrorel.Core.DossierContainer;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Biztax;
-using Velrorel.Core.DossierContainer;
 using Velrorel.Rpb.Entities;
 using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Rpb.Factories;
@@ -16,24 +21,60 @@ using Xunit;
 namespace Velrorel.Tests.Products
 {
     /// <summary>
-    /// J1 + J3 + J2: a new dossier with a rubriek filled in, saved through the loader that its
-    /// DossierManager*Factory wires into a container and loaded again, gives back the values.
+    /// J1 + J3 + J2: a new dossier with a rubriek filled in, saved as a file through its
+    /// DossierManager (SaveAs) and opened again through DossierManager.Load, the path of the open
+    /// command, gives back the values.
     /// </summary>
-    public class DossierRoundTripTests
+    public class DossierRoundTripTests : IDisposable
     {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "velrorel-tests-" + Guid.NewGuid());
+
+        public DossierRoundTripTests() { Directory.CreateDirectory(_dir); }
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        private class Dialogs : IDossierIoDialogs
+        {
+            public string Fout;
+            public string FileName { get; set; }
+            public DossierIoDialogResult OpenFileDialog() { return DossierIoDialogResult.Cancel; }
+            public DossierIoDialogResult SaveFileDialog(string suggestedFileName) { return DossierIoDialogResult.Ok; }
+            public DossierIoDialogResult SaveCurrentDialog(string suggestedFileName) { return DossierIoDialogResult.No; }
+            public bool TryOvernameFiscaleBijlagenDialog(string intiialFileName, bool isOvername, out string filename, out DossierLoaderFiscaleBijlagenOvernameStyle overnameStyle, out Berekeningsprotocol berekeningsprotocol)
+            {
+                throw new InvalidOperationException("a dossier of this year is no take-over");
+            }
+            public void ShowError(string caption, string message, Exception exception) { Fout = message; }
+        }
+
+        /// <summary>Saves a new, filled-in dossier as a file and opens that file in another manager.</summary>
+        private T SaveAndOpen<T>(Func<IDossierIoDialogs, DossierManager<T>> manager, Func<T> nieuw, Action<T> invullen, string extentie)
+            where T : class, IDossierFile, new()
+        {
+            var dialogs = new Dialogs { FileName = Path.Combine(_dir, "dossier." + extentie) };
+            var bewaarder = manager(dialogs);
+            bewaarder.NewWithoutDirtyCheck(nieuw);
+            invullen(bewaarder.Dossier);
+            bewaarder.SaveAs();
+
+            var opener = manager(dialogs);
+            opener.Load(dialogs.FileName);
+
+            Assert.Null(dialogs.Fout);
+            Assert.Equal(dialogs.FileName, opener.Dossier.FullFileName);
+            Assert.False(opener.Dossier.IsDirty);
+            return opener.Dossier;
+        }
+
         [Fact]
         public void Rpb()
         {
-            var dossier = new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory());
-            dossier.DossierInfoVennootschap.DossierNaam = "Vzw De Test";
-            dossier.HoofdAangifte.Rubrieken.Set(5340, 1234.5);
-            var loader = new DossierManagerRpbFactory(null, null).CreateDossierLoader();
-            var container = new InMemoryDossierContainer();
+            var geladen = SaveAndOpen(d => new DossierManagerRpbFactory(d, new DossierIdGenerator<DossierRpb>()).Create(),
+                () => new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory()), dossier =>
+                {
+                    dossier.DossierInfoVennootschap.DossierNaam = "Vzw De Test";
+                    dossier.HoofdAangifte.Rubrieken.Set(5340, 1234.5);
+                }, DossierIoMetaData.DossierVRpbExtentie);
 
-            loader.Save(container, dossier);
-            var geladen = loader.Load(container);
-
-            Assert.NotNull(loader.GetVersion(container));
             Assert.Equal(1234.5, geladen.HoofdAangifte.Rubrieken.Get(5340));
             Assert.Equal("Vzw De Test", geladen.DossierInfoVennootschap.DossierNaam);
         }
@@ -41,14 +82,12 @@ namespace Velrorel.Tests.Products
         [Fact]
         public void BniVen()
         {
-            var dossier = new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory());
-            dossier.DossierInfoVennootschap.DossierNaam = "Foreign Test Ltd";
-            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.PrepaymentFirstQuarter_D, 12500d);
-            var loader = new DossierManagerBniVenFactory(null, null).CreateDossierLoader();
-            var container = new InMemoryDossierContainer();
-
-            loader.Save(container, dossier);
-            var geladen = loader.Load(container);
+            var geladen = SaveAndOpen(d => new DossierManagerBniVenFactory(d, new DossierIdGenerator<DossierBniVen>()).Create(),
+                () => new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory()), dossier =>
+                {
+                    dossier.DossierInfoVennootschap.DossierNaam = "Foreign Test Ltd";
+                    dossier.HoofdAangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.PrepaymentFirstQuarter_D, 12500d);
+                }, DossierIoMetaData.DossierVBniExtentie);
 
             Assert.Equal(12500d, geladen.HoofdAangifte.Rubrieken.Get((int)AangifteBniVenTaxonomie.PrepaymentFirstQuarter_D));
             Assert.Equal("Foreign Test Ltd", geladen.DossierInfoVennootschap.DossierNaam);
@@ -57,15 +96,13 @@ namespace Velrorel.Tests.Products
         [Fact]
         public void Venb()
         {
-            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
-            dossier.DossierInfoVennootschap.DossierNaam = "Test NV";
-            dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D, 12500d);
-            dossier.GetBijlage<Bijlage275F>(BiztaxAangifteNummers.Aangifte275F).Table1.Rows.AddNew().Betaling = 250.5;
-            var loader = new DossierManagerVenbFactory(null, null, null).CreateDossierLoader();
-            var container = new InMemoryDossierContainer();
-
-            loader.Save(container, dossier);
-            var geladen = loader.Load(container);
+            var geladen = SaveAndOpen(d => new DossierManagerVenbFactory(d, null, new DossierIdGenerator<DossierVenb>()).Create(),
+                () => new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory()), dossier =>
+                {
+                    dossier.DossierInfoVennootschap.DossierNaam = "Test NV";
+                    dossier.HoofdAangifte.Rubrieken.Set((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D, 12500d);
+                    dossier.GetBijlage<Bijlage275F>(BiztaxAangifteNummers.Aangifte275F).Table1.Rows.AddNew().Betaling = 250.5;
+                }, DossierIoMetaData.DossierVbExtentie);
 
             Assert.Equal(12500d, geladen.HoofdAangifte.Rubrieken.Get((int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D));
             Assert.Equal("Test NV", geladen.DossierInfoVennootschap.DossierNaam);

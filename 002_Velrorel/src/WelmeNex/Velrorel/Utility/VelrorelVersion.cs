@@ -10,11 +10,6 @@ namespace WelmeNex.Velrorel.Utility
     [ComVisible(true)]
     public static class VelrorelVersion
     {
-        /// <summary>
-        /// Major version of this release (AJR 2021), for when the program carries no version.
-        /// </summary>
-        private const int MajorVersion = 14;
-
         public static int Ajr
         {
             get { return Settings.Default.AJR; }
@@ -34,8 +29,7 @@ namespace WelmeNex.Velrorel.Utility
             get
             {
                 var assembly = Assembly.GetEntryAssembly() ?? typeof(VelrorelVersion).Assembly;
-                var version = assembly.GetName().Version;
-                return version.Major == 0 ? new System.Version(MajorVersion, 0, 0, 0) : version;
+                return assembly.GetName().Version;
             }
         }
 
