@@ -1,4 +1,5 @@
 using System.Linq;
+using Velrorel.BniVen.Entities.Aangifte;
 using Velrorel.Core.Domain;
 using Velrorel.Core.DossierContainer;
 using Velrorel.Rpb.Anonimizer;
@@ -16,7 +17,8 @@ namespace Velrorel.Tests.Products
 {
     /// <summary>
     /// The dossier sent with the usage statistics: the anonimizer blanks the company data in the
-    /// container and keeps the amounts; the Venb main return lists each field code once.
+    /// container and keeps the amounts; the Venb main return lists each field code once, and a
+    /// BniVen field that carries an alias code name shows under the name that has its text.
     /// </summary>
     public class AnonimizerTests
     {
@@ -65,6 +67,15 @@ namespace Velrorel.Tests.Products
             Assert.Equal(rijen.Count, rijen.Select(r => r.GetFirstValidRubriekId()).Distinct().Count());
             var voorafbetaling = rijen.Single(r => r.GetFirstValidRubriekId() == (int)AangifteVenbTaxonomie.PrepaymentFirstQuarter_D);
             Assert.Equal("PrepaymentFirstQuarter", voorafbetaling.ResourceId);
+        }
+
+        [Fact]
+        public void BniVenMainReturnRowOfAnAliasedCodeShowsTheFieldsText()
+        {
+            var rijen = new AangifteDocumentFactory().Create().Chapters.Single().Tables.Single().Entries;
+
+            var rij = rijen.Single(r => r.GetFirstValidRubriekId() == (int)AangifteBniVenTaxonomie.Q7);
+            Assert.Equal("OtherAdjustmentsReservesPlus", rij.ResourceId);
         }
     }
 }

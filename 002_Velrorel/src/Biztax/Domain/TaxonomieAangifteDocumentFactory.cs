@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Resources;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.AangifteDocuments;
 using Velrorel.Core.Domain.Concepts;
@@ -11,15 +12,17 @@ namespace Velrorel.Biztax.Domain
 	/// Builds the main return from its taxonomy, in the shape of the printout: one chapter with one
 	/// table that holds a row for every field code, in the order of the field codes. Each row shows
 	/// its field code as box label and takes its text from the concept name without its "_D"
-	/// (duration) suffix; a name with no text shows as itself.
+	/// (duration) suffix; a name with no text in the return's texts shows as itself.
 	/// </summary>
 	public abstract class TaxonomieAangifteDocumentFactory : IHoofdaangifteDocumentFactory
 	{
         private readonly Type _taxonomie;
+        private readonly ResourceManager _teksten;
 
-        protected TaxonomieAangifteDocumentFactory(Type taxonomie)
+        protected TaxonomieAangifteDocumentFactory(Type taxonomie, ResourceManager teksten)
         {
             _taxonomie = taxonomie;
+            _teksten = teksten;
         }
 
         /// <summary>
@@ -28,11 +31,11 @@ namespace Velrorel.Biztax.Domain
         public IAangifteDocument Create()
         {
             // Some fields have more than one name in the taxonomy: each field gets one row, named
-            // after its first name.
+            // after its first name that has a text, as the printout does.
             var entries = Enum.GetNames(_taxonomie)
                 .GroupBy(naam => (int)Enum.Parse(_taxonomie, naam))
                 .OrderBy(namen => namen.Key)
-                .Select(namen => new AangifteDocumentTableEntry(ResourceId(namen.First())) { RubriekIds = new List<int> { namen.Key }, ConceptRubriekNummer = namen.Key.ToString(), HasBijlageButton = false, HasDetailsButton = false, BijlageNaam = "", IdentLevel = 0, TextStyle = TextStyles.Text })
+                .Select(namen => new AangifteDocumentTableEntry(namen.Select(ResourceId).FirstOrDefault(id => _teksten.GetString(id) != null) ?? ResourceId(namen.First())) { RubriekIds = new List<int> { namen.Key }, ConceptRubriekNummer = namen.Key.ToString(), HasBijlageButton = false, HasDetailsButton = false, BijlageNaam = "", IdentLevel = 0, TextStyle = TextStyles.Text })
                 .ToArray();
 
             return new AangifteDocument("Belastingen.Core.Entities.Label")

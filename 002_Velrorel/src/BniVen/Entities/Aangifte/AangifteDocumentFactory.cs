@@ -1,4 +1,5 @@
 using Velrorel.Biztax.Domain;
+using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 
 namespace Velrorel.BniVen.Entities.Aangifte
 {
@@ -7,7 +8,7 @@ namespace Velrorel.BniVen.Entities.Aangifte
 	/// </summary>
 	public class AangifteDocumentFactory : TaxonomieAangifteDocumentFactory
 	{
-        public AangifteDocumentFactory() : base(typeof(AangifteBniVenTaxonomie))
+        public AangifteDocumentFactory() : base(typeof(AangifteBniVenTaxonomie), Aangifte2752A1Txt_g.ResourceManager)
         {
         }
     }

@@ -1,4 +1,5 @@
 using Velrorel.Biztax.Domain;
+using Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften;
 
 namespace Velrorel.Venb.Entities.AangifteDocuments
 {
@@ -7,7 +8,7 @@ namespace Velrorel.Venb.Entities.AangifteDocuments
 	/// </summary>
 	public class AangifteDocumentVenbFactory : TaxonomieAangifteDocumentFactory
 	{
-        public AangifteDocumentVenbFactory() : base(typeof(AangifteVenbTaxonomie))
+        public AangifteDocumentVenbFactory() : base(typeof(AangifteVenbTaxonomie), Aangifte2751ATxt_g.ResourceManager)
         {
         }
     }
