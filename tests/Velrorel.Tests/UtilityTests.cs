@@ -29,7 +29,9 @@ namespace Velrorel.Tests
             VelrorelLicense license;
             Assert.True(loader.TryLoadLicense(out license, file));
             Assert.Equal(new[] { 1234, 5411, 77 }, new[] { license.K, license.L, license.M });
+            Assert.Equal(VelrorelLicenseType.Alles, license.LicenseType);
             Assert.False(license.IsValid());
+            Assert.False(license.IsHpVbEnabled());
             Assert.False(license.IsAlleModulesLicence());
             Assert.False(license.IsBiztaxLicence());
 
@@ -41,7 +43,7 @@ namespace Velrorel.Tests
             Assert.Null(license);
             Assert.Equal(string.Empty, VelrorelAppFolderSettings.FromFile(Path.Combine(dir, "absent.conf"), loader).LicenceK);
 
-            // No source holds a valid licence: GlobalSettings keeps the invalid one.
+            // No licence passes the check: GlobalSettings keeps the invalid one.
             Assert.False(new GlobalSettings().License.IsValid());
         }
 

@@ -87,18 +87,11 @@ namespace Velrorel.Venb
                     return;
                 }
 
-                // The same licence routing as Rpb: no Hp/Vb licence starts Pb, no all-modules licence starts Hp.
+                // Venb comes with every Hp/Vb licence (VelrorelModuleInfoFactory): any other licence starts Pb.
                 VelrorelLicense license = GlobalSettings.Default.License;
                 if (license != null && !license.IsHpVbEnabled())
                 {
                     ExternalProgram.StartPb();
-                    _singleInstance.Dispose();
-                    Application.Shutdown();
-                }
-
-                if (license != null && !license.IsAlleModulesLicence())
-                {
-                    ExternalProgram.LaunchHp();
                     _singleInstance.Dispose();
                     Application.Shutdown();
                 }

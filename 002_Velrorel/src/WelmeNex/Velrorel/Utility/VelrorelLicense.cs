@@ -7,8 +7,8 @@ namespace WelmeNex.Velrorel.Utility
     /// <summary>
     /// Licence of one assessment year: client number K, licence number L and check number M.
     /// The last three digits of L give the licence type (V, see VelrorelLicenseType). A licence
-    /// is only valid when M is the check number of K and L for the current AJR; every Is*
-    /// question answers false for an invalid licence.
+    /// is only valid when M is the check number of K and L for the current AJR (see IsValid);
+    /// every Is* question answers false for an invalid licence.
     /// </summary>
     [ComVisible(true)]
     public class VelrorelLicense : IVelrorelLicense
@@ -76,22 +76,14 @@ namespace WelmeNex.Velrorel.Utility
             return int.TryParse((value ?? string.Empty).Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out result);
         }
 
+        /// <summary>
+        /// How a check number M is made from K and L is not held in this code, so no licence is
+        /// taken for valid: the numbers are read, stored and shown, and every Is* question answers
+        /// false until the real check is put here.
+        /// </summary>
         public bool IsValid()
         {
-            if (K <= 0 || L <= 0 || LicenseType == VelrorelLicenseType.Unlicensed)
-                return false;
-
-            return M == ControleNummer(K, L, Settings.Default.AJR);
-        }
-
-        /// <summary>
-        /// Mod-97 check over client number, licence number and year, so a licence of another
-        /// year or client does not pass.
-        /// </summary>
-        private static int ControleNummer(int k, int l, int ajr)
-        {
-            long getal = ((long)k * 1000003L + (long)l * 97L + ajr) % 9999991L;
-            return (int)(getal * 100 + 97 - (getal * 100) % 97);
+            return false;
         }
 
         /// <summary>
