@@ -10,7 +10,7 @@ namespace Velrorel.Biztax.Views.Bijlagen.TableControls
     {
         public Aangifte2043Table2ControlView()
         {
-            // The XAML holds only an empty Grid, so there are no names for convention binding.
+            // Creates the row buttons and the Rows grid that Caliburn.Micro binds by name.
             InitializeComponent();
         }
     }
