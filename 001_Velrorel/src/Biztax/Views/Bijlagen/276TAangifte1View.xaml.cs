@@ -9,7 +9,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     public partial class Bijlage276TAangifte1View : UserControl
     {
         /// <summary>
-        /// The XAML holds only an empty Grid, so there are no names to bind.
+        /// Creates the ContentControls Table1Vm and Table2Vm that show the chapter's two tables.
         /// </summary>
         public Bijlage276TAangifte1View()
         {

@@ -37,7 +37,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     /// </summary>
     public Aangifte275UView()
     {
-      // The XAML declares no placeholders, so nothing gets filled here.
+      // Creates the command buttons and the NavigationScreen placeholder that shows the tabs.
       InitializeComponent();
     }
   }

@@ -13,7 +13,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     /// </summary>
     public Aangifte276NView()
     {
-      // The XAML declares no placeholders, so this view shows nothing.
+      // Creates the command buttons and the NavigationScreen placeholder that shows the tabs.
       InitializeComponent();
     }
   }

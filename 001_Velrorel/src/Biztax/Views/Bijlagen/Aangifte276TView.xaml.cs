@@ -13,7 +13,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     /// </summary>
     public Aangifte276TView()
     {
-      // The XAML declares no placeholders, so this view shows nothing.
+      // Creates the command buttons, the 2020 warning and the NavigationScreen placeholder.
       InitializeComponent();
     }
   }

@@ -4,7 +4,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     {
         public AangifteConventionsView()
         {
-            // The grid is empty, so Caliburn.Micro finds no named element to bind.
+            // Creates the command buttons and the placeholders Bijlage1 to Bijlage3.
             InitializeComponent();
         }
     }

@@ -10,7 +10,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     {
         public FiscaleBijlageCommandsControl()
         {
-            // The XAML holds only an empty Grid, so there are no named command controls.
+            // Creates the Print and ShowFiscaleDocumentatie buttons of an annex.
             InitializeComponent();
         }
     }

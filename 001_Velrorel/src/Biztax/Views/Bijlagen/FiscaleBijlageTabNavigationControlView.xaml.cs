@@ -10,7 +10,7 @@ namespace Velrorel.Biztax.Views.Bijlagen
     {
         public FiscaleBijlageTabNavigationControlView()
         {
-            // The XAML holds only an empty Grid, so there are no names for convention binding.
+            // Creates the title, the row of tabs (NavigationItems) and the ActiveItem placeholder.
             InitializeComponent();
         }
     }
