@@ -1,5 +1,6 @@
 // Stand-in for Caliburn.Micro 3.x (not served by any registry): finds the view of a view model by
-// name, as the views of this program expect (X.ViewModels.Y.ZViewModel -> X.Views.Y.ZView).
+// name, as the views of this program expect (X.ViewModels.Y.ZViewModel -> X.Views.Y.ZView), and
+// creates it, calling its InitializeComponent.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,7 +57,19 @@ namespace Caliburn.Micro
             var viewType = LocateTypeForModelType(model.GetType());
             if (viewType == null)
                 return new TextBlock { Text = "Cannot find view for " + model.GetType() + "." };
-            return (UIElement)Activator.CreateInstance(viewType);
+            var view = (UIElement)Activator.CreateInstance(viewType);
+            InitializeComponent(view);
+            return view;
+        }
+
+        /// <summary>
+        /// Loads the .xaml of a created view, as a view without code-behind does not do so itself.
+        /// The generated InitializeComponent does nothing when the constructor already called it.
+        /// </summary>
+        public static void InitializeComponent(object element)
+        {
+            var method = element.GetType().GetMethod("InitializeComponent", BindingFlags.Public | BindingFlags.Instance);
+            if (method != null) method.Invoke(element, null);
         }
     }
 }

@@ -1,7 +1,11 @@
 // Stand-in for Caliburn.Micro 3.x (not served by any registry): binds a view to its view model.
-// Elements with an x:Name bind to the view model property of that name, by the element's kind:
-// a ContentControl shows the view of the view model the property holds, a TextBox edits text,
-// a TextBlock shows it, a CheckBox its check, a DatePicker its date.
+// A button with an x:Name calls the view model's parameterless public method of that name on
+// click, enabled by a Can<Name> property where there is one. Other elements with an x:Name bind to
+// the view model property of that name, by the element's kind: a ContentControl shows the view of
+// the view model the property holds, a list (ItemsControl) its items, each view model item in its
+// own view, a ListBox, ComboBox or DataGrid also its selected item in the Selected<Singular>,
+// Active<Singular> or Current<Singular> property, a TextBox edits text, a TextBlock shows it, a
+// CheckBox its check, a DatePicker its date; any other element shows or hides by a bool.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -68,6 +72,13 @@ namespace Caliburn.Micro
         {
             foreach (var element in NamedElements(root))
             {
+                var method = element is ButtonBase ? viewModelType.GetMethod(element.Name, Type.EmptyTypes) : null;
+                if (method != null)
+                {
+                    BindAction((ButtonBase)element, method, viewModelType);
+                    continue;
+                }
+
                 var property = viewModelType.GetProperty(element.Name,
                     BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (property == null) continue;
@@ -94,6 +105,8 @@ namespace Caliburn.Micro
                     {
                         Mode = property.CanWrite ? BindingMode.TwoWay : BindingMode.OneWay
                     });
+                else if (element is ItemsControl)
+                    BindItems((ItemsControl)element, property, viewModelType);
                 else if (property.PropertyType == typeof(bool))
                     element.SetBinding(UIElement.VisibilityProperty, new Binding(property.Name)
                     {
@@ -101,6 +114,43 @@ namespace Caliburn.Micro
                         Converter = new BooleanToVisibilityConverter()
                     });
             }
+        }
+
+        /// <summary>
+        /// The button calls the method on the view model it shows; a Can{Name} property of the view
+        /// model enables it, following the property's change notification.
+        /// </summary>
+        private static void BindAction(ButtonBase button, MethodInfo method, Type viewModelType)
+        {
+            button.Click += (s, e) => method.Invoke(button.DataContext, null);
+            var guard = viewModelType.GetProperty("Can" + method.Name, BindingFlags.Public | BindingFlags.Instance);
+            if (guard != null)
+                button.SetBinding(UIElement.IsEnabledProperty, new Binding(guard.Name) { Mode = BindingMode.OneWay });
+        }
+
+        /// <summary>
+        /// The list shows the items of the property, each in a ContentControl as the Model (a view
+        /// model in its own view) unless the list says how to show them. A Selector keeps its selected
+        /// item in the Active/Selected/Current property of the singular name, which drops the plural
+        /// ending: "RecenteDossiers" -> "RecenteDossier", "Uitgaven" -> "Uitgave".
+        /// </summary>
+        private static void BindItems(ItemsControl itemsControl, PropertyInfo property, Type viewModelType)
+        {
+            itemsControl.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(property.Name) { Mode = BindingMode.OneWay });
+            if (itemsControl.ItemTemplate == null && string.IsNullOrEmpty(itemsControl.DisplayMemberPath))
+            {
+                var item = new FrameworkElementFactory(typeof(ContentControl));
+                item.SetBinding(ModelProperty, new Binding());
+                itemsControl.ItemTemplate = new DataTemplate { VisualTree = item };
+            }
+
+            if (!(itemsControl is Selector)) return;
+            var singular = property.Name.EndsWith("n") ? property.Name.Substring(0, property.Name.Length - 1) : property.Name.TrimEnd('s');
+            var selected = new[] { "Active", "Selected", "Current" }
+                .Select(prefix => viewModelType.GetProperty(prefix + singular, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase))
+                .FirstOrDefault(p => p != null);
+            if (selected != null)
+                itemsControl.SetBinding(Selector.SelectedItemProperty, new Binding(selected.Name) { Mode = BindingMode.TwoWay });
         }
 
         /// <summary>
@@ -140,6 +190,7 @@ namespace Caliburn.Micro
                 return;
             }
             var view = (UIElement)Activator.CreateInstance(viewType);
+            ViewLocator.InitializeComponent(view);
             Bind(model, view, null);
             contentControl.Content = view;
         }
