@@ -83,7 +83,7 @@ namespace Caliburn.Micro
                     BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (property == null) continue;
 
-                if (element is ContentControl)
+                if (element is ContentControl && !(element is ToggleButton))
                     element.SetBinding(ModelProperty, new Binding(property.Name) { Mode = BindingMode.OneWay });
                 else if (element is TextBox)
                     element.SetBinding(TextBox.TextProperty, new Binding(property.Name)
