@@ -5,23 +5,29 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.Entities.ExactOnline;
 using Velrorel.Biztax.Entities.KoppelingMetBoekhouding;
 using Velrorel.Biztax.Services.Importers;
 using Velrorel.Biztax.Services.Importers.Biztax;
 using Velrorel.Biztax.Services.Importers.KoppelingMetBoekhouding;
+using Velrorel.Biztax.Services.Printing;
 using Velrorel.Biztax.Services.Persistence;
 using Velrorel.Biztax.Services.Persistence.XmlLoaders;
 using Velrorel.Biztax.Services.Xbrl.ModuleMappings;
+using Velrorel.Biztax.ViewModels.Bijlagen;
 using Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding;
 using Velrorel.Core;
 using Velrorel.Core.Domain;
+using Velrorel.Core.Domain.AangifteDocuments;
 using Velrorel.Core.WPF.Dialogs;
+using Velrorel.Core.WPF.Windows.ViewModels;
 using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
 using Velrorel.Venb.Services.Importers;
 using Velrorel.Venb.Services.Importers.ExactOnline;
+using Velrorel.Venb.Services.Schermen;
 using Velrorel.Venb.ViewModels.Importers;
 using Xunit;
 
@@ -88,33 +94,70 @@ namespace Velrorel.Tests.Products
             Assert.Equal("Brasserie NV", dossier.DossierInfoVennootschap.DossierNaam);
             Assert.Empty(vm.NietGevondenFeiten);
         }
-        [Fact]
-        public void LedgerFileFillsLinkedRubriekenAndResyncFollowsChangedBalance()
+
+        class KoppelTabs : IFactory<IKoppelingBoekhoudingKoppelingViewModel>
         {
+            public IKoppelingBoekhoudingKoppelingViewModel Create()
+            {
+                return new KoppelingBoekhoudingKoppelingViewModel(new HoofdaangifteRubriekTextProviderFactory(new RubriekTextProviderVenbFactory(), null), new InternalRubriekToAangifteRubriekMapper());
+            }
+        }
+
+        /// <summary>
+        /// J18 on the open dossier, through the link screen's own calls (the view model loads under
+        /// Mono as long as no dialog is shown): the linked accounts fill the return's rubrieken, and
+        /// each sync keeps each account once with its new amount.
+        /// </summary>
+        [Fact]
+        public void LinkedAccountsFillTheOpenReturnAndEachSyncKeepsThemOnce()
+        {
+            const int Belastingen = (int)AangifteVenbTaxonomie.NonDeductibleTaxes_D;
+            var huidig = new CurrentDossierContainer(BiztaxModules.Venb);
+            var service = new AangifteWithKoppelingMetBoekhoudingService(huidig);
+            var dialogs = new Dialogs();
+            var vm = new KoppelingMetBoekhoudingViewModel(new KoppelTabs(), null, new VelrorelToolWindowViewModel(), null,
+                new FiscaleBijlageTabNavigationControlViewModelFactory(), service, null, dialogs);
+            var hulpschermen = new VenbSpecificHulpschermenProvider(null, vm, service, null, huidig, dialogs);
             var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
-            var service = new AangifteWithKoppelingMetBoekhoudingService();
-            service.Set(dossier);
-            var kbLoader = new KbLoaderService(null, null, service, new Dialogs());
-            var koppeling = dossier.KoppelingMetBoekhouding;
-            koppeling.IsActive = true;
+            dossier.Aangifte2751A.Rubrieken.Set(Belastingen, 3000d);
+            dossier.Aangifte2751A.Rubrieken.Set(Restaurant, 800d);
+            huidig.SetDossier(dossier);
             var errors = new List<string>();
 
-            var file = Write("grootboek.txt", "640000;Restaurant;1000\n612000;Kantoor;300\n");
-            kbLoader.SyncWithFile(koppeling, file, () => false, (msg, inner) => errors.Add(msg));
-            // Link the restaurant account, as the Koppel button of the link screen does.
-            var plan = koppeling.KoppelingsMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven;
-            plan.Koppel(Restaurant, plan.GetOngekoppeldeRekeningen().Single(r => r.GrootboekRekeningNummer == 640000));
-            kbLoader.ApplyChanges();
-            Assert.Equal(1000, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+            var file = Write("grootboek.txt", "670000;Belastingen;4200\n640300;Restaurant;1250,50\n612000;Kantoor;300\n700000;Omzet;9000\n");
+            var scherm = (KoppelingMetBoekhoudingViewModel)hulpschermen.GetKoppelingBoekhoudingScreen();
+            scherm.LoadFile(file, () => false, (msg, inner) => errors.Add(msg));
+            var tab = (KoppelingBoekhoudingKoppelingViewModel)scherm.ActiveScreen;
+            foreach (var koppeling in new[] { Tuple.Create(670000, Belastingen), Tuple.Create(640300, Restaurant) })
+            {
+                tab.CurrentRubriekId = tab.RubriekIds.Single(r => r.RubriekId == koppeling.Item2);
+                tab.Koppel(tab.OngekoppeldeRekeningen.Where(r => r.GrootboekRekeningNummer == koppeling.Item1).ToList());
+            }
+            hulpschermen.UpdateKoppelingBoekhouding();
+            Assert.Equal(4200, dossier.Aangifte2751A.Rubrieken.Get(Belastingen));
+            Assert.Equal(1250.5, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+            Assert.False(dossier.Aangifte2751A.Rubrieken.GetRubriek(Belastingen).InputEnabled);
 
-            // Next balance: synchronising relinks the account from history with its new amount.
-            File.WriteAllText(file, "640000;Restaurant;1500\n612000;Kantoor;300\n");
-            kbLoader.SyncWithFile(koppeling, file, () => true, (msg, inner) => errors.Add(msg));
-            Assert.Equal(1500, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+            // Two syncs with new amounts; the office account has left the ledger.
+            var kbLoader = new KbLoaderService(null, null, service, dialogs);
+            foreach (var bedrag in new[] { 4800, 5000 })
+            {
+                File.WriteAllText(file, "670000;Belastingen;" + bedrag + "\n640300;Restaurant;" + (bedrag / 4) + "\n700000;Omzet;9000\n");
+                kbLoader.SyncWithFile(dossier.KoppelingMetBoekhouding, file, () => true, (msg, inner) => errors.Add(msg));
+            }
+            Assert.Equal(5000, dossier.Aangifte2751A.Rubrieken.Get(Belastingen));
+            Assert.Equal(1250, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
+            // What the dossier saves: each linked account once, with its last amount.
+            var mappings = dossier.KoppelingMetBoekhouding.KoppelingsMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven.GetMappings();
+            Assert.Equal(5000, mappings[Belastingen].Single().Bedrag);
+            Assert.Equal(1250, mappings[Restaurant].Single().Bedrag);
+            Assert.DoesNotContain(mappings.Values.SelectMany(r => r), r => r.GrootboekRekeningNummer == 612000);
             Assert.Empty(errors);
 
-            service.UpdateAangifteAfterDisable();
-            Assert.True(dossier.Aangifte2751A.Rubrieken.GetRubriek(Restaurant).InputEnabled);
+            // Switching the link off on the screen makes the rubriek editable again.
+            scherm.DeactiveerKoppeling();
+            scherm.Deactivate(true);
+            Assert.True(dossier.Aangifte2751A.Rubrieken.GetRubriek(Belastingen).InputEnabled);
         }
 
         [Fact]
@@ -153,7 +196,7 @@ namespace Velrorel.Tests.Products
             Assert.Equal(250.5, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
 
             // Then the ledger link of the same file, as CommandLineArgumentsImporterService does.
-            new KoppelingMetBoekhoudingFromExternalSourceLoaderServiceFactory(new GrootboekRekeningFromFileLoaderFactory(new Dialogs()), new AangifteWithKoppelingMetBoekhoudingService())
+            new KoppelingMetBoekhoudingFromExternalSourceLoaderServiceFactory(new GrootboekRekeningFromFileLoaderFactory(new Dialogs()), new AangifteWithKoppelingMetBoekhoudingService(new CurrentDossierContainer(BiztaxModules.Venb)))
                 .Create(dossier).Import(file, false);
             Assert.True(dossier.IsKoppelingBoekhoudingEnabled);
             Assert.False(dossier.KoppelingMetBoekhouding.ShouldAddWinstVerliesRekeningen);

@@ -177,6 +177,11 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
             if (RubriekMapper != null) RubriekMapper.Koppel(rekening, rubriekId);
             ObservableCollection<GrootboekRekening> rekeningen = GetGrootboekRekeningen(rubriekId);
             UpdateOrAddRekening(rekeningen, rekening);
+            // A linked account leaves history, so a sync that relinks it keeps it once.
+            foreach (var historiek in _koppelingenHistory.Values)
+            {
+                while (HasKeyInNederlandsOfFrans(historiek, rekening)) historiek.Remove(GetWithKeyInNederlandsOfFrans(historiek, rekening));
+            }
             // Ontkoppel has just put the account in the unlinked list, so it is taken out again.
             _ongekoppeldeRekeningen.Remove(rekening);
 
@@ -244,7 +249,6 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
                     // links.
                     Koppel(koppeling.Key, rekening);
                     _ongekoppeldeRekeningen.Remove(rekening);
-                    _koppelingenHistory[koppeling.Key].Remove(rekening);
                     return;
                 }
             }

@@ -1,4 +1,5 @@
 using System.Linq;
+using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities.VerworpenUitgaven;
 using Velrorel.Core.Domain.Aangiftes;
 using Velrorel.Core.Domain.Rubrieken;
@@ -9,11 +10,17 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
     /// Brengt de koppeling met de boekhouding over naar de aangifte. Zolang de koppeling actief is
     /// krijgt elke rubriek van het plan het totaal van haar gekoppelde rekeningen: de rubrieken van
     /// de verworpen uitgaven samen met de manueel ingevoerde uitgaven, de andere rubrieken de som
-    /// van de saldi. Die rubrieken zijn dan niet rechtstreeks invulbaar.
+    /// van de saldi. Die rubrieken zijn dan niet rechtstreeks invulbaar. De service werkt op het
+    /// huidige dossier.
     /// </summary>
     public class AangifteWithKoppelingMetBoekhoudingService : IAangifteWithKoppelingMetBoekhoudingService
     {
         private IDossierVenb _dossier;
+
+        public AangifteWithKoppelingMetBoekhoudingService(ICurrentDossierContainer currentDossierContainer)
+        {
+            currentDossierContainer.OnDossierChanged += (sender, args) => Set((IDossierVenb)args.NewDossier);
+        }
 
         public IAangifte Aangifte { get; set; }
 
