@@ -132,7 +132,7 @@ namespace Caliburn.Micro
         /// The list shows the items of the property, each in a ContentControl as the Model (a view
         /// model in its own view) unless the list says how to show them. A Selector keeps its selected
         /// item in the Active/Selected/Current property of the singular name, which drops the plural
-        /// ending: "RecenteDossiers" -> "RecenteDossier", "Uitgaven" -> "Uitgave".
+        /// ending: "RecenteDossiers" -> "RecenteDossier", "Uitgaven" -> "Uitgave", "Rekeningen" -> "Rekening".
         /// </summary>
         private static void BindItems(ItemsControl itemsControl, PropertyInfo property, Type viewModelType)
         {
@@ -145,9 +145,13 @@ namespace Caliburn.Micro
             }
 
             if (!(itemsControl is Selector)) return;
-            var singular = property.Name.EndsWith("n") ? property.Name.Substring(0, property.Name.Length - 1) : property.Name.TrimEnd('s');
-            var selected = new[] { "Active", "Selected", "Current" }
-                .Select(prefix => viewModelType.GetProperty(prefix + singular, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase))
+            var naam = property.Name;
+            var singulars = naam.EndsWith("s") ? new[] { naam.TrimEnd('s') }
+                : naam.EndsWith("en") ? new[] { naam.Substring(0, naam.Length - 1), naam.Substring(0, naam.Length - 2) }
+                : new string[0];
+            var selected = (from singular in singulars
+                            from prefix in new[] { "Active", "Selected", "Current" }
+                            select viewModelType.GetProperty(prefix + singular, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase))
                 .FirstOrDefault(p => p != null);
             if (selected != null)
                 itemsControl.SetBinding(Selector.SelectedItemProperty, new Binding(selected.Name) { Mode = BindingMode.TwoWay });
