@@ -8,16 +8,9 @@ using System.Reflection;
 namespace Caliburn.Micro
 {
     /// <summary>
-    /// Marker for subscribers.
-    /// </summary>
-    public interface IHandle
-    {
-    }
-
-    /// <summary>
     /// A subscriber that handles messages of type TMessage (and of types derived from it).
     /// </summary>
-    public interface IHandle<TMessage> : IHandle
+    public interface IHandle<TMessage>
     {
         void Handle(TMessage message);
     }

@@ -72,15 +72,12 @@ namespace System.Data.SqlServerCe
 
     public class SqlCeParameter
     {
-        internal SqlCeParameter(string name, SqlDbType type)
+        internal SqlCeParameter(string name)
         {
             ParameterName = name;
-            SqlDbType = type;
         }
 
         public string ParameterName { get; }
-
-        public SqlDbType SqlDbType { get; }
 
         public object Value { get; set; }
     }
@@ -91,7 +88,7 @@ namespace System.Data.SqlServerCe
 
         public SqlCeParameter Add(string parameterName, SqlDbType type)
         {
-            var parameter = new SqlCeParameter(parameterName, type);
+            var parameter = new SqlCeParameter(parameterName);
             _parameters.Add(parameter);
             return parameter;
         }
@@ -101,7 +98,7 @@ namespace System.Data.SqlServerCe
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class SqlCeCommand : IDisposable
+    public class SqlCeCommand
     {
         public SqlCeCommand()
         {
@@ -145,13 +142,9 @@ namespace System.Data.SqlServerCe
                     return command.ExecuteScalar();
             });
         }
-
-        public void Dispose()
-        {
-        }
     }
 
-    public class SqlCeDataReader : IDisposable
+    public class SqlCeDataReader
     {
         private readonly SqliteDataReader _reader;
 
@@ -166,15 +159,7 @@ namespace System.Data.SqlServerCe
 
         public int GetInt32(int ordinal) => _reader.GetInt32(ordinal);
 
-        public bool IsDBNull(int ordinal) => _reader.IsDBNull(ordinal);
-
         public object this[string name] => _reader[name];
-
-        public object this[int ordinal] => _reader[ordinal];
-
-        public void Close() => _reader.Close();
-
-        public void Dispose() => _reader.Dispose();
     }
 
     public class SqlCeEngine
@@ -231,10 +216,6 @@ namespace System.Data.SqlServerCe
         {
             _errors.Add(error);
         }
-
-        public int Count => _errors.Count;
-
-        public SqlCeError this[int index] => _errors[index];
 
         public IEnumerator GetEnumerator() => _errors.GetEnumerator();
     }

@@ -67,8 +67,8 @@ namespace ceTe.DynamicPDF
             Height = orientation == PageOrientation.Portrait ? longSide : shortSide;
         }
 
-        public float Width { get; set; }
-        public float Height { get; set; }
+        public float Width { get; }
+        public float Height { get; }
         public float TopMargin { get; set; }
         public float BottomMargin { get; set; }
         public float LeftMargin { get; set; }

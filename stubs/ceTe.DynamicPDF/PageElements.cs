@@ -11,7 +11,7 @@ namespace ceTe.DynamicPDF.PageElements
     /// </summary>
     public abstract class RotatingPageElement : PageElement
     {
-        public float X { get; set; }
+        public float X { get; protected set; }
         public float Y { get; set; }
         public float Width { get; set; }
         public float Height { get; set; }
@@ -31,11 +31,11 @@ namespace ceTe.DynamicPDF.PageElements
             Height = height;
         }
 
-        public string Text { get; set; }
+        public string Text { get; }
         public Font Font { get; set; } = Font.Helvetica;
         public float FontSize { get; set; } = 12;
         public Color TextColor { get; set; } = RgbColor.Black;
-        public TextAlign Align { get; set; } = TextAlign.Left;
+        public TextAlign Align { get; protected set; } = TextAlign.Left;
 
         internal override void Draw(XGraphics gfx, float offsetX, float offsetY)
         {

@@ -30,10 +30,10 @@ namespace ceTe.DynamicPDF.PageElements
     {
         internal float? LeftValue, RightValue, TopValue, BottomValue;
 
-        public float Left { get => LeftValue ?? 0; set => LeftValue = value; }
-        public float Right { get => RightValue ?? 0; set => RightValue = value; }
-        public float Top { get => TopValue ?? 0; set => TopValue = value; }
-        public float Bottom { get => BottomValue ?? 0; set => BottomValue = value; }
+        public float Left { set => LeftValue = value; }
+        public float Right { set => RightValue = value; }
+        public float Top { set => TopValue = value; }
+        public float Bottom { set => BottomValue = value; }
 
         public static implicit operator CellPadding(float all)
         {
