@@ -1,5 +1,6 @@
 // Stand-in for the ExactOnline.Client library (Exact Online SDK): only the members Velrorel calls.
-// The online sign-in is not rebuilt: the import reads local XML files, so no server hands out a token.
+// The online sign-in is not rebuilt: no server hands out a token, so the import's requests to the
+// connector's EndPoint go out with an empty bearer token.
 namespace ExactOnline.Client.OAuth
 {
     /// <summary>The sign-in state of one user; reused across Authorize calls.</summary>

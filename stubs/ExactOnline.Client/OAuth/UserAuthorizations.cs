@@ -1,5 +1,6 @@
 // Stand-in for the ExactOnline.Client library (Exact Online SDK): only the members Velrorel calls.
-// The online sign-in is not rebuilt: the import reads local XML files, so no server hands out a token.
+// The online sign-in is not rebuilt: no server hands out a token, so the import's requests to the
+// connector's EndPoint go out with an empty bearer token.
 using System;
 
 namespace ExactOnline.Client.OAuth
@@ -8,7 +9,7 @@ namespace ExactOnline.Client.OAuth
     {
         /// <summary>
         /// Signs the user in at the endpoint. The stand-in opens no sign-in page: it leaves the
-        /// authorization with an empty token, which the local-file import does not need.
+        /// authorization with an empty token, which the import then sends to the EndPoint.
         /// </summary>
         public static void Authorize(UserAuthorization authorization, string website, string clientId, string clientSecret, Uri redirectUri)
         {
