@@ -89,7 +89,7 @@ namespace Velrorel.Tests.Products
 
         private static string RunExporter(string file, out int exitCode)
         {
-            var exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XbrlExporter.exe");
+            var exe = Path.Combine(Path.GetDirectoryName(typeof(XbrlExporterTests).Assembly.Location), "XbrlExporter.exe");
             var onMono = Type.GetType("Mono.Runtime") != null;
             var startInfo = new ProcessStartInfo(onMono ? "mono" : exe, (onMono ? "\"" + exe + "\" " : "") + "\"" + file + "\"")
             {
