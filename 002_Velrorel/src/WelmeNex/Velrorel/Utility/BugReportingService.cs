@@ -77,8 +77,8 @@ namespace WelmeNex.Velrorel.Utility
                 AddZipEntry(output, getPrinters, "Printers.txt");
 
                 // Config
-                string codebase = Assembly.GetEntryAssembly()?.ManifestModule.Name + ".config";
-                string path = Assembly.GetEntryAssembly()?.Location + ".config";
+                string codebase = Assembly.GetEntryAssembly().ManifestModule.Name + ".config";
+                string path = Assembly.GetEntryAssembly().Location + ".config";
                 AddZipEntry(output, getFile(path), codebase);
 
                 AddZipEntry(output, getRegistryDump, "Registry.txt");
