@@ -35,8 +35,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
         }
 
         /// <summary>
-        /// Sections are created in a fixed order. Each main table gets a new section, and each
-        /// continuation table gets a section created with firstPage: false. Reordering these calls
+        /// Sections are created in a fixed order. Each main table and each continuation table gets
+        /// a section of its own, and none of them starts on a new page. Reordering these calls
         /// changes which tables share a section.
         /// </summary>
         public void AddTo(PrintDocument doc)
@@ -128,7 +128,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             // If Table1 has no rows, this table holds only the two header rows and the total row.
             section.AddElement(table);
 
-            // The continuation table goes in its own section, created with firstPage: false.
+            // The continuation table goes in its own section, which does not start on a new page.
             section = doc.NewSection(onNewPage: false);
 
             // The spans here total 1+1+3+1+1 = 7 columns. The decrease title spans the three
@@ -208,8 +208,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             // row.
             section.AddElement(continuedTable);
 
-            // This call does not pass firstPage: false, unlike the sections created for the
-            // continuation tables.
+            // Like the sections of the continuation tables, this one does not start on a new
+            // page (onNewPage defaults to false).
             section = doc.NewSection();
 
             // The spans total 1+1+1+1+2+2 = 8 columns. Exempt provision covers the start and end
@@ -275,7 +275,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             }
             section.Elements.Add(table2);
 
-            // The provisions continuation goes in its own section, created with firstPage: false.
+            // The provisions continuation goes in its own section, which does not start on a new
+            // page.
             section = doc.NewSection(onNewPage: false);
 
             // This table has a single header row, and its five header cells map one-to-one onto

@@ -30,8 +30,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 
         public void AddTo(PrintDocument document)
         {
-            // Only this first section divides the document. The second section below does not
-            // divide it, but it keeps the same "275R" title.
+            // Only this first section starts on a new page. The second section below follows
+            // it on the same page, under the same "275R" title.
             var divisie = document.NewSection(true, true);
             divisie.SectionTitle = "275R";
 
@@ -77,8 +77,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             };
             divisie.AddElement(table);
 
-            // This section is not divided, so the investment list and balance follow the overview
-            // under the same title.
+            // This section does not start on a new page, so the investment list and balance
+            // follow the overview under the same title.
             divisie = document.NewSection(true, false);
             divisie.SectionTitle = "275R";
             // Five columns, with a field column before the description. The cells in each row must

@@ -25,7 +25,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 
         public void AddTo(PrintDocument document)
         {
-            // Starts its own divided section titled "275SE", shown in the menu.
+            // Starts its own section titled "275SE", in portrait on a new page.
             var divisie = document.NewSection(true, true);
             divisie.SectionTitle = "275SE";
 

@@ -31,8 +31,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 
         public void AddTo(PrintDocument document)
         {
-            // The section may be split because the table grows by one row per asset and has no
-            // fixed length.
+            // A portrait section that does not start on a new page. The table grows by one row
+            // per asset, and the rows that do not fit flow on to the next pages.
             var section = document.NewSection();
             section.SectionTitle = "328K";
 
