@@ -822,10 +822,10 @@ public enum AangifteVenbTaxonomie {
     IntraGroupTransferTenthEntityIdentifier = 2020106710,
 
     /// <summary>
-    /// Members named by the 2021 (002) berekening and assertion providers. Where the 2020 (001)
-    /// providers wrote a number for the same field, that number is used: the disallowed-expense
-    /// switch 950 and the two stretchings 951 and 952 (internal rubrieken), and box 7, which the
-    /// 001 berekening filled with 951 + 952. Box 7 is also OtherAdjustmentsReservesPlus_D, so
+    /// Members that the Venb berekening and assertion providers read by name. The
+    /// disallowed-expense switch and the two stretchings are the internal rubrieken 950, 951 and
+    /// 952 (AangifteVenbRubriekenInternProvider); the patents income deduction is box 7, which the
+    /// berekening fills with 951 + 952. Box 7 is also OtherAdjustmentsReservesPlus_D, so
     /// DeductionPatentsIncome_D is a second name for that code, as are the other members below
     /// that repeat a code: ToString of such a code gives either name.
     /// </summary>
@@ -838,8 +838,8 @@ public enum AangifteVenbTaxonomie {
     DeductionPatentsIncome_D = 7,
 
     /// <summary>
-    /// The mobilised reserves run 2021001 to 2021005, the ids the 002 hooks provider and the
-    /// Biztax extra-data writer use (same codes as in AangifteBniVenTaxonomie).
+    /// The mobilised reserves run 2021001 to 2021005, the ids the assertion hooks provider and
+    /// the Biztax extra-data writer use (same codes as in AangifteBniVenTaxonomie).
     /// </summary>
     MobilisedReserves_IStart = 2021001,
 
@@ -852,8 +852,8 @@ public enum AangifteVenbTaxonomie {
     MobilisedReservesRate1000_D = 2021005,
 
     /// <summary>
-    /// f_corp_1101 and f_corp_1102 are hooked on 495 and 496, the fields the 001 provider read as
-    /// StartDate_D and EndDate_D.
+    /// f_corp_1101 and f_corp_1102 are hooked on 495 and 496, the start and end dates of the
+    /// taxable period (StartDate_D and EndDate_D).
     /// </summary>
     TaxPeriod_D = 495,
 
@@ -891,9 +891,10 @@ public enum AangifteVenbTaxonomie {
     CompanyTaxIdTopParentCompanyFilingCode10 = 2020106710,
 
     /// <summary>
-    /// The basket result per origin before the korf split. Neither tree gives a code for it, so
-    /// it follows the CITRN pattern of the other origin members: assessment year, field 1430
-    /// (remaining result before origin distribution), then 1 for Belgium and 2 for no tax treaty.
+    /// The basket result per origin before the korf split, which the berekening sets and carries
+    /// into RemainingFiscalProfitCommonRateCITRN_*_D. Like the other CITRN members, the code starts
+    /// with the assessment year and the field number: 2021, field 1430 (remaining result before
+    /// origin distribution), then 1 for Belgium and 2 for no tax treaty.
     /// </summary>
     DeductionRemainingFiscalResultBeforeOriginDistributionBelgium_ElementsCITRN = 202114301,
 

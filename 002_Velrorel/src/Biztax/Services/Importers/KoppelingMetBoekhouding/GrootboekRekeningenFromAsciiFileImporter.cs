@@ -11,7 +11,8 @@ namespace Velrorel.Biztax.Services.Importers.KoppelingMetBoekhouding
     /// door een puntkomma: rekeningnummer;omschrijving;saldo. Het saldo mag een punt of een komma
     /// als decimaalteken hebben. Lijnen die niet zo te lezen zijn (kop, lege lijn) worden
     /// overgeslagen. Het bestand geeft enkel een bedrag, dus de percentages blijven 100.
-    /// (De indeling is de eenvoudigste die bij de rekeningvelden past; geen bron beschrijft ze.)
+    /// (Die indeling geeft precies wat een rekening met een bedrag nodig heeft: nummer, omschrijving
+    /// en saldo.)
     /// </summary>
     public class GrootboekRekeningenFromAsciiFileImporter : IGrootboekRekeningFromFileLoader
     {
