@@ -8,6 +8,7 @@ using Velrorel.BniVen.Factories;
 using Velrorel.Core;
 using Velrorel.Core.Dossier;
 using Velrorel.Core.DossierContainer;
+using Velrorel.Core.DossierLoader;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.Biztax;
 using Velrorel.Rpb.Entities;
@@ -23,7 +24,7 @@ namespace Velrorel.Tests.Products
     /// <summary>
     /// J1 + J3 + J2: a new dossier with a rubriek filled in, saved as a file through its
     /// DossierManager (SaveAs) and opened again through DossierManager.Load, the path of the open
-    /// command, gives back the values.
+    /// command, gives back the values; the file holds the version that the program carries.
     /// </summary>
     public class DossierRoundTripTests : IDisposable
     {
@@ -47,7 +48,7 @@ namespace Velrorel.Tests.Products
         }
 
         /// <summary>Saves a new, filled-in dossier as a file and opens that file in another manager.</summary>
-        private T SaveAndOpen<T>(Func<IDossierIoDialogs, DossierManager<T>> manager, Func<T> nieuw, Action<T> invullen, string extentie)
+        private T SaveAndOpen<T>(Func<IDossierIoDialogs, DossierManager<T>> manager, IDossierLoader<T> loader, Func<T> nieuw, Action<T> invullen, string extentie)
             where T : class, IDossierFile, new()
         {
             var dialogs = new Dialogs { FileName = Path.Combine(_dir, "dossier." + extentie) };
@@ -55,6 +56,9 @@ namespace Velrorel.Tests.Products
             bewaarder.NewWithoutDirtyCheck(nieuw);
             invullen(bewaarder.Dossier);
             bewaarder.SaveAs();
+            var bestand = new InMemoryDossierContainer();
+            new DossierContainerZippedLoader().Load(bestand, dialogs.FileName);
+            Assert.Equal(typeof(T).Assembly.GetName().Version, loader.GetVersion(bestand));
 
             var opener = manager(dialogs);
             opener.Load(dialogs.FileName);
@@ -69,6 +73,7 @@ namespace Velrorel.Tests.Products
         public void Rpb()
         {
             var geladen = SaveAndOpen(d => new DossierManagerRpbFactory(d, new DossierIdGenerator<DossierRpb>()).Create(),
+                new DossierManagerRpbFactory(null, null).CreateDossierLoader(),
                 () => new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory()), dossier =>
                 {
                     dossier.DossierInfoVennootschap.DossierNaam = "Vzw De Test";
@@ -83,6 +88,7 @@ namespace Velrorel.Tests.Products
         public void BniVen()
         {
             var geladen = SaveAndOpen(d => new DossierManagerBniVenFactory(d, new DossierIdGenerator<DossierBniVen>()).Create(),
+                new DossierManagerBniVenFactory(null, null).CreateDossierLoader(),
                 () => new DossierBniVen(Berekeningsprotocol.HervormingVenbVanaf2019, new BniVenFactory()), dossier =>
                 {
                     dossier.DossierInfoVennootschap.DossierNaam = "Foreign Test Ltd";
@@ -97,6 +103,7 @@ namespace Velrorel.Tests.Products
         public void Venb()
         {
             var geladen = SaveAndOpen(d => new DossierManagerVenbFactory(d, null, new DossierIdGenerator<DossierVenb>()).Create(),
+                new DossierManagerVenbFactory(null, null, null).CreateDossierLoader(),
                 () => new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory()), dossier =>
                 {
                     dossier.DossierInfoVennootschap.DossierNaam = "Test NV";

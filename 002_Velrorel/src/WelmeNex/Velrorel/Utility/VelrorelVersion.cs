@@ -21,16 +21,11 @@ namespace WelmeNex.Velrorel.Utility
         }
 
         /// <summary>
-        /// The version of the program that started; the utility's own version when no entry
-        /// assembly is known (tests, COM).
+        /// The version of the program that started.
         /// </summary>
         public static System.Version AssemblyVersion
         {
-            get
-            {
-                var assembly = Assembly.GetEntryAssembly() ?? typeof(VelrorelVersion).Assembly;
-                return assembly.GetName().Version;
-            }
+            get { return Assembly.GetEntryAssembly().GetName().Version; }
         }
 
         public static string Version
