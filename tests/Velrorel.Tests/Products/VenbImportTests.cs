@@ -21,10 +21,12 @@ using Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding;
 using Velrorel.Core;
 using Velrorel.Core.Domain;
 using Velrorel.Core.Domain.AangifteDocuments;
+using Velrorel.Core.DossierContainer;
 using Velrorel.Core.WPF.Dialogs;
 using Velrorel.Core.WPF.Windows.ViewModels;
 using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
+using Velrorel.Venb.Factories;
 using Velrorel.Venb.Services.Importers;
 using Velrorel.Venb.Services.Importers.ExactOnline;
 using Velrorel.Venb.Services.Schermen;
@@ -153,6 +155,13 @@ namespace Velrorel.Tests.Products
             Assert.Equal(1250, mappings[Restaurant].Single().Bedrag);
             Assert.DoesNotContain(mappings.Values.SelectMany(r => r), r => r.GrootboekRekeningNummer == 612000);
             Assert.Empty(errors);
+            // Reopened, each account is linked once, and an amount changed by hand keeps the ledger's amount as its original.
+            mappings[Belastingen].Single().Bedrag = 4000;
+            var loader = new DossierManagerVenbFactory(null, null, null).CreateDossierLoader();
+            var container = new InMemoryDossierContainer();
+            loader.Save(container, dossier);
+            var bewaard = loader.Load(container).KoppelingMetBoekhouding.KoppelingsMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven.GetMappings()[Belastingen].Single();
+            Assert.Equal(new[] { 4000d, 5000d }, new[] { bewaard.Bedrag, bewaard.OorspronkelijkBedrag });
 
             // Switching the link off on the screen makes the rubriek editable again.
             scherm.DeactiveerKoppeling();

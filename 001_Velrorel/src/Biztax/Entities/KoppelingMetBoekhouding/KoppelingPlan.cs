@@ -114,8 +114,8 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
         }
 
         /// <summary>
-        /// Only sections present in _koppelingen appear. Current links come first, then history. No
-        /// deduplication is done between the two.
+        /// Only sections present in _koppelingen appear. Current links come first, then the history
+        /// accounts that are not linked there, so an account is written once.
         /// </summary>
         public IDictionary<int, IList<GrootboekRekening>> GetMappings()
         {
@@ -134,7 +134,7 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
                 {
                     foreach (var rekening in _koppelingenHistory[rubriekId])
                     {
-                        mappings[rubriekId].Add(rekening);
+                        if (!HasKeyInNederlandsOfFrans(koppeling.Value, rekening)) mappings[rubriekId].Add(rekening);
                     }
                 }
             }

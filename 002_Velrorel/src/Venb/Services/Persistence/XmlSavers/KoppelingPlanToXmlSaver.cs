@@ -60,9 +60,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlSavers
             xmlElement.SetAttribute("referentieNr", grootboekRekening.GrootboekRekeningNummer.ToString(CultureInfo.InvariantCulture));
             xmlElement.SetAttribute("omschrijving", grootboekRekening.Omschrijving);
             xmlElement.SetAttribute("bedrag", grootboekRekening.Bedrag.ToString(CultureInfo.InvariantCulture));
-            // The attribute name "oorspronkelijkbedrag" is all lower case, while both loaders look
-            // for "oorspronkelijkBedrag"; XML attribute names are case-sensitive.
-            xmlElement.SetAttribute("oorspronkelijkbedrag", grootboekRekening.OorspronkelijkBedrag.ToString(CultureInfo.InvariantCulture));
+            xmlElement.SetAttribute("oorspronkelijkBedrag", grootboekRekening.OorspronkelijkBedrag.ToString(CultureInfo.InvariantCulture));
             xmlElement.SetAttribute("pctVerworpen", grootboekRekening.PctVerworpen.ToString(CultureInfo.InvariantCulture));
             xmlElement.SetAttribute("beperkenTot", grootboekRekening.PctBeperkenTot.ToString(CultureInfo.InvariantCulture));
             xmlElement.SetAttribute("id", grootboekRekening.Id);
