@@ -35,7 +35,7 @@ namespace Velrorel.Biztax.Domain
             var entries = Enum.GetNames(_taxonomie)
                 .GroupBy(naam => (int)Enum.Parse(_taxonomie, naam))
                 .OrderBy(namen => namen.Key)
-                .Select(namen => new AangifteDocumentTableEntry(namen.Select(ResourceId).FirstOrDefault(id => _teksten.GetString(id) != null) ?? ResourceId(namen.First())) { RubriekIds = new List<int> { namen.Key }, ConceptRubriekNummer = namen.Key.ToString(), HasBijlageButton = false, HasDetailsButton = false, BijlageNaam = "", IdentLevel = 0, TextStyle = TextStyles.Text })
+                .Select(namen => new AangifteDocumentTableEntry(TekstNaam(namen, _teksten)) { RubriekIds = new List<int> { namen.Key }, ConceptRubriekNummer = namen.Key.ToString(), HasBijlageButton = false, HasDetailsButton = false, BijlageNaam = "", IdentLevel = 0, TextStyle = TextStyles.Text })
                 .ToArray();
 
             return new AangifteDocument("Belastingen.Core.Entities.Label")
@@ -51,6 +51,15 @@ namespace Velrorel.Biztax.Domain
                     }
                 }
             };
+        }
+
+        /// <summary>
+        /// The resource id of the first of a field's names that has a text, else that of its first
+        /// name; the main return and its printout name a field by it.
+        /// </summary>
+        internal static string TekstNaam(IEnumerable<string> namen, ResourceManager teksten)
+        {
+            return namen.Select(ResourceId).FirstOrDefault(id => teksten.GetString(id) != null) ?? ResourceId(namen.First());
         }
 
         private static string ResourceId(string naam)

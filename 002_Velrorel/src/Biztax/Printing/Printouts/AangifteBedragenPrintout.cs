@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
+using Velrorel.Biztax.Domain;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Resources.Translations.Vennootschappen.AanslagEnBerekeningen;
 using Velrorel.Printing;
@@ -43,9 +44,7 @@ namespace Velrorel.Biztax.Printing.Printouts
             {
                 var id = namen.Key;
                 if (!(rubrieken.Has(id) && rubrieken.GetRubriek(id) is Rubriek<double> bedrag) || bedrag.Value == 0) continue;
-                // The texts are keyed by the concept name without its "_D" (duration) suffix.
-                var omschrijving = namen.Select(naam => teksten.GetString(naam.EndsWith("_D") ? naam.Substring(0, naam.Length - 2) : naam))
-                    .FirstOrDefault(tekst => tekst != null) ?? namen.First();
+                var omschrijving = teksten.GetString(TaxonomieAangifteDocumentFactory.TekstNaam(namen, teksten)) ?? namen.First();
                 yield return new TableRow(new List<ITableCell>
                 {
                     new TableCellOmschrijving(omschrijving),
