@@ -212,35 +212,31 @@ namespace Velrorel.Tests.Products
             Assert.Equal(800, dossier.Aangifte2751A.Rubrieken.Get(Restaurant));
         }
 
+        /// <summary>
+        /// One company (101) with financial year 2020 and a trial balance of one account, 640000.
+        /// </summary>
+        private void WriteExactOnlineBedrijf()
+        {
+            Write("XMLDivisions.aspx.xml", "<Administrations><Administration Code='101' Current='True'><Description>Brasserie</Description></Administration></Administrations>");
+            Write("Administrations.xml", "<eExact><Administrations><Administration code='101'><Name>Brasserie NV</Name><VATNumber>BE0123456749</VATNumber><City>Gent</City></Administration></Administrations></eExact>");
+            Write("FinYears.xml", "<eExact><FinYears><FinYear number='2020'><FinPeriod><DateStart>2020-01-01</DateStart></FinPeriod><FinPeriod><DateEnd>2020-12-31</DateEnd></FinPeriod></FinYear></FinYears></eExact>");
+            Write("Balances.xml", "<eExact><Balances><Balance code='640000'><Description>Restaurant</Description><Years><Year ReportingYear='2020'><Close>1500.25</Close></Year></Years></Balance></Balances></eExact>");
+        }
+
         [Fact]
         public void ExactOnlineBalanceBecomesADossier()
         {
-            var files = new Dictionary<string, string>
-            {
-                { "XMLDivisions.aspx", "<Administrations><Administration Code='101' Current='True'><Description>Brasserie</Description></Administration></Administrations>" },
-                { "Administrations", "<eExact><Administrations><Administration code='101'><Name>Brasserie NV</Name><VATNumber>BE0123456749</VATNumber><City>Gent</City></Administration></Administrations></eExact>" },
-                { "FinYears", "<eExact><FinYears><FinYear number='2020'><FinPeriod><DateStart>2020-01-01</DateStart></FinPeriod><FinPeriod><DateEnd>2020-12-31</DateEnd></FinPeriod></FinYear></FinYears></eExact>" },
-                { "Balances", "<eExact><Balances><Balance code='640000'><Description>Restaurant</Description><Years><Year ReportingYear='2020'><Close>1500.25</Close></Year></Years></Balance></Balances></eExact>" },
-            };
-            foreach (var f in files) Write(f.Key + ".xml", f.Value);
-
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var http = new HttpListener();
-            http.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            http.Start();
-            var server = new Thread(() => Serve(http)) { IsBackground = true };
-            server.Start();
+            WriteExactOnlineBedrijf();
+            string endPoint;
+            var http = StartServer(out endPoint);
             try
             {
-                var connector = new ExactOnlineConnector(null) { EndPoint = string.Format("http://127.0.0.1:{0}", port) };
+                var connector = new ExactOnlineConnector(null) { EndPoint = endPoint };
                 var service = new ExactOnlineImporterService(connector);
                 var loader = new ExactOnlineToVenbLoader(service, new ExactOnlineToVenbDossierMapper(new ExactOnlineBusinessTypeToLegalFormMapper()),
                     new KoppelingExactOnlineProefEnSaldiBalansMetKoppelingBoekhoudingService(null, null));
                 var settings = new ExactOnlineImportSettingsViewModel(loader) { Berekeningsprotocol = Berekeningsprotocol.HervormingVenbVanaf2019 };
-                var vm = new ExactOnlineImporterViewModel(settings, loader);
+                var vm = new ExactOnlineImporterViewModel(settings);
 
                 service.ImportBedrijfsgegevens();
                 Assert.Equal(2020, settings.GekozenBoekjaar);
@@ -257,7 +253,75 @@ namespace Velrorel.Tests.Products
             finally
             {
                 http.Stop();
-                server.Join(5000);
+            }
+        }
+
+        /// <summary>
+        /// Does in the link dialog what the test says, then presses Ok there.
+        /// </summary>
+        class Gebruiker : Caliburn.Micro.IWindowManager
+        {
+            public Action Dialog;
+            public bool? ShowDialog(object rootModel, object context = null, IDictionary<string, object> settings = null)
+            {
+                bool? result = null;
+                var scherm = ((VelrorelToolWindowViewModel)rootModel).ContentScreen;
+                scherm.OnToolWindowTryClosing += (sender, args) => result = args.Result;
+                Dialog();
+                ((KoppelingMetBoekhoudingAanmakenViewModel)scherm).Ok();
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// J18 with Exact Online, through the link screen's own calls: Exact Online, a company and
+        /// its year, then Ok reads the trial balance into the link, and a linked account fills its
+        /// rubriek. Opened again and closed without a company, the link is off.
+        /// </summary>
+        [Fact]
+        public void ExactOnlineTrialBalanceIsLinkedToTheOpenReturn()
+        {
+            const int Belastingen = (int)AangifteVenbTaxonomie.NonDeductibleTaxes_D;
+            WriteExactOnlineBedrijf();
+            string endPoint;
+            var http = StartServer(out endPoint);
+            try
+            {
+                var loader = new ExactOnlineToVenbLoader(new ExactOnlineImporterService(new ExactOnlineConnector(null) { EndPoint = endPoint }), null, null);
+                var settings = new ExactOnlineImportSettingsViewModel(loader);
+                var aanmaken = new KoppelingMetBoekhoudingAanmakenViewModel(null, settings);
+                var huidig = new CurrentDossierContainer(BiztaxModules.Venb);
+                var service = new AangifteWithKoppelingMetBoekhoudingService(huidig);
+                var gebruiker = new Gebruiker();
+                var vm = new KoppelingMetBoekhoudingViewModel(new KoppelTabs(), settings, new VelrorelToolWindowViewModel(), gebruiker,
+                    new FiscaleBijlageTabNavigationControlViewModelFactory(), service, aanmaken, new Dialogs());
+                var hulpschermen = new VenbSpecificHulpschermenProvider(null, vm, service, null, huidig, new Dialogs());
+                var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+                huidig.SetDossier(dossier);
+                var scherm = (KoppelingMetBoekhoudingViewModel)hulpschermen.GetKoppelingBoekhoudingScreen();
+                var zonderBedrijf = false;
+                gebruiker.Dialog = () =>
+                {
+                    aanmaken.KoppelingMethode = KoppelingMetBoekhoudingMethodes.ExactOnline;
+                    Assert.True(SpinWait.SpinUntil(() => settings.GekozenBoekjaar == 2020, 10000));
+                    if (zonderBedrijf) settings.GekozenBedrijf = null;
+                };
+
+                scherm.ActiveerKoppeling();
+                Assert.True(scherm.IsKoppelingActive);
+                var tab = (KoppelingBoekhoudingKoppelingViewModel)scherm.ActiveScreen;
+                tab.CurrentRubriekId = tab.RubriekIds.Single(r => r.RubriekId == Belastingen);
+                tab.Koppel(tab.OngekoppeldeRekeningen.Where(r => r.GrootboekRekeningNummer == 640000).ToList());
+                hulpschermen.UpdateKoppelingBoekhouding();
+                Assert.Equal(1500.25, dossier.Aangifte2751A.Rubrieken.Get(Belastingen));
+
+                zonderBedrijf = true;
+                scherm.ActiveerKoppeling();
+                Assert.False(scherm.IsKoppelingActive);
+            }
+            finally
+            {
+                http.Stop();
             }
         }
 
@@ -270,20 +334,13 @@ namespace Velrorel.Tests.Products
                 "<Balance code='700000'><Description>Omzet</Description><Years><Year ReportingYear='2019'><Close>9</Close></Year></Years></Balance></Balances>" +
                 "<Messages><Message type='2'><Description>Klaar</Description></Message></Messages></eExact>");
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var http = new HttpListener();
-            http.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            http.Start();
-            var server = new Thread(() => Serve(http)) { IsBackground = true };
-            server.Start();
+            string endPoint;
+            var http = StartServer(out endPoint);
             var settings = new SettingsHelper();
             var stored = settings.GetExactOnlineSettings();
             try
             {
-                settings.SetExactOnlineInfo("jan", "geheim", string.Format("http://127.0.0.1:{0}", port), "101", 2020, "sleutel");
+                settings.SetExactOnlineInfo("jan", "geheim", endPoint, "101", 2020, "sleutel");
                 var importer = new ExactOnlineXmlImporterServiceFactory(
                     new ExactOnlineImportDataServiceFactory(new ExactOnlineWebServiceDataFactory(settings)), new ExactOnlineImportDataConverter()).Create();
 
@@ -300,8 +357,23 @@ namespace Velrorel.Tests.Products
             {
                 settings.SetExactOnlineInfo(stored);
                 http.Stop();
-                server.Join(5000);
             }
+        }
+
+        /// <summary>
+        /// Serves the test's files at a free local port until the listener stops.
+        /// </summary>
+        private HttpListener StartServer(out string endPoint)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            endPoint = string.Format("http://127.0.0.1:{0}", ((IPEndPoint)listener.LocalEndpoint).Port);
+            listener.Stop();
+            var http = new HttpListener();
+            http.Prefixes.Add(endPoint + "/");
+            http.Start();
+            new Thread(() => Serve(http)) { IsBackground = true }.Start();
+            return http;
         }
 
         /// <summary>

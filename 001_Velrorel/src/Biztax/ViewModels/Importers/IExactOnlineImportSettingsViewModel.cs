@@ -22,4 +22,16 @@ public interface IExactOnlineImportSettingsViewModel : IToolWindowContentScreen
     /// Reset stands apart from Set, so settings can be cleared without passing new company data.
     /// </summary>
     void Reset();
+
+    /// <summary>
+    /// Starts from a reset screen and fetches the companies with their financial years; they
+    /// arrive later through Set.
+    /// </summary>
+    void LaadBedrijven();
+
+    /// <summary>
+    /// Reads the chosen company and year: the whole dossier, or with UseKoppelingImporter the
+    /// trial balance only. Without a chosen company nothing is read.
+    /// </summary>
+    void Importeer();
 }

@@ -30,6 +30,9 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
         /// </summary>
         public IExactOnlineImportSettingsViewModel ExactOnlineImportSettingsViewModel { get; private set; }
 
+        /// <summary>
+        /// Choosing Exact Online fetches its companies into the settings screen.
+        /// </summary>
         public KoppelingMetBoekhoudingMethodes KoppelingMethode
         {
             get { return _koppelingMethode; }
@@ -38,6 +41,8 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
                 if (value == _koppelingMethode) return;
                 _koppelingMethode = value;
                 NotifyOfPropertyChange(() => KoppelingMethode);
+                if (value == KoppelingMetBoekhoudingMethodes.ExactOnline)
+                    ExactOnlineImportSettingsViewModel.LaadBedrijven();
             }
         }
 
@@ -67,11 +72,15 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
         }
 
         /// <summary>
-        /// For a link only the trial balance is read from Exact Online.
+        /// For a link only the trial balance is read from Exact Online. Called as the dialog opens:
+        /// with Exact Online still chosen its companies are fetched again, so no earlier balance
+        /// is left.
         /// </summary>
         public void UseExactOnlineImporterEnkelVoorBalans()
         {
             ExactOnlineImportSettingsViewModel.UseKoppelingImporter = true;
+            if (KoppelingMethode == KoppelingMetBoekhoudingMethodes.ExactOnline)
+                ExactOnlineImportSettingsViewModel.LaadBedrijven();
         }
 
         /// <summary>
@@ -99,8 +108,13 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
             KoppelingMethode = KoppelingMetBoekhoudingMethodes.Bestand;
         }
 
+        /// <summary>
+        /// With Exact Online the chosen company's trial balance is read before the dialog closes.
+        /// </summary>
         public void Ok()
         {
+            if (KoppelingMethode == KoppelingMetBoekhoudingMethodes.ExactOnline)
+                ExactOnlineImportSettingsViewModel.Importeer();
             ToolWindowTryClose(true);
         }
 

@@ -26,6 +26,7 @@ namespace Velrorel.Venb.ViewModels.Importers
         {
             _loader = loader;
             _bedrijven = new List<ExactOnlineBedrijfsGegevens>();
+            _loader.OnBedrijfsGegevensImported += (sender, args) => Set(args.ExactOnlineBedrijfsGegevens);
         }
 
         public Berekeningsprotocol Berekeningsprotocol { get; set; }
@@ -108,6 +109,12 @@ namespace Velrorel.Venb.ViewModels.Importers
                 ExactOnlineBalansEntries = _loader.LoadBalans(Dossier, GekozenBedrijf, GekozenBoekjaar).ToList();
             else
                 Dossier = _loader.LoadAll(GekozenBedrijf, GekozenBoekjaar, Berekeningsprotocol);
+        }
+
+        public void LaadBedrijven()
+        {
+            Reset();
+            _loader.LoadBedrijvenMetBoekjarenAsync();
         }
 
         public void Reset()

@@ -1,31 +1,25 @@
 using Velrorel.Biztax.ViewModels.Importers;
 using Velrorel.Core.WPF.Windows.ViewModels;
-using Velrorel.Venb.Services.Importers.ExactOnline;
 
 namespace Velrorel.Venb.ViewModels.Importers
 {
     /// <summary>
-    /// Het scherm om een dossier uit Exact Online te maken. Bij het openen worden de bedrijven met
-    /// hun boekjaren op de achtergrond opgehaald en aan de instellingen gegeven.
+    /// Het scherm om een dossier uit Exact Online te maken. Bij het openen halen de instellingen de
+    /// bedrijven met hun boekjaren op de achtergrond op.
     /// </summary>
     public class ExactOnlineImporterViewModel : ToolWindowContentScreen, IExactOnlineImporterViewModel
     {
-        private readonly IExactOnlineVenbLoader _loader;
-
         public IExactOnlineImportSettingsViewModel ExactOnlineImportSettingsViewModel { get; private set; }
 
-        public ExactOnlineImporterViewModel(IExactOnlineImportSettingsViewModel exactOnlineImportSettingsViewModel, IExactOnlineVenbLoader loader)
+        public ExactOnlineImporterViewModel(IExactOnlineImportSettingsViewModel exactOnlineImportSettingsViewModel)
         {
             ExactOnlineImportSettingsViewModel = exactOnlineImportSettingsViewModel;
-            _loader = loader;
-            _loader.OnBedrijfsGegevensImported += (sender, args) => ExactOnlineImportSettingsViewModel.Set(args.ExactOnlineBedrijfsGegevens);
         }
 
         protected override void OnActivate()
         {
             base.OnActivate();
-            Reset();
-            _loader.LoadBedrijvenMetBoekjarenAsync();
+            ExactOnlineImportSettingsViewModel.LaadBedrijven();
         }
 
         public void Reset()
@@ -38,8 +32,7 @@ namespace Velrorel.Venb.ViewModels.Importers
         /// </summary>
         public void Importeer()
         {
-            var settings = ExactOnlineImportSettingsViewModel as ExactOnlineImportSettingsViewModel;
-            if (settings != null) settings.Importeer();
+            ExactOnlineImportSettingsViewModel.Importeer();
             TryClose(ExactOnlineImportSettingsViewModel.Dossier != null);
         }
 
