@@ -177,6 +177,10 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
                 // message.
                 VerhogingVrijgesteldeWaardeverminderingRubriek.SetError("f_wddc_5003", Math.Abs(diff) >= 0.01 ? String.Format(BiztaxAssertions.f_wddc_5003, diff):string.Empty);
             }
+            else
+            {
+                VerhogingVrijgesteldeWaardeverminderingRubriek.SetError("f_wddc_5003", string.Empty);
+            }
 
             // dif = end - begin drives rules 5009a to 5009d. Each applies to one category only,
             // and the other categories clear it so a category change leaves no stale error. All
