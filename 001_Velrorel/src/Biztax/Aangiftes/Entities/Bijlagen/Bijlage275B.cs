@@ -107,11 +107,10 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
             {
                 //(5)-(8)
                 //Bijlage 275B - Verwezenlijkte Meerwaarden - Fiscale meerwaarde gelijk aan Verkoopwaarde - Nettowaarde fiscaal (8)
-                collection.Set(9, Math.Min(1100000, collection.Get(5) - collection.Get(8)));
+                collection.Set(9, Math.Max(0, collection.Get(5) - collection.Get(8)));
             };
             // Column 9 is recomputed when column 5 or the calculated column 8 changes. The result
-            // is capped only from above: sale 5000 minus net 3000 stores 2000, and any difference
-            // above 1100000 stores 1100000.
+            // never goes below zero: sale 5000 minus net 3000 stores 2000, and a loss stores 0.
             collection.RegisterEventHandler(unhooker, true, table1RubriekRow9FormulaHandler, 5, 8);
 
             EventHandler table1RubriekRow9ErrorHandler = delegate
