@@ -29,7 +29,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         {
             // Rubrieken 1 to 3 are prefilled from the settings and the dossier. Counting them
             // would mark every annex as filled in.
-            int[] ignoreRubriekIds = new int[] { 1, 2, 3 };
+            int[] ignoreRubriekIds = new int[] { 1, 2, 3, 1266, 7740 };
             return Rubrieken.Values
                             .Where(r => !ignoreRubriekIds.Contains(r.Id))
                             .Any(r => r.IsIngevuld()) ||
