@@ -95,7 +95,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
             #region init calculation
             var rowEntry = (Bijlage275FDataTable1RowEntry)AddErrorNotifications(Table1.CreateRow());
             // Only column 5 feeds the total, so only its changes are hooked here. This path
-            // recalculates the total but does not call Commit.
+            // recalculates the total and calls Commit.
             rowEntry.Rubrieken[5].OnValueChanged += Bijlage275F_OnValueChanged;
             #endregion
 			
@@ -106,6 +106,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         private void Bijlage275F_OnValueChanged(object sender, EventArgs e)
         {
             CalculateTotal();
+            Commit();
         }
 		#endregion
 
