@@ -136,6 +136,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         {
             RubriekHTotaal.Value = Table1.Rows.Sum(row => row.RubriekVrijgesteldeH.Value);
             RubriekMTotaal.Value = Table2.Rows.Sum(row => row.RubriekAftrekM.Value);
+            RubriekKTotaal.Value = Table2.Rows.Sum(row => row.RubriekAftrekK.Value);
             RubriekNTotaal.Value = Table2.Rows.Sum(row => row.RubriekAftrekN.Value);
         }
 
