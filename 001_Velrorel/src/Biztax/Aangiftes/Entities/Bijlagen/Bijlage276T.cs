@@ -395,7 +395,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
               row.ArbeidsdagenPersoneelsledenMetLaagLoon = 0;
             }
           }
-      }, 9, 14, 16);
+      }, 9, 14, 15, 16);
       // The row error is recomputed by its own handler, after the derived columns that feed it.
       rubr.RegisterEventHandler(unhook, true, (sender2, args) => row.RowError = Table1_Error(row));
     }
@@ -500,7 +500,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
               row.ArbeidsdagenPersoneelsledenMetLaagLoon = 0;
             }
           }
-      }, 9, 14, 16);
+      }, 9, 14, 15, 16);
       rubr.RegisterEventHandler(unhook, true, (sender2, args) => row.RowError = Table2_Error(row));
     }
 
