@@ -29,7 +29,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
             Table1.RowTemplate.Add(3, 0, AangifteRestrictions.NonNegativeInteger6, true);
             // New rows default to 1 January of the year in Settings.Default.AJR.
             Table1.RowTemplate.Add(4, new System.DateTime(Settings.Default.AJR,1,1), AangifteRestrictions.Date, true);
-            Table1.RowTemplate.Add(5, 0, AangifteRestrictions.NonNegativeMonetary14D2, true);
+            Table1.RowTemplate.Add(5, 0.0, AangifteRestrictions.NonNegativeMonetary14D2, true);
             // Columns 1 and 2 (description and nature) together form the row's unique key.
             Table1.SetUniqueColumnIds(1,2);
         }
