@@ -41,6 +41,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 		public void AddTo(PrintDocument doc)
 		{
 			var lSection = doc.NewSection(false, true);
+			var lFirstSection = lSection;
 			lSection.AddElement(new H2("275B - " + Aangifte275BTxt_g.ExemptionCapitalGainsSeaVesselsForm));
 
 			// The nine columns line up by position with the header cells and with each data row
@@ -128,9 +129,9 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 			}
 			lSection.Elements.Add(lTable2);
 
-			// Every section in the document gets this title, including any added before this call,
-			// not only the two made here.
-			foreach (var section in doc.Sections)
+			// Only the two sections made here get this title; sections added before this call
+			// keep their own.
+			foreach (var section in new[] { lFirstSection, lSection })
 				section.SectionTitle = "275B";
 		}
 	}
