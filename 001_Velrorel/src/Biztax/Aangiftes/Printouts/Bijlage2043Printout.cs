@@ -44,6 +44,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             // A single helper translates the enum values in every row of all four tables.
             var enumHelper = new BiztaxEnumHelper();
 
+            var eersteSectie = doc.Sections.Count;
             var section = doc.NewSection();
             section.AddElement(new H2("204.3 - " + Aangifte2043Txt_g.WriteDownsDebtClaimsProvisionsExpensesRisksForm));
 
@@ -321,11 +322,11 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             }
             section.Elements.Add(continuedTabel2);
 
-            // This loop sets the title on every section in doc, including any sections that
-            // existed before this method was called, not only the four created above.
-            foreach (var documentSection in doc.Sections)
+            // This loop sets the title on the four sections created above only; sections that
+            // existed before this method was called keep their own.
+            for (var i = eersteSectie; i < doc.Sections.Count; i++)
             {
-                documentSection.SectionTitle = "204.3";
+                doc.Sections[i].SectionTitle = "204.3";
             }
         }
     }

@@ -28,12 +28,13 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
         public bool IsIngevuld { get { return Bijlage.IsIngevuld(); } }
 
         /// <summary>
-        /// Appends four sections to doc, one per table, then retitles every section in doc. Each
+        /// Appends four sections to doc, one per table, then titles those four. Each
         /// table is built in the same order: header row, data rows, then a total row where one
         /// exists.
         /// </summary>
         public void AddTo(PrintDocument doc)
         {
+            var eersteSectie = doc.Sections.Count;
             // Tables 1 and 3 open their section with the second flag true, and tables 2 and 4 with
             // false. The H2 heading goes only into this first section.
             var codeSection = doc.NewSection(false, true);
@@ -291,12 +292,11 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             };
             codeSection.Elements.Add(tableforms4);
 
-            // Runs last so that all four sections created above get the title. It walks every
-            // section of doc, so sections added earlier by other printouts are retitled "275Inno"
-            // as well.
-            foreach (var section in doc.Sections)
+            // Runs last so that all four sections created above get the title. Sections added
+            // earlier by other printouts keep their own.
+            for (var i = eersteSectie; i < doc.Sections.Count; i++)
             {
-                section.SectionTitle = "275Inno";
+                doc.Sections[i].SectionTitle = "275Inno";
             }
         }
     }

@@ -44,6 +44,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             // Only this first section gets the H2 form title. The two later sections pass a
             // different second argument and carry only their table captions.
             PrintDocumentSection<IPrintElement> section = doc.NewSection(false, true);
+            List<PrintDocumentSection<IPrintElement>> ownSections = new List<PrintDocumentSection<IPrintElement>> { section };
 
             section.AddElement(new H2("275K - " + Aangifte275KTxt_g.SpreadTaxableCapitalGainsSpecificSecuritiesForm));
 
@@ -110,6 +111,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             // The continuation table goes into a new section. Its caption is the first table's
             // caption passed through PrintUtils.AddVervolgTabel.
             section = doc.NewSection(false, false);
+            ownSections.Add(section);
 
             Table table2 =
               new Table(PrintUtils.AddVervolgTabel(Aangifte275KTxt_g.CapitalGainsSpecificSecuritiesSection), false)
@@ -155,6 +157,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             section.AddElement(table2);
 
             section = doc.NewSection(false, false);
+            ownSections.Add(section);
 
             // Reinvestments come from Bijlage.Table2, not Table1. Each row has two identifiers:
             // one under the same capital-gain header used in tables 1 and 2, and one for the
@@ -224,8 +227,8 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             section.Elements.Add(table3);
 
             // This runs after the last NewSection call, so all three sections created above get
-            // the "275K" title. It walks the whole doc.Sections collection.
-            foreach (PrintDocumentSection<IPrintElement> sec in doc.Sections)
+            // the "275K" title. It walks only the sections created above.
+            foreach (PrintDocumentSection<IPrintElement> sec in ownSections)
             {
                 sec.SectionTitle = "275K";
             }

@@ -36,11 +36,12 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
         }
 
         /// <summary>
-        /// Adds four sections to doc and then titles every section in doc. A table with no data
+        /// Adds four sections to doc and then titles those four. A table with no data
         /// rows is still printed, showing only its header row.
         /// </summary>
         public void AddTo(PrintDocument doc)
         {
+            var eersteSectie = doc.Sections.Count;
             // Only this first section passes true as the second argument. The later sections pass
             // false for both.
             var section = doc.NewSection(false, true);
@@ -400,10 +401,10 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
 
             section.Elements.Add(table5);
 
-            // Every section in the document gets this title, including any that existed before
-            // this call, not just the four added here.
-            foreach (var section_i in doc.Sections)
-                section_i.SectionTitle = "276K";
+            // Only the four sections added here get this title; any that existed before this
+            // call keep their own.
+            for (var i = eersteSectie; i < doc.Sections.Count; i++)
+                doc.Sections[i].SectionTitle = "276K";
 
         }
 

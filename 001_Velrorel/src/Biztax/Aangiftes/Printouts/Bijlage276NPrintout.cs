@@ -275,9 +275,9 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             mainSection3.Elements.Add(aangifte276NTable3);
 
             // This runs last so that it also reaches the second and third sections created above.
-            // It sets the title on every section the document holds at this point, so each printed
-            // page shows the form code.
-            foreach (var section in doc.Sections)
+            // Only the three sections made here get the title; sections added before this call
+            // keep their own.
+            foreach (var section in new[] { mainSection, mainSection2, mainSection3 })
                 section.SectionTitle = "276N";
         }
     }
