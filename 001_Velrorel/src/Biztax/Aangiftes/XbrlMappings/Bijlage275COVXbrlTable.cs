@@ -17,7 +17,7 @@ namespace Velrorel.Biztax.Aangiftes.XbrlMappings
             // rows apart.
             bijlage.GetTable(210).AddDimensionMapping(1, "d-ty:DetailTaxableReservesMovementCOVID19TypedDimension");
 
-            bijlage.GetTable(210).AddFactMapping(2,  "tax-inc:TaxableReserveMovementCOVID19", XbrlPeriod.D, "", "");
+            bijlage.GetTable(210).AddFactMapping(2,  "tax-inc:TaxableReserveMovementCOVID19", XbrlPeriod.D, "EUR", "");
           
                                                               
 			// The fields from here on are single facts for the whole annex, not table rows.
