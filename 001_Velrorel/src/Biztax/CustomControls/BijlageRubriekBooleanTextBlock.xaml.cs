@@ -8,7 +8,7 @@ using Velrorel.Core.Resources.Translations;
 
 namespace Velrorel.Biztax.CustomControls
 {
-    public partial class BijlageRubriekBooleanTextBlock : UserControl
+    public partial class BijlageRubriekBooleanTextBlock : UserControl, INotifyPropertyChanged
     {
         private bool _hasErrors;
         private bool _isNumericRubriek;
