@@ -34,6 +34,7 @@ namespace Velrorel.Biztax.CustomControls
         private void SetValuesToRubriekValue()
         {
             cb.IsChecked = Rubriek.Value;
+            cb.IsEnabled = Rubriek.InputEnabled;
         }
 
         private void Hook()
