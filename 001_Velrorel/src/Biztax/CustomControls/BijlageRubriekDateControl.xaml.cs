@@ -59,7 +59,8 @@ namespace Velrorel.Biztax.CustomControls
             if (Rubriek.ValueRestriction == null)
                 throw new ArgumentNullException(string.Format("Rubriek has null valuerestriction. RubriekId = {0}", Rubriek.Id));
             IsEnabled = Rubriek.InputEnabled;
-            // TextValue is not filled here; it gets text on the first value change or on focus.
+            // TextValue is filled here from the current value; it is refreshed on value change or on focus.
+            TextValue = Rubriek.ValueRestriction.ConvertToString(Rubriek.Value);
             Error = Rubriek.Error;
         }
 
