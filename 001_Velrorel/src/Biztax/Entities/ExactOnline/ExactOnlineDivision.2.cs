@@ -42,7 +42,8 @@ namespace Velrorel.Biztax.Entities.ExactOnline
             division.IsCurrent = bool.TryParse(currentStr, out current) && current;
 
             XPathNodeIterator descriptionIterator = nav.Select("Description");
-            division.Description = descriptionIterator.Current.Value;
+            if (descriptionIterator.MoveNext())
+                division.Description = descriptionIterator.Current.Value;
 
             return division;
         }
