@@ -243,7 +243,7 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
 
             foreach (var koppeling in _koppelingenHistory)
             {
-                if (HasKeyInNederlandsOfFrans(koppeling.Value, rekening))
+                if (_supportedRubrieken.Contains(koppeling.Key) && HasKeyInNederlandsOfFrans(koppeling.Value, rekening))
                 {
                     // Relinking from history moves the account out of history and into the current
                     // links.
