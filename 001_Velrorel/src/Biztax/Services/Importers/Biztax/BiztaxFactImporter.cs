@@ -227,7 +227,7 @@ namespace Velrorel.Biztax.Services.Importers.Biztax
         private string GetNumberPart(string uitlegWijzigingen)
         {
             return
-                System.Text.RegularExpressions.Regex.Match(uitlegWijzigingen, @"\d+(.\d+)")
+                System.Text.RegularExpressions.Regex.Match(uitlegWijzigingen, @"\d+(.\d+)?")
                 .Value;
         }
 
