@@ -53,8 +53,8 @@ namespace Velrorel.Biztax.Services.Importers.Biztax
         }
 
         /// <summary>
-        /// Facts are set first, then company data, then contact data. Any exception is swallowed,
-        /// so whatever was filled before the failure stays, and Facts keeps its previous list.
+        /// Facts are set first, then company data, then contact data. On any exception facts,
+        /// company data and contact data are reset, and the exception is passed to the caller.
         /// </summary>
         private void LoadFacts(XbrlDocument doc)
         {
@@ -72,7 +72,11 @@ namespace Velrorel.Biztax.Services.Importers.Biztax
             }
             catch (Exception)
             {
-                //Without valid data it's not an error, there will be just some information missing.
+                //Partially loaded data is discarded so it is not mistaken for a complete load.
+                Facts = new List<BiztaxFact>();
+                DossierInfoVennootschap = new BiztaxDossierGegevens();
+                BiztaxPersoonGegevens = new BiztaxPersoonGegevens();
+                throw;
             }
         }
     }
