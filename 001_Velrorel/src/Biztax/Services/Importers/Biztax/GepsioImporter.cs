@@ -90,8 +90,7 @@ namespace Velrorel.Biztax.Services.Importers.Biztax
 
         /// <summary>
         /// EntityAddress and EntityForm are also recursed into, since only the wound-up identifier
-        /// skips recursion. At the first child that is not a tuple, all children are walked again
-        /// and the method returns.
+        /// skips recursion. Item children are loaded as facts in document order.
         /// </summary>
         public List<BiztaxFact> LoadTuple(JeffFerguson.Gepsio.Tuple tuple, IBiztaxContactpersoonMapper mapper)
         {
@@ -141,22 +140,12 @@ namespace Velrorel.Biztax.Services.Importers.Biztax
                 }
                 else
                 {
-                    foreach (var fact in tuple.Facts)
+                    var item = tuple.Facts[i] as Item;
+                    if (item != null)
                     {
-                        var item = fact as Item;
-                        if (item != null)
-                        {
-                            BiztaxFact biztaxFact = LoadFact(item, _fragment.GetContext(item.ContextRef.Id));
-                            biztaxFacts.Add(biztaxFact);
-                        }
-                        else
-                        {
-                            var childTuple = fact as Tuple;
-                            if (childTuple != null) biztaxFacts.AddRange(LoadTuple(childTuple, mapper));
-                        }
+                        BiztaxFact biztaxFact = LoadFact(item, _fragment.GetContext(item.ContextRef.Id));
+                        biztaxFacts.Add(biztaxFact);
                     }
-
-                    return biztaxFacts;
                 }
             }
 
