@@ -430,7 +430,7 @@ namespace Velrorel.Biztax.Services.Xbrl
             FirstExtraDataWriter.AddFacts(simpleXmlWriter, dossier);
             // Empties the document rubrieken once the facts are written, so the embedded content
             // does not stay in the main declaration.
-            ClearBiztaxDocumentenAangifteRubrieken(hoofdAangifte);
+            ClearBiztaxDocumentenAangifteRubrieken(dossier, hoofdAangifte);
         }
 
         private void AddSchemaReference(SimpleXmlWriter simpleXmlWriter)
@@ -452,9 +452,10 @@ namespace Velrorel.Biztax.Services.Xbrl
 
 
         /// <summary>
-        /// Only the rubrieken listed here are emptied after writing.
+        /// Only the rubrieken listed here are emptied after writing. The 274APT9 and conventions
+        /// rubrieken exist only in the Venb and BniVen returns, as in EmbedDocumenten.
         /// </summary>
-        private static void ClearBiztaxDocumentenAangifteRubrieken(IAangifte aangifte)
+        private static void ClearBiztaxDocumentenAangifteRubrieken(IDossierBiztaxModule dossier, IAangifte aangifte)
         {
             aangifte.Rubrieken[97003].Value = string.Empty;
             aangifte.Rubrieken[97004].Value = string.Empty;
@@ -469,6 +470,17 @@ namespace Velrorel.Biztax.Services.Xbrl
             aangifte.Rubrieken[97032].Value = string.Empty;
             aangifte.Rubrieken[97033].Value = string.Empty;
             aangifte.Rubrieken[97034].Value = string.Empty;
+            if (dossier is IDossierVenb || dossier is IDossierBniVen)
+            {
+                aangifte.Rubrieken[97040].Value = string.Empty;
+                aangifte.Rubrieken[97041].Value = string.Empty;
+                aangifte.Rubrieken[97042].Value = string.Empty;
+                aangifte.Rubrieken[97043].Value = string.Empty;
+                aangifte.Rubrieken[97044].Value = string.Empty;
+                aangifte.Rubrieken[97050].Value = string.Empty;
+                aangifte.Rubrieken[97051].Value = string.Empty;
+                aangifte.Rubrieken[97052].Value = string.Empty;
+            }
         }
 
           /// <summary>
