@@ -141,6 +141,12 @@ namespace Velrorel.Biztax.ViewModels
             if (aangifte == null) throw new ArgumentNullException("aangifte");
             if (constraints == null) throw new ArgumentNullException("constraints");
 
+            if (_aangifteConstraints != null)
+            {
+                _aangifteConstraints.ConstraintChanged -= GlobalConstraints_ConstraintChanged;
+                _aangifteConstraints.ConstraintUpdated -= GlobalConstraints_ConstraintUpdated;
+            }
+
             _aangifteConstraints = constraints;
 
             // Messages of the previous return are dropped before the new return's constraints are
