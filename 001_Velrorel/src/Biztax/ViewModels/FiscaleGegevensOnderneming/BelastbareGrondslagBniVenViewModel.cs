@@ -35,6 +35,7 @@ namespace Velrorel.Biztax.ViewModels.FiscaleGegevensOnderneming
 
             // The existing view model is passed back in; it is null on the first dossier.
             Rubriek2754 = _rubriekVmFactory.CreateOrUpdate(Rubriek2754, hoofdAangifte.Rubrieken.GetRubriek<bool>(2754));
+            NotifyOfPropertyChange(nameof(Rubriek2754));
         }
     }
 }
