@@ -37,6 +37,8 @@ namespace Velrorel.Biztax.ViewModels.FiscaleGegevensOnderneming
             // The existing view models are passed back in; both are null before the first dossier.
             Rubriek1754 = _rubriekVmFactory.CreateOrUpdate(Rubriek1754, hoofdAangifte.Rubrieken.GetRubriek<bool>(1754));
             Rubriek1753 = _rubriekVmFactory.CreateOrUpdate(Rubriek1753, hoofdAangifte.Rubrieken.GetRubriek<bool>(1753));
+            NotifyOfPropertyChange(nameof(Rubriek1754));
+            NotifyOfPropertyChange(nameof(Rubriek1753));
         }
     }
 }
