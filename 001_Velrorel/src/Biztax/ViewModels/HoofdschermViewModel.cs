@@ -119,7 +119,7 @@ namespace Velrorel.Biztax.ViewModels
 
             Mouse.OverrideCursor = Cursors.Wait;
 
-            if (ActiveScreen != null)
+            if (ActiveScreen != null && ActiveScreen != screen)
             {
                 // Listeners receive the deactivated name before the screen itself is deactivated.
                 ScreenDeactivated(ActiveScreen.DisplayName);
