@@ -372,26 +372,29 @@ namespace Velrorel.Biztax.ViewModels.Importers
                 // The current Boekjaar is kept when the selected administration offers it.
                 // Otherwise it falls back to the highest numeric year: years "2021", "2022", "x"
                 // give "2022", and no numeric year gives an empty string.
-                bool boekjaarInAdministrationList = false;
-                foreach (var balansYear in Administration.Parameters.BalansYears)
+                if (Administration != null)
                 {
-                    if (balansYear == Boekjaar)
-                        boekjaarInAdministrationList = true;
-                }
-
-                if (! boekjaarInAdministrationList)
-                {
-                    int maxYear = 0;
+                    bool boekjaarInAdministrationList = false;
                     foreach (var balansYear in Administration.Parameters.BalansYears)
                     {
-                        int year;
-                        if (int.TryParse(balansYear, out year))
-                        {
-                            if (year > maxYear)
-                                maxYear = year;
-                        }
+                        if (balansYear == Boekjaar)
+                            boekjaarInAdministrationList = true;
                     }
-                    Boekjaar = maxYear == 0 ? string.Empty : maxYear.ToString();
+
+                    if (! boekjaarInAdministrationList)
+                    {
+                        int maxYear = 0;
+                        foreach (var balansYear in Administration.Parameters.BalansYears)
+                        {
+                            int year;
+                            if (int.TryParse(balansYear, out year))
+                            {
+                                if (year > maxYear)
+                                    maxYear = year;
+                            }
+                        }
+                        Boekjaar = maxYear == 0 ? string.Empty : maxYear.ToString();
+                    }
                 }
             }
             else
