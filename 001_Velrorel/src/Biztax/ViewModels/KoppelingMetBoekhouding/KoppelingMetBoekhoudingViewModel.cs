@@ -56,6 +56,7 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
 
         private IKoppelingBoekhoudingKoppelingViewModel _vuRubriekenKoppelingScreen;
         private IKoppelingBoekhoudingKoppelingViewModel _andereRubriekenKoppelingScreen;
+        private IKoppelingBoekhoudingKoppelingViewModel _koppelEventsScreen;
         private bool _isKoppelingActive;
 
         public IKoppelingBoekhoudingKoppelingViewModel ActiveScreen
@@ -208,6 +209,7 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
                         {
                             newIsActive = true;
                             ImportExactOnline(_exactOnlineImportSettingsViewModel.ExactOnlineBalansEntries);
+                            SetDataForKoppelingScreens();
                         }
                         break;
                 }
@@ -259,10 +261,13 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
         {
             IKoppelingPlan planVu = KoppelingMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven;
             IKoppelingPlan planAndereRubrieken = KoppelingMetBoekhoudingPlan.KoppelingPlanAndereRubrieken;
+            var wireEvents = _koppelEventsScreen != _vuRubriekenKoppelingScreen;
+            _koppelEventsScreen = _vuRubriekenKoppelingScreen;
 
             _vuRubriekenKoppelingScreen.Set(planVu.GetOngekoppeldeRekeningen(),
                                             planVu.GetAllRubriekIds(),
                                             planVu.GetGrootboekRekeningen);
+            if (wireEvents)
             _vuRubriekenKoppelingScreen.KoppelEvent += (sender, args) =>
                                                         {
                                                             foreach (var grootboekRekening in args.Rekeningen)
@@ -270,6 +275,7 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
                                                                 planVu.Koppel(args.RubriekId, grootboekRekening);
                                                             }
                                                         };
+            if (wireEvents)
             _vuRubriekenKoppelingScreen.OntkoppelEvent += (sender, args) =>
                                                         {
                                                             foreach (var grootboekRekening in args.Rekeningen)
@@ -281,6 +287,7 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
             _andereRubriekenKoppelingScreen.Set(planAndereRubrieken.GetOngekoppeldeRekeningen(),
                 planAndereRubrieken.GetAllRubriekIds(),
                 planAndereRubrieken.GetGrootboekRekeningen);
+            if (wireEvents)
             _andereRubriekenKoppelingScreen.KoppelEvent += (sender, args) =>
                                                             {
                                                                 foreach (var grootboekRekening in args.Rekeningen)
@@ -288,6 +295,7 @@ namespace Velrorel.Biztax.ViewModels.KoppelingMetBoekhouding
                                                                     planAndereRubrieken.Koppel(args.RubriekId, grootboekRekening);
                                                                 }
                                                             };
+            if (wireEvents)
             _andereRubriekenKoppelingScreen.OntkoppelEvent += (sender, args) =>
                                                             {
                                                                 foreach (var grootboekRekening in args.Rekeningen)
