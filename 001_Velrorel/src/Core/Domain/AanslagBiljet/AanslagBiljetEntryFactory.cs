@@ -75,7 +75,7 @@ namespace Velrorel.Core.Domain.AanslagBiljet
 			instance.RubriekId = rubriekId.ToString();
 			instance.HasRubriekId = true;
 			instance.DescriptionId = rubriekId.ToString();
-			instance.IsTotal = true;
+			instance.IsTotal = isTotaal;
 			instance.IsLeftAlign = true;
 			return instance;
 		}
