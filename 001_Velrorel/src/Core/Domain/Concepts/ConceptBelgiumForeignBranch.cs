@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Velrorel.Core.Domain.Concepts
 {
@@ -56,12 +57,12 @@ namespace Velrorel.Core.Domain.Concepts
         }
 
         /// <summary>
-        /// The sequence must be a ConceptBelgiumForeignBranch sequence at runtime; a list typed as
-        /// IConcept throws InvalidCastException.
+        /// Every element must be a ConceptBelgiumForeignBranch at runtime; any other element
+        /// throws InvalidCastException.
         /// </summary>
         void IContextOperation.DoOperation<T>(IEnumerable<IConcept> elements, Func<T, T, T> operation)
         {
-            DoOperation((IEnumerable<ConceptBelgiumForeignBranch>) elements, operation);
+            DoOperation(elements.Cast<ConceptBelgiumForeignBranch>(), operation);
         }
     }
 }

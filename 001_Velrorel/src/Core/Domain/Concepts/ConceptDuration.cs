@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Velrorel.Core.Domain.Concepts
 {
@@ -30,11 +31,11 @@ namespace Velrorel.Core.Domain.Concepts
         }
 
         /// <summary>
-        /// The sequence must be a ConceptDuration sequence at runtime, or the cast throws.
+        /// Every element must be a ConceptDuration at runtime, or the cast throws.
         /// </summary>
         void IContextOperation.DoOperation<T>(IEnumerable<IConcept> elements, Func<T, T, T> operation)
         {
-            DoOperation((IEnumerable<ConceptDuration>) elements, operation);
+            DoOperation(elements.Cast<ConceptDuration>(), operation);
         }
     }
 }

@@ -2,6 +2,7 @@ namespace Velrorel.Core.Domain.Concepts
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
 
     public class ConceptInstant : Concept, IContextOperation
     {
@@ -41,11 +42,11 @@ namespace Velrorel.Core.Domain.Concepts
         }
 
         /// <summary>
-        /// The sequence must be a ConceptInstant sequence at runtime, or the cast throws.
+        /// Every element must be a ConceptInstant at runtime, or the cast throws.
         /// </summary>
         void IContextOperation.DoOperation<T>(IEnumerable<IConcept> elements, Func<T, T, T> operation)
         {
-            DoOperation((IEnumerable<ConceptInstant>)elements, operation);
+            DoOperation(elements.Cast<ConceptInstant>(), operation);
         }
     }
 }

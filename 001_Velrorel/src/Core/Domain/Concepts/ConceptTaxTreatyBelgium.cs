@@ -2,6 +2,7 @@ namespace Velrorel.Core.Domain.Concepts
 {
     using System;
     using System.Collections.Generic;
+    using System.Linq;
 
     public class ConceptTaxTreatyBelgium : Concept, IContextOperation
     {
@@ -68,11 +69,11 @@ namespace Velrorel.Core.Domain.Concepts
             BelgiumMember.GetRubriek<T>().Value = sum;
         }
         /// <summary>
-        /// The sequence must be a ConceptTaxTreatyBelgium sequence at runtime, or the cast throws.
+        /// Every element must be a ConceptTaxTreatyBelgium at runtime, or the cast throws.
         /// </summary>
         void IContextOperation.DoOperation<T>(IEnumerable<IConcept> elements, Func<T, T, T> operation)
         {
-            DoOperation((IEnumerable<ConceptTaxTreatyBelgium>)elements, operation);
+            DoOperation(elements.Cast<ConceptTaxTreatyBelgium>(), operation);
         }
     }
 }
