@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Velrorel.Core.Domain.Restrictions
 {
@@ -31,6 +32,11 @@ namespace Velrorel.Core.Domain.Restrictions
         {
             if (typeof(T) == typeof(int) || typeof(T) == typeof(double))
             {
+                if (typeof(T) == typeof(double) && CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.IndexOf(c) >= 0)
+                {
+                    return true;
+                }
+
                 // The minus sign is allowed only when negative values are in range.
                 if (Convert.ToDouble(Min) < 0)
                 {
@@ -64,7 +70,7 @@ namespace Velrorel.Core.Domain.Restrictions
             if (typeof(T) == typeof(int))
             {
                 int result;
-                if (int.TryParse(value, out result))
+                if (int.TryParse(value, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out result))
                 {
                     // When no positive value is in range, a positive entry is negated, so typing
                     // 150 for a field with Max 0 stores -150.
