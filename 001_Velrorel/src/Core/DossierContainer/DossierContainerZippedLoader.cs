@@ -41,7 +41,7 @@ namespace Velrorel.Core.DossierContainer
                 {
                     var entry = GetEntryName(e);
 
-                    using (var containerStream = container.OpenRead(entry))
+                    using (var containerStream = container.OpenRead(e))
                     {
                         zipOutputStream.PutNextEntry(new ZipEntry(entry));
                         StreamUtils.Copy(containerStream, zipOutputStream, _buffer);
