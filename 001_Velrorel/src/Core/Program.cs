@@ -246,7 +246,7 @@ namespace Velrorel.Core
 
                 var dossier = LoadDossierVersionChaining(_dossierContainer, filename);
                 Dossier = dossier;
-                MruManager.Add(dossier.FileName);
+                MruManager.Add(filename);
             });
 
             if (!success)
