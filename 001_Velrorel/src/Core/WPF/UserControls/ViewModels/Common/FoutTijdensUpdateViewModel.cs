@@ -22,7 +22,7 @@ namespace Velrorel.Core.WPF.UserControls.ViewModels.Common
         /// </summary>
         public void Downloaden()
         {
-            var url = string.Format("http://downloads.example/updates/installer_{0}.exe", Settings.Default.AJR);
+            var url = string.Format("https://downloads.example/updates/installer_{0}.exe", Settings.Default.AJR);
             ExternalProgram.StartInBrowser(url);
             Application.Current.Shutdown();
         }
