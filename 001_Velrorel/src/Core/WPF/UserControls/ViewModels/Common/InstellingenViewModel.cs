@@ -480,6 +480,7 @@ namespace Velrorel.Core.WPF.UserControls.ViewModels.Common
             LocalSettingsLocation = _localVelrorelSettingsNameProviderWrapper.GetLocalAppDataPath();
             // No separator is inserted, so the data map must end with "\". Example: "c:\data\" and
             // Ajr "7" give "C:\DATA\AJR7\".
+            if (_settingsWrapper.GetDataMap() == null) return;
             string dir = _settingsWrapper.GetDataMap().ToUpper() + "AJR" + _settingsWrapper.GetAjr() + "\\";
             // IO and access failures are ignored, so the map info above stays updated. Other
             // exception types propagate to the caller.
