@@ -70,17 +70,19 @@ namespace Velrorel.Core.WPF.Windows.ViewModels
         public bool IsBetaVersion { get; }
 
         /// <summary>
-        /// The shell is deactivated with close set to true first. The result is true only when
-        /// DossierExit agrees, and always false once a language switch has begun.
+        /// The shell is deactivated with close set to true only when DossierExit agrees, and the
+        /// result is then true. Once a language switch has begun, the result is always true.
         /// </summary>
         public bool CloseApplication()
         {
-            ((IDeactivate)ShellViewModel).Deactivate(true);
+            if (_isClosingViaSwitchLanguage)
+                return true;
 
-            if (!_isClosingViaSwitchLanguage)
-                return _velrorelCommandsDossier.DossierExit();
-            else
+            if (!_velrorelCommandsDossier.DossierExit())
                 return false;
+
+            ((IDeactivate)ShellViewModel).Deactivate(true);
+            return true;
         }
 
         public void KeyDown(KeyEventArgs keyEventArgs)
