@@ -466,7 +466,7 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleFrLandenMetVerdrag.Add("Royaume-Uni");
             AlleFrLandenMetVerdrag.Add("Russie");
             AlleFrLandenMetVerdrag.Add("Rwanda");
-            AlleFrLandenMetVerdrag.Add("Saint-Martin");
+            AlleFrLandenMetVerdrag.Add("Saint-Marin");
             AlleFrLandenMetVerdrag.Add("Sénégal");
             AlleFrLandenMetVerdrag.Add("Serbie-Montenegro");
             AlleFrLandenMetVerdrag.Add("Singapour");
@@ -993,7 +993,7 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleFrLandenMetVerdragIso.Add("Royaume-Uni : ISO_ GB");
             AlleFrLandenMetVerdragIso.Add("Russie : ISO_ RU");
             AlleFrLandenMetVerdragIso.Add("Rwanda : ISO_ RW");
-            AlleFrLandenMetVerdragIso.Add("Saint-Martin : ISO_ SM");
+            AlleFrLandenMetVerdragIso.Add("Saint-Marin : ISO_ SM");
             AlleFrLandenMetVerdragIso.Add("Sénégal : ISO_ SN");
             AlleFrLandenMetVerdragIso.Add("Serbie-Montenegro : ISO_ CS");
             AlleFrLandenMetVerdragIso.Add("Singapour : ISO_ SG");
