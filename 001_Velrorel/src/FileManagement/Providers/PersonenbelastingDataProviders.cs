@@ -284,7 +284,7 @@ namespace Velrorel.FileManagement.Providers
 
         public string GetPercentageByGemeente(string zoekgemeente, string zoekpostcode)
         {
-            if (zoekpostcode.Equals("2018") && zoekgemeente.Equals("ANTWERPEN 1")) zoekgemeente = "ANTWERPEN 1";
+            if (zoekpostcode.Equals("2018") && zoekgemeente.Equals("ANTWERPEN 1")) zoekgemeente = "ANTWERPEN";
             if (zoekgemeente == string.Empty || zoekpostcode == string.Empty) return null;
 
             // Both Plaats and Postcode must match exactly. Null means no match.
