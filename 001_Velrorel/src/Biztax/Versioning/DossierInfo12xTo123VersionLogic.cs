@@ -24,7 +24,7 @@ namespace Velrorel.Biztax.Versioning
             // Only Gemeente is corrected to the provider's match; the postcode stays as entered.
             var valid = _provider.LookupPostcodeGemeente(postDossier, gemeenteDossier);
 
-            if (gemeenteDossier != valid.Gemeente)
+            if (valid != null && gemeenteDossier != valid.Gemeente)
             {
                 dossierInfo.Gemeente = valid.Gemeente;
             }

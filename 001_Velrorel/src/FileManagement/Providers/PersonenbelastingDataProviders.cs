@@ -217,7 +217,7 @@ namespace Velrorel.FileManagement.Providers
 
             var postcodeMatches = GemeentesPctAjrGewest.Where(info => info.Postcode == postcode).ToList();
 
-            return this.LookupGemeente(zoekgemeente, postcodeMatches).Gewest;
+            return this.LookupGemeente(zoekgemeente, postcodeMatches)?.Gewest;
         }
 
         private String getPostCodeByGemeenteAndPartialPostCode(string gemeente, string postcode)
@@ -225,7 +225,7 @@ namespace Velrorel.FileManagement.Providers
             // With postcode "2000", "ANTWERPEN" is looked up under the name "ANTWERPEN 1".
             if (gemeente.Equals("ANTWERPEN") && postcode.Equals("2000")) gemeente = "ANTWERPEN 1";
             var postcodeMatches = GemeentesPctAjrGewest.Where(info => info.Postcode.StartsWith(postcode)).ToList();
-            return this.LookupGemeente(gemeente, postcodeMatches).Postcode;
+            return this.LookupGemeente(gemeente, postcodeMatches)?.Postcode;
         }
 
         public PostGemeentePctAjrGewest LookupPostcodeGemeente(string postcode, string gemeente)
@@ -243,11 +243,11 @@ namespace Velrorel.FileManagement.Providers
 
             // Place names of the form "X (gemeente)" also match, so a lookup by the parent name
             // finds such a row. Example: gemeente "BAR" matches Plaats "FOO (BAR)". If neither
-            // form matches, the first postcode match is returned. An empty list throws
-            // InvalidOperationException.
+            // form matches, the first postcode match is returned. An empty list gives null (no
+            // match).
             var ambigiousMatches = postcodeMatches.Where(info => info.Plaats.EndsWith("(" + gemeente + ")")).ToList();
 
-            return ambigiousMatches.Count > 0 ? ambigiousMatches.First() : postcodeMatches.First();
+            return ambigiousMatches.Count > 0 ? ambigiousMatches.First() : postcodeMatches.FirstOrDefault();
         }
 
         public PostPctGewest GetPctEnGewest(String gemeente)

@@ -187,10 +187,10 @@ namespace Velrorel.FileManagement.Providers
             // Tried only after no exact name match: an entry named "X (gemeente)" is accepted
             // here. The search stays inside the postcode matches.
             var matchingEnding = postcodeMatches.Where(info => info.Gemeente.EndsWith("(" + gemeente + ")")).ToList();
-            // When no entry starts with the postcode, postcodeMatches is empty and First throws
-            // InvalidOperationException. Otherwise the first prefix match is returned even if no
+            // When no entry starts with the postcode, postcodeMatches is empty and the default
+            // (no match) is returned. Otherwise the first prefix match is returned even if no
             // name matched.
-            return matchingEnding.Count > 0 ? matchingEnding.First() : postcodeMatches.First();
+            return matchingEnding.Count > 0 ? matchingEnding.First() : postcodeMatches.FirstOrDefault();
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Velrorel.Biztax.Versioning
 
             var result = _provider.LookupPostcodeGemeente(postcode, gemeente);
 
-            if (gemeente != result.Gemeente)
+            if (result != null && gemeente != result.Gemeente)
             {
                 dossierInfo.Gemeente = result.Gemeente;
             }
