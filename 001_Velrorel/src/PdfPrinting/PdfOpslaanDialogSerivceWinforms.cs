@@ -24,7 +24,11 @@ namespace Velrorel.PdfPrinting
                         // dialog as false rather than thrown.
                         try
                         {
-                            save(s);
+                            if (!save(s))
+                            {
+                                Logger.Warn(string.Format("Save pdf to file {0} failed!", s));
+                                return false;
+                            }
                             ExternalProgram.StartProgram(s);
                             return true;
                         }
