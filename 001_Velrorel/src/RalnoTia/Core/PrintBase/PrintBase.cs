@@ -307,7 +307,7 @@ namespace RalnoTia.Core.PrintBase {
 					Cells = new List<ITableCell>
 					{
 						new TableCellOmschrijving(omschrijving) {IdentLvl = identlvl, TextType = textType,ColumnSpan = 2},
-						new TableCellInputNumeric(berekening, TextType.Regular),
+						new TableCellInputNumeric(berekening * scale, TextType.Regular),
 						new TableCellInputText(string.Empty, TextType.Regular, 1) {TextType = numericType}
 					}
 				};
@@ -319,8 +319,8 @@ namespace RalnoTia.Core.PrintBase {
 				Cells = new List<ITableCell>
 				{
 					new TableCellOmschrijving(omschrijving) {IdentLvl = identlvl, TextType = textType,ColumnSpan = 1},
-					new TableCellInputNumeric(basis, TextType.Regular),
-					new TableCellInputNumeric(berekening, TextType.Regular),
+					new TableCellInputNumeric(basis * scale, TextType.Regular),
+					new TableCellInputNumeric(berekening * scale, TextType.Regular),
 					new TableCellInputText(string.Empty, TextType.Regular, 1) {TextType = numericType}
 				}
 			};
@@ -333,6 +333,9 @@ namespace RalnoTia.Core.PrintBase {
 		/// </summary>
 		protected override TableRow AddRow(string omschrijving, double value, double scale = 1.0, bool isTotal = false, bool skipEmpty = true, int identlvl = 0)
 		{
+			if (skipEmpty && IsEmptyValue(value))
+				return Nothing();
+
 			var textType = GetTextType(isTotal);
 			var numericType = GetNumericType(isTotal);
 
