@@ -54,8 +54,8 @@ namespace RalnoTia.Core.PrintBase
 
 
         /// <summary>
-        /// This is a heading row with no amounts. The description alone spans five columns, and no
-        /// indent is applied.
+        /// This is a heading row with no amounts. The description alone spans every column (five
+        /// when married, four when not), and no indent is applied.
         /// </summary>
         protected override TableRow AddRow(string omschrijving)
         {
@@ -64,7 +64,7 @@ namespace RalnoTia.Core.PrintBase
                 Cells = new List<ITableCell>
                 {
                     new TableCellOmschrijving(omschrijving){
-                        ColumnSpan = 5
+                        ColumnSpan = IsGehuwd ? 5 : 4
                     }
                 }
             };

@@ -85,9 +85,9 @@ namespace RalnoTia.Core.PrintBase
                 {
                     new TableCellOmschrijving(omschrijving)
                     {
-                        // Spans all five columns, so a heading line takes the full width of the
-                        // married layout.
-                        ColumnSpan = 5
+                        // Spans every column, so a heading line takes the full width: five
+                        // when married, three otherwise.
+                        ColumnSpan = IsGehuwd ? 5 : 3
                     }
                 }
             };
