@@ -110,8 +110,8 @@ namespace RalnoTia.Core.PrintBase
                 {
                     new TableCellOmschrijving(omschrijving)
                     {
-                        // Spans four columns, the full width of the married layout.
-                        ColumnSpan = 4
+                        // Spans the full width: four columns when married, two otherwise.
+                        ColumnSpan = _isGehuwd ? 4 : 2
                     }
                 }
             };
