@@ -11,7 +11,7 @@ namespace Velrorel.Rpb.Entities.Aangifte
 
         /// <summary>
         /// Each constraint name links to the rubrieken whose change re-checks it. Names must match
-        /// those in AangifteRpbAssertionsProvider. f_le_3021 is registered twice, once for each
+        /// those in AangifteRpbAssertionsProvider. f_le_3021 and f_le_3022 each take one
         /// extra rubriek.
         /// </summary>
         protected override void Hook()
@@ -31,7 +31,7 @@ namespace Velrorel.Rpb.Entities.Aangifte
             HookConstraint("f_rle_3106", 5451, 5452);
             HookConstraint("f_le_3020", 5510, 5520, 5531);
             HookConstraint("f_le_3021", 5510, 55100);
-            HookConstraint("f_le_3021", 5510, 55200);
+            HookConstraint("f_le_3022", 5520, 55200);
         }
     }
 }
