@@ -64,7 +64,7 @@ namespace Velrorel.BniVen.Entities
         private BijlageConventions _aangifteConventions;
         private Bijlage275SE _aangifte275SE;
 
-        private readonly IEnumerable<IAangifte> _aangiftes;
+        private readonly IEnumerable<IAangifte> _aangiftes = new List<IAangifte>();
         private IVerworpenUitgaven _verworpenUitgaven;
         private IAangifteRubriekTextProvider _hoofdAangifteRubriekTextProvider;
         private Berekeningsprotocol _protocol;

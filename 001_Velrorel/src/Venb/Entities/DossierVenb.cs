@@ -546,7 +546,7 @@ namespace Velrorel.Venb.Entities
             }
         }
 
-        private readonly IEnumerable<IAangifte> _aangiftes;
+        private readonly IEnumerable<IAangifte> _aangiftes = new List<IAangifte>();
         private bool _isKoppelingBoekhoudingEnabled;
         private string _xmlCalculationOutputPath;
         private string _xmlSoftwareProducent;
