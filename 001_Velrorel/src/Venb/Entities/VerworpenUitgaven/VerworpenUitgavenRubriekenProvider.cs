@@ -66,7 +66,7 @@ namespace Velrorel.Venb.Entities.VerworpenUitgaven
         };
 
         /// <summary>
-        /// These ids are written as literals, not cast from the enum. They must be kept equal to
+        /// These ids are written as literals or cast from the enum. Literals must be kept equal to
         /// the values of the enum members named beside them. The result is a fixed-size array, so
         /// Add or Remove on it throws NotSupportedException.
         /// </summary>
@@ -75,7 +75,7 @@ namespace Velrorel.Venb.Entities.VerworpenUitgaven
             return new[]
             {
                 1201, // NonDeductibleTaxes_D
-                1205 // NonDeductibleRegionalTaxesDutiesRetributions_D
+                (int) AangifteVenbTaxonomie.NonDeductibleRegionalTaxesDutiesRetributions_D
             };
         }
 

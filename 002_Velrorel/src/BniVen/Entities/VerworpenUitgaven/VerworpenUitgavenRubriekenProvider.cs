@@ -70,14 +70,14 @@ namespace Velrorel.BniVen.Entities.VerworpenUitgaven
         public IList<int> GetRubrieken() => VerworpenUitgaven.Select(vu => (int)vu).ToList();
 
         /// <summary>
-        /// Line items 1201 and 1205 are the ones whose negative amounts are to be offset. 1205 is
-        /// also the item with a 25 percent default.
+        /// Line items 1201 and 1202, the non-deductible and the regional taxes, are the ones whose
+        /// negative amounts (refunded taxes) are to be offset.
         /// </summary>
         public IList<int> GetNegatiefTeCompenserenRubrieken()
         {
             return new[]
             {
-                1201,1205
+                1201,1202
             };
         }
     }
