@@ -449,9 +449,9 @@ namespace Velrorel.Venb.Services.Importers
         }
 
         /// <summary>
-        /// Every child node is treated as a rubriek element and must resolve through the mappings,
-        /// or the sync fails. The collected rubrieken are merged into the 2751A declaration in one
-        /// step at the end.
+        /// Comment nodes are skipped; every other child node is treated as a rubriek element and
+        /// must resolve through the mappings, or the sync fails. The collected rubrieken are merged
+        /// into the 2751A declaration in one step at the end.
         /// </summary>
         private void Sync2751A(IDossierVenb dossier, XmlNode form)
         {
@@ -459,6 +459,10 @@ namespace Velrorel.Venb.Services.Importers
             var rubriekBaseCollection = new RubriekBaseCollection();
             foreach (XmlNode node in form.ChildNodes)
             {
+                if (node.NodeType == XmlNodeType.Comment)
+                {
+                    continue;
+                }
                 rubriekBaseCollection.AddRubriek(LoadRubriek(node));
             }
 
