@@ -170,7 +170,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 			// here.
 			if (DossierFromXmlLoader.KoppelingBoekhoudingLoader != null)
 			{
-				var isKoppelingMetBoekhoudingEnabled = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding.IsActive;
+				var isKoppelingMetBoekhoudingEnabled = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding != null && DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding.IsActive;
 
 				var koppelingMetBoekhouding = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding;
 				if (koppelingMetBoekhouding != null)
@@ -188,7 +188,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 					// updated from the bookkeeping data.
 					if (AangifteWithKoppelingMetBoekhoudingService != null)
 					{
-						var tempKoppelingMetBoekhouding = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding;
+						var tempKoppelingMetBoekhouding = koppelingMetBoekhouding;
 						// Reset clears whatever the shared service kept from an earlier load; the
 						// aangifte, link and plan are assigned next, and the update runs only once
 						// all three are set.
@@ -202,7 +202,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 
 				// The final flag comes from the converted link, so it can differ from the loaded
 				// IsActive that decided whether the update above ran.
-				venbDossier.IsKoppelingBoekhoudingEnabled = koppelingMetBoekhouding.IsActive;
+				venbDossier.IsKoppelingBoekhoudingEnabled = koppelingMetBoekhouding != null && koppelingMetBoekhouding.IsActive;
 			}
 
 			return venbDossier;

@@ -117,7 +117,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 			{
 				// IsActive is read from the loaded object before the versioning conversion is
 				// applied.
-				bool isActive = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding.IsActive;
+				bool isActive = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding != null && DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding.IsActive;
 				IKoppelingMetBoekhouding koppelingsMetBoekhouding = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding;
 				if (koppelingsMetBoekhouding != null)
 				{
@@ -130,10 +130,9 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 				{
 					if (AangifteWithKoppelingMetBoekhoudingService != null)
 					{
-						// The service receives the object as loaded, not the converted one
-						// assigned to the dossier. Reset runs before the new aangifte and
-						// koppeling are assigned.
-						var koppelingMetBoekhoudingCopy = DossierFromXmlLoader.KoppelingBoekhoudingLoader.KoppelingMetBoekhouding;
+						// The service receives the converted object assigned to the dossier.
+						// Reset runs before the new aangifte and koppeling are assigned.
+						var koppelingMetBoekhoudingCopy = koppelingsMetBoekhouding;
 						AangifteWithKoppelingMetBoekhoudingService.Reset(); 
 
 						AangifteWithKoppelingMetBoekhoudingService.Aangifte = dossier.Aangifte2751A;
@@ -146,7 +145,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
 				}
 				// The final flag is taken from the converted koppeling and replaces the value
 				// assigned earlier.
-				dossier.IsKoppelingBoekhoudingEnabled = koppelingsMetBoekhouding.IsActive;
+				dossier.IsKoppelingBoekhoudingEnabled = koppelingsMetBoekhouding != null && koppelingsMetBoekhouding.IsActive;
 			}
 			return dossier;
 		}
