@@ -39,7 +39,7 @@ namespace Velrorel.Venb.Versioning.AangifteRubriekenVersions
             {
                 if (associaties.Contains(rubriek.Id))
                 {
-                    var originalValue = rubriek.Value.ToString();
+                    var originalValue = rubriek.Value?.ToString();
                     // "12345" becomes "0000012345". An empty value, or one of ten or more
                     // characters, is kept as is.
                     var newValue = string.IsNullOrEmpty(originalValue) ? originalValue : originalValue.PadLeft(10, '0');
