@@ -156,12 +156,12 @@ namespace Velrorel.Venb.ViewModels.Biztax
         }
 
         /// <summary>
-        /// The general-meeting report is not part of this total; only the other five attachments
-        /// count towards the size limit.
+        /// All six attachments count towards the size limit.
         /// </summary>
         private double GetGrootteAlleBijlagen()
         {
             return GrootteJaarrekening.SizeOfFileInMb
+                 + GrootteVerslagAlgemeneVergadering.SizeOfFileInMb
                  + GrootteDocumentenToepassingVrijstellingWinst.SizeOfFileInMb
                  + GrootteInterneJaarrekening.SizeOfFileInMb
                  + GrootteAfschrijftabellen.SizeOfFileInMb

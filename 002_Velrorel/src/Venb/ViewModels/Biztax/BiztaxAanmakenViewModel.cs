@@ -161,12 +161,12 @@ namespace Velrorel.Venb.ViewModels.Biztax
     }
 
     /// <summary>
-    /// The general-meeting report is left out of this sum, so it never counts towards the size
-    /// limit.
+    /// All six attachments count towards the size limit.
     /// </summary>
     private double GetGrootteAlleBijlagen()
     {
       return GrootteJaarrekening.SizeOfFileInMb
+             + GrootteVerslagAlgemeneVergadering.SizeOfFileInMb
              + GrootteDocumentenToepassingVrijstellingWinst.SizeOfFileInMb
              + GrootteInterneJaarrekening.SizeOfFileInMb
              + GrootteAfschrijftabellen.SizeOfFileInMb
