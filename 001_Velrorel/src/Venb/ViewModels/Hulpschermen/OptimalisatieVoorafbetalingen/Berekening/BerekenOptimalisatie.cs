@@ -81,6 +81,7 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen.Be
                 {
                     var rubriek = aangifte.Rubrieken.GetRubriek<double>(optimaliseerVaPeriodeRubriekId);
                     rubriek.Value = 0;
+                    aanslagDezeVoorOptimalisatie = new Aanslagbiljet(new AanslagbiljetConfig(), new AangifteVenb(aangifte, nummers => null));
                 }
 
                 switch (optimalisatieSoortBerekening)
