@@ -164,6 +164,8 @@ namespace WelmeNex.Velrorel.Utility
         /// </summary>
         private void BugReportWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // The form was closed by Cancel while the report was being sent.
+            if (IsDisposed) return;
             if (e.Error == null)
             {
                 MessageBox.Show(this, "Thank you for your cooperation", "Contact support has been succesful", MessageBoxButtons.OK);
@@ -270,6 +272,7 @@ namespace WelmeNex.Velrorel.Utility
             // BugReportWorker
             // 
             this.BugReportWorker.WorkerReportsProgress = true;
+            this.BugReportWorker.WorkerSupportsCancellation = true;
             this.BugReportWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BugReportWorker_DoWork);
             this.BugReportWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BugReportWorker_ProgressChanged);
             this.BugReportWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BugReportWorker_RunWorkerCompleted);
