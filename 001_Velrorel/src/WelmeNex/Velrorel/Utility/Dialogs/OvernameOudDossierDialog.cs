@@ -109,6 +109,7 @@ namespace WelmeNex.Velrorel.Utility.Dialogs
 				// _path is updated first because both the listing and the chosen file are built
 				// from it.
 				_path = fb.SelectedPath;
+				dataGridFiles.Rows.Clear();
 				ShowFilesInFolder();
 			}
 		}
