@@ -32,7 +32,7 @@ namespace WelmeNex.Velrorel.Utility.GebruikStatistiek
 		                                                    		"GetEnvironmentVariables"
 		                                                    	};
 
-		private List<string> _ignoreSystemProperties = new List<string>(){};
+		private List<string> _ignoreSystemProperties = new List<string>(){ "ComputerName", "UserName", "UserDomainName" };
 
 		private static string Serialize(object o) => JsonConvert.SerializeObject(o);
 
