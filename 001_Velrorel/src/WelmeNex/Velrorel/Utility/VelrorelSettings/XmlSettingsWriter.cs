@@ -45,7 +45,8 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
             CurrentProgramVersion = programVersion;
 
             // A missing or unreadable file gives an in-memory document; nothing reaches disk until
-            // Save, which then replaces the unreadable file.
+            // Save, which leaves an existing file that could not be loaded but reads by then
+            // untouched, and replaces one that still cannot be read.
             SettingsXml = LoadOrCreateXml(filename);
         }
 
@@ -230,6 +231,12 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
             try
             {
                 // Failures are only logged; the caller cannot tell whether the file was written.
+                XmlDocument stored;
+                if (!IsLoaded && TryLoadXmlFile(out stored, Filename))
+                {
+                    Logger.Warn(String.Format("Save config skipped, existing file was not loaded. Filename: {0}", Filename));
+                    return;
+                }
                 SettingsXml.Save(Filename);
             }
             catch (Exception ex)
