@@ -416,16 +416,15 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 			}, 1879, 1895, 1896);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				// 1898 is capped at 1897 minus 1899, floored at zero. The handler below derives
-				// 1899 from 1898, so the two handlers trigger each other. The loop settles once
-				// neither value changes, because the cap only lowers 1898 and the min only lowers
-				// 1899.
-				var basisverminderingOverdrachtRechten = (Rubrieken.Get(1897) - Rubrieken.Get(1899)).ClampPositive();
+				// 1898 is capped at 1897, floored at zero. The handler below derives 1899 from
+				// 1898, so 1899 is not an input to this cap. The cap only lowers 1898, and the
+				// min only lowers 1899.
+				var basisverminderingOverdrachtRechten = Rubrieken.Get(1897).ClampPositive();
 				if (Rubriek1898.Value > basisverminderingOverdrachtRechten)
 				{
 					Rubriek1898.Value = basisverminderingOverdrachtRechten;
 				}
-			}, 1897, 1899, 1898);
+			}, 1897, 1898);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
 				// 1899 becomes the smaller of 8461..8464 and 1897 - 1898. For example, 1897 =
