@@ -138,9 +138,8 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
         private bool IsIngevuld(IRubriek rubriek)
         {
-            // Uses != on object values, so this is a reference comparison. Boxed values that are
-            // equal still count as different.
-            return rubriek.Value != rubriek.DefaultValue;
+            // Compares the values by equality, so boxed values that are equal count as the same.
+            return !Equals(rubriek.Value, rubriek.DefaultValue);
         }
         
         private string GetTable1Errors(Bijlage276KDataTable1RowEntry row)
