@@ -552,7 +552,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                     {
                         new TableCellOmschrijving(Aangifte275UTxt_g.BasicTaxableInvestmentDeduction, TextType.Bold),
                         new TableCellRubriekNummers("8440", TextType.Bold),
-                        new TableCellInputNumeric(Bijlage.Rubriek1.Value, TextType.BoldUnderline),
+                        new TableCellInputNumeric(Bijlage.Rubriek1897.Value, TextType.BoldUnderline),
                     }),
                     new TableRow(new System.Collections.Generic.List<ITableCell>()
                     {
