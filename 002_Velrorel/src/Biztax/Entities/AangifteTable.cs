@@ -137,11 +137,11 @@ namespace Velrorel.Biztax.Aangiftes.Entities
             foreach (var uniqueColumnId in uniqueColumns)
             {
                 // Rows differ as soon as one unique column differs. With an empty column list, two
-                // rows always count as equal.
+                // rows never count as equal.
                 if (!row1[uniqueColumnId].Value.Equals(row2[uniqueColumnId].Value))
                     return true;
             }
-            return false;
+            return uniqueColumns.Length == 0;
         }
 
         #region INotifyPropertyChanged
