@@ -30,8 +30,8 @@ namespace Velrorel.Biztax.GebruikStatistiek
         }
 
         /// <summary>
-        /// The checks below are not exclusive. A method with several of these attributes would call
-        /// Proceed more than once.
+        /// The checks below are not exclusive. A method with several of these attributes still calls
+        /// Proceed only once, in the first matching block.
         /// </summary>
         public void Intercept(IInvocation invocation)
         {
@@ -40,6 +40,8 @@ namespace Velrorel.Biztax.GebruikStatistiek
                 invocation.Proceed();
                 return;
             }
+
+            bool proceeded = false;
 
             if (invocation.HasAttributeOnMethod<NewUsageSession>())
             {
@@ -50,13 +52,13 @@ namespace Velrorel.Biztax.GebruikStatistiek
                 }
 
                 _sessionBuilder.Start();
-                invocation.Proceed();
+                if (!proceeded) { invocation.Proceed(); proceeded = true; }
             }
 
             // Saves after the method has run, so the statistics reflect the completed save.
             if (invocation.HasAttributeOnMethod<SaveDossier>())
             {
-                invocation.Proceed();
+                if (!proceeded) { invocation.Proceed(); proceeded = true; }
                 _sessionBuilder.Save(); 
             }
 
@@ -64,13 +66,13 @@ namespace Velrorel.Biztax.GebruikStatistiek
             if (invocation.HasAttributeOnMethod<ExitApplication>())
             {
                 _sessionBuilder.End();
-                invocation.Proceed();
+                if (!proceeded) { invocation.Proceed(); proceeded = true; }
             }
 
             if (invocation.HasAttributeOnMethod<Count>())
             {
                 _sessionBuilder.Context?.IncrementCounter(invocation.GetAttributeOnMethod<Count>().Name);
-                invocation.Proceed();
+                if (!proceeded) { invocation.Proceed(); proceeded = true; }
             }
 
             // The timer covers only Proceed. An exception from the method leaves it running.
@@ -78,7 +80,7 @@ namespace Velrorel.Biztax.GebruikStatistiek
             {
                 string timedName = invocation.GetAttributeOnMethod<Timed>().Name;
                 _sessionBuilder.Context?.RecordTimer(timedName);
-                invocation.Proceed();
+                if (!proceeded) { invocation.Proceed(); proceeded = true; }
                 _sessionBuilder.Context?.StopTimer(timedName);
             }
         }
