@@ -19,7 +19,7 @@ namespace Velrorel.Biztax.HelperFunctions
                 if(aangifteRubrieken.Has(rubriek.Id))
                 {
                     var aangifteRubriek = aangifteRubrieken.GetRubriek(rubriek.Id);
-                    if(aangifteRubriek is Rubriek<int>)
+                    if(aangifteRubriek is Rubriek<int> && rubriek is RubriekBase<double>)
                     {
                         // An int field takes the double source truncated toward zero, e.g. 12.9
                         // becomes 12.
