@@ -145,7 +145,14 @@ namespace Velrorel.Biztax.Services.Xbrl
                     _namespaces.Add("tmxmlns", "http://www.firstsoftware.be/taxmate/rle-2021-01-01");
                     break;
             }
-            WriteFirstXbrl(destination, dossier);
+            try
+            {
+                WriteFirstXbrl(destination, dossier);
+            }
+            finally
+            {
+                _namespaces.Remove("tmxmlns");
+            }
         }
 
         /// <summary>
