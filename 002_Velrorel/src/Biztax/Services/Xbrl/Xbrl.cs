@@ -295,7 +295,7 @@ namespace Velrorel.Biztax.Services.Xbrl
                 "d-tu:Quarter2Member",
                 "d-tu:Quarter3Member",
                 "d-tu:Quarter4Member",
-                "d-tu:OneDayWeekMembe",
+                "d-tu:OneDayWeekMember",
                 "d-tu:TwoDayWeekMember",
                 "d-tu:ThreeDayWeekMember",
                 "d-tu:FourDayWeekMember",
