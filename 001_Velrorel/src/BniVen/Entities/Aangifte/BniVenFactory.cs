@@ -205,9 +205,9 @@ namespace Velrorel.BniVen.Entities.Aangifte
 
         public IAangifteRubriekTextProvider CreateAangifteRubriekTextProvider(Berekeningsprotocol protocol)
         {
-            // The text provider always reads from the Aangifte2751ATxt_g resources, whatever
+            // The text provider always reads from the Aangifte2752A1Txt_g resources, whatever
             // protocol is passed.
-            return new AangifteRubriekTextProviderBiztaxAangifteRubriek(Aangifte2751ATxt_g.ResourceManager);
+            return new AangifteRubriekTextProviderBiztaxAangifteRubriek(Aangifte2752A1Txt_g.ResourceManager);
         }
 
         /// <summary>

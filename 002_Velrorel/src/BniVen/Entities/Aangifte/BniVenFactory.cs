@@ -229,11 +229,11 @@ namespace Velrorel.BniVen.Entities.Aangifte
         }
 
         /// <summary>
-        /// The 2751A text resources are used for every protocol value.
+        /// The 2752A1 text resources are used for every protocol value.
         /// </summary>
         public IAangifteRubriekTextProvider CreateAangifteRubriekTextProvider(Berekeningsprotocol protocol)
         {
-            return new AangifteRubriekTextProviderBiztaxAangifteRubriek((Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften.Aangifte2751ATxt_g.ResourceManager));
+            return new AangifteRubriekTextProviderBiztaxAangifteRubriek((Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften.Aangifte2752A1Txt_g.ResourceManager));
         }
 
         /// <summary>
