@@ -21,9 +21,11 @@ namespace Velrorel.BniVen.Entities
 				Title += string.Format(" - {0}", Messages.VoorlopigeVersieWindowTitle);
 
 			#region Para DEBUG-ar
-			// The prefix comes after the provisional note is appended, so it always leads the
-			// final title.
+			// In debug builds the prefix comes after the provisional note is appended, so it
+			// leads the final title.
+#if DEBUG
 			Title = "DEBUG " + Title;
+#endif
 			#endregion
 
 			HasTitle = true;
