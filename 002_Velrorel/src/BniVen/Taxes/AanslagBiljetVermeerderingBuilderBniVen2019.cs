@@ -118,7 +118,6 @@ namespace Velrorel.BniVen.Taxes
             var entries = new List<IAanslagBiljetEntry>
             {
                 _entryFactories.BasisZonderTariefFactory.Create(vermeerderingGlobaal.Belasting, "Belasting"),
-                _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.ExitheffingVoorVA.Netto,1864,  "ExitheffingVA"),
                 _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.VerwezenlijkteMeerwaardeOpAandelen3399, 1468, 1468.ToString() ),
                 _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.Investeringsreserve3399, 1469, 1469.ToString()),
                 _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.VerwezenlijkteMeerwaardeOpAandelen2958, 1474, 1474.ToString()),
@@ -127,7 +126,7 @@ namespace Velrorel.BniVen.Taxes
                 _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.NietTerugbetaalbareVoorheffingen,
                     1830, "1830"),
                 _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.TerugbetaalbareVoorheffingen,
-                    199, "1840"),
+                    1840, "1840"),
                 _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.TerugbetaalbaarBelastingkrediet,
                     1850, "BelastingkredietHuidigTijdperkTerugbetaalbaar")
             };
