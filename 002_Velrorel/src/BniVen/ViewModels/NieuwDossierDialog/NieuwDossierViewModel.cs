@@ -15,7 +15,7 @@ namespace Velrorel.BniVen.ViewModels.NieuwDossierDialog
 
         public event EventHandler<ToolWindowContentScreenCloseEventArgs> OnToolWindowTryClosing;
 
-        private bool _hervormingVanaf2019;
+        private bool _hervormingVanaf2019 = true;
         private bool _oudSysteem;
 
         public bool HervormingVanaf2019

@@ -8,7 +8,7 @@ namespace Velrorel.Rpb.ViewModels.NieuwDossierDialog
 {
     public class NieuwDossierViewModel : Screen, IToolWindowContentScreen
     {
-        bool _hervormingVanaf2019;
+        bool _hervormingVanaf2019 = true;
         bool _oudSysteem;
 
         public Berekeningsprotocol Berekeningsprotocol { get; private set; }

@@ -13,7 +13,7 @@ namespace Velrorel.Venb.ViewModels.NieuwDossierDialog
     public class NieuwDossierViewModel : Screen, IToolWindowContentScreen
     {
         private readonly ISettingsHelper _settingsHelper;
-        private bool _hervormingVanaf2019;
+        private bool _hervormingVanaf2019 = true;
         private bool _oudSysteem;
         private NieuwVenbDossierKeuzes _dossierKeuze;
 
