@@ -419,7 +419,7 @@ namespace RalnoTia.Core.PrintBase {
                                        IdentLvl = identlvl, TextType = textType, ColumnSpan = 2
                                    },
                                   
-                                new TableCellInputNumeric(berekening),
+                                new TableCellInputNumeric(berekening*scale),
                                 new TableCellInputText(string.Empty)
                                     {
                                         TextType = GetNumericType(isTotal)
@@ -445,8 +445,8 @@ namespace RalnoTia.Core.PrintBase {
                                                                                                                           =
                                                                                                                           1
                                                                                                                   },
-                                                                      new TableCellInputNumeric(basis),
-                                                                      new TableCellInputNumeric(berekening),
+                                                                      new TableCellInputNumeric(basis*scale),
+                                                                      new TableCellInputNumeric(berekening*scale),
                                                                       new TableCellInputText(string.Empty) {
                                  TextType
                                      =
@@ -463,6 +463,8 @@ namespace RalnoTia.Core.PrintBase {
         /// </summary>
         protected override TableRow AddRow(string omschrijving, double value, double scale = 1, bool isTotal = false,
                                            bool skipEmpty = true, int identlvl = 0) {
+
+            if (skipEmpty && IsEmptyValue(value)) return Nothing();
 
             return CreateRow(omschrijving, value, scale, identlvl, GetTextType(isTotal), GetNumericType(isTotal));
         }
