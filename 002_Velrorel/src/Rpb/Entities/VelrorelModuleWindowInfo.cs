@@ -36,8 +36,10 @@ namespace Velrorel.Rpb.Entities
             // The provisional-version suffix is added only when the settings say this is a
             // provisional version.
             if (settings.IsVoorlopigeVersieVenb()) Title += $" - {Messages.VoorlopigeVersieWindowTitle}";
-            // The DEBUG prefix is added to every title, whatever the settings.
+            // The DEBUG prefix is added only in debug builds.
+#if DEBUG
             Title = "DEBUG " + Title;
+#endif
             HasTitle = true;
             HasHomeWindowCommand = true;
             // Always shows '21, whatever the settings.
