@@ -25,8 +25,10 @@ namespace Velrorel.Venb.Entities
             // Only the preliminary version gets the suffix, so users can tell its window apart.
             if (settings.IsVoorlopigeVersieVenb())
                 Title += $" - {Messages.VoorlopigeVersieWindowTitle}";
-            // The DEBUG prefix goes on after the suffix, so it leads every title in every build.
+            // The DEBUG prefix goes on after the suffix, so it leads every title in debug builds.
+#if DEBUG
             Title = "DEBUG " + Title;
+#endif
             HasTitle = true;
             HasHomeWindowCommand = true;
             // Fixed short form of the assessment year shown in the window. It is not taken from
