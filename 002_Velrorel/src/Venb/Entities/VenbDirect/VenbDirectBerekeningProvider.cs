@@ -56,8 +56,8 @@ namespace Velrorel.Venb.Entities.VenbDirect
             // 2006 is the sum of the values written to 2002 and 2003.
             SetCalculatedRubriekValue(2006, aanslagbiljet.BelastbaarGewoonTarief.Netto + aanslagbiljet.BelastbaarGewoonStelsel.ACBBelastbaarGewoonTarief.Netto);
             SetCalculatedRubriekValue(2007, aanslagbiljet.TerugbetaalbaarGewoonStelsel.NietTerugbetaalbareVoorheffingen);
-            // Both lines write 2007, so only the refundable withholdings remain in it.
-            SetCalculatedRubriekValue(2007, aanslagbiljet.TerugbetaalbaarGewoonStelsel.TerugbetaalbareVoorheffingen);
+            // 2007 holds the non-refundable and 2008 the refundable withholdings.
+            SetCalculatedRubriekValue(2008, aanslagbiljet.TerugbetaalbaarGewoonStelsel.TerugbetaalbareVoorheffingen);
             SetCalculatedRubriekValue(2010, aanslagbiljet.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering);
             SetCalculatedRubriekValue(2015, aanslagbiljet.BelastingTeBetalen);
             // Gemiddeld percentage
