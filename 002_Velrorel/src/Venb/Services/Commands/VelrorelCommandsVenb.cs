@@ -166,9 +166,9 @@ namespace Velrorel.Venb.Services.Commands
             // one closing event runs the dossier assignment several times.
             _exactOnlineImporterVm.OnToolWindowTryClosing += (o, eventArgs) =>
             {
-                // Any result, including false, replaces the current dossier; only a null result
+                // Only a true result replaces the current dossier; a false or null result
                 // leaves it untouched.
-                if (eventArgs.Result.HasValue)
+                if (eventArgs.Result.HasValue && eventArgs.Result.Value)
                 {
                     // The cast assumes the importer built a DossierVenb; any other dossier type
                     // throws InvalidCastException here.
