@@ -32,10 +32,11 @@ namespace Velrorel.Venb.Services.Persistence.XmlLoaders
             HasKoppelingMetBoekhouding = false;
 
             XmlNode koppelingMetBoekhoudingNode;
-            // HasKoppelingMetBoekhouding stays false even when a section is found and loaded.
+            // HasKoppelingMetBoekhouding is set once a section is found and loaded.
             if (xmlLoaderService.TryGetXmlNode(xmlLoaderService.XmlNodeNameProvider.KoppelingMetBoekhouding, out koppelingMetBoekhoudingNode))
             {
                 KoppelingBoekhoudingFromXmlLoader.Load(koppelingMetBoekhoudingNode, KoppelingMetBoekhouding);
+                HasKoppelingMetBoekhouding = true;
             }
         }
     }
