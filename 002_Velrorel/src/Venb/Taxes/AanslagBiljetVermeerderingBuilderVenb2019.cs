@@ -111,7 +111,7 @@ namespace Velrorel.Venb.Taxes
                                    _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.Investeringsreserve2958, 1475, 1475.ToString()),
                                    _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.NietTerugbetaalbareVoorheffingen, 1830, "1830"),
                                    _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.BuitenlandsBelastingkrediet, 1834, "1834"),
-                                   _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.TerugbetaalbareVoorheffingen, 199, "1840"),
+                                   _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.TerugbetaalbareVoorheffingen, 1840, "1840"),
                                    _entryFactories.BasisZonderTariefFactory.Create(-vermeerderingGlobaal.TerugbetaalbaarBelastingkrediet, 1850, "BelastingkredietHuidigTijdperkTerugbetaalbaar"),
                                };
             var totaalEntry = CreateFromBelastbaar(vermeerderingGlobaal.Totaal, "Vermeerdering");
