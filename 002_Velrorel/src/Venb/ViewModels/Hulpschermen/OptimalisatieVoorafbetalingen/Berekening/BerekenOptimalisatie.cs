@@ -87,9 +87,14 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen.Be
       {
         // Clearing field 173 before the search makes the bounds below come from a return without
         // that payment.
+        var aanslagVoorGrenzen = aanslagGebaseerdOpOrigineleAangifte;
+        double oorspronkelijkeVa173 = 0;
         if ((optimaliseerVaPeriodeRubriekId == 173) && (aangifte.Rubrieken.Get(173) != 0))
         {
+          oorspronkelijkeVa173 = aangifte.Rubrieken.GetRubriek<double>(optimaliseerVaPeriodeRubriekId).Value;
           aangifte.Rubrieken.GetRubriek<double>(optimaliseerVaPeriodeRubriekId).Value = 0;
+          aanslagVoorGrenzen = new Aanslagbiljet(new AanslagbiljetConfig(aangifte.StartDate),
+            new AangifteVenb(aangifte, nummers => null));
         }
 
         switch (optimalisatieSoortBerekening)
@@ -97,12 +102,19 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen.Be
           case OptimalisatieSoortBerekening.GeenVermeerdering:
             {
               // If the original return already has no surcharge, nothing is changed.
-              if (aanslagGebaseerdOpOrigineleAangifte.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering == 0) break;
+              if (aanslagGebaseerdOpOrigineleAangifte.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering == 0)
+              {
+                if (oorspronkelijkeVa173 != 0)
+                {
+                  aangifte.Rubrieken.GetRubriek<double>(173).Value = oorspronkelijkeVa173;
+                }
+                break;
+              }
 
               // The upper bound is tax due plus surcharge, rounded to cents. For example, 1000
               // plus 56.5 gives the interval 0 to 1056.5.
               BerekenViaGeenVermeerderingBerekening(
-                new OptimalisatieInterval(0, Math.Round(aanslagGebaseerdOpOrigineleAangifte.BelastingTeBetalen + aanslagGebaseerdOpOrigineleAangifte.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering, 2, MidpointRounding.AwayFromZero)),
+                new OptimalisatieInterval(0, Math.Round(aanslagVoorGrenzen.BelastingTeBetalen + aanslagVoorGrenzen.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering, 2, MidpointRounding.AwayFromZero)),
                 optimaliseerVaPeriodeRubriekId);
               break;
             }
@@ -111,7 +123,7 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen.Be
               // The upper bound adds the surcharge twice, which gives more room than the
               // no-surcharge search.
               BerekenViaGeenBelastingBerekening(new OptimalisatieInterval(0,
-            Math.Round(aanslagGebaseerdOpOrigineleAangifte.BelastingTeBetalen + (aanslagGebaseerdOpOrigineleAangifte.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering * 2), 2, MidpointRounding.AwayFromZero)),
+            Math.Round(aanslagVoorGrenzen.BelastingTeBetalen + (aanslagVoorGrenzen.VermeerderingOnvoldoendeVoorafbetalingen.TeBetalenVermeerdering * 2), 2, MidpointRounding.AwayFromZero)),
             optimaliseerVaPeriodeRubriekId);
               break;
             }
