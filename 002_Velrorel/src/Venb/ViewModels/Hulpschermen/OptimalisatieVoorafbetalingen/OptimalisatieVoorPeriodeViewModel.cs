@@ -82,14 +82,17 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen
                 {
                     switch (args.PropertyName)
                     {
-                        // Here any change of the spread flag clears all single-period flags, even
-                        // when it is turned off. Unchecking it leaves nothing selected, and the
-                        // host then takes 173.
+                        // Only turning the spread flag on clears all single-period flags.
+                        // Unchecking it on its own leaves nothing selected, and the host then
+                        // takes 173.
                         case "IsVerdeelOver4PeriodesChecked":
-                            IsVa1Checked = false;
-                            IsVa2Checked = false;
-                            IsVa3Checked = false;
-                            IsVa4Checked = false;
+                            if (IsVerdeelOver4PeriodesChecked)
+                            {
+                                IsVa1Checked = false;
+                                IsVa2Checked = false;
+                                IsVa3Checked = false;
+                                IsVa4Checked = false;
+                            }
                             break;
 
                         case "IsVa1Checked":
