@@ -538,7 +538,7 @@ namespace WelmeNex.Velrorel.FileManagement
                 {
                     DataTable lDataTable = lDataSet.Tables[0];
 
-                    if (lDataTable != null)
+                    if (lDataTable != null && lDataTable.Rows.Count > 0)
                     {
                         lPercentage = lDataTable.Rows[0]["pct"].ToString();
                         // "0" is widened to "000" so that the fixed split below gives "0,00". Any
@@ -623,7 +623,7 @@ namespace WelmeNex.Velrorel.FileManagement
                 {
                     DataTable lDataTable = lDataSet.Tables[0];
 
-                    if (lDataTable != null)
+                    if (lDataTable != null && lDataTable.Rows.Count > 0)
                     {
                         lGewest = lDataTable.Rows[0]["gewest"].ToString();
                         // Only the first character of the stored gewest is returned. An empty
@@ -682,7 +682,7 @@ namespace WelmeNex.Velrorel.FileManagement
                 {
                     DataTable lDataTable = lDataSet.Tables[0];
 
-                    if (lDataTable != null)
+                    if (lDataTable != null && lDataTable.Rows.Count > 0)
                     {
                         lPercentage = lDataTable.Rows[0]["pct"].ToString();
                         // The same "0" to "000" widening as above, so that "0" becomes "0,00".
