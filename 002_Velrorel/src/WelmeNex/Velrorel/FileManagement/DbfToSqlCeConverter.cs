@@ -35,6 +35,9 @@ namespace WelmeNex.Velrorel.FileManagement
         // connectie met sqlce bestand
         private readonly SqlCeConnection SqlCeConn;
 
+        // reeds geschreven koppelingen postcode/controlekantoor voor de huidige tabel
+        private readonly HashSet<string> insertedControleKantoorLinks = new HashSet<string>();
+
 
         // te gebruiken jet database
         public String Path { get; set; }
@@ -105,7 +108,7 @@ namespace WelmeNex.Velrorel.FileManagement
 
             var engine = new SqlCeEngine(this.SqlCeConnString);
             // Compacting reclaims the space left by the dropped and recreated tables.
-            engine.Compact(this.SqlCeConnString);
+            engine.Compact(null);
         }
 
         internal string getControleKantoorTableDBF(BelastingsVorm vorm, Language? language)
@@ -521,14 +524,18 @@ namespace WelmeNex.Velrorel.FileManagement
             var controleKantorenIds = this.getControleKantoorIds(dr);
             foreach (var controleKantoor in controleKantorenIds)
             {
+                var linkKey = vorm == BelastingsVorm.PERSONENBELASTING
+                    ? postCode + "|" + controleKantoor
+                    : postCode + "|" + Dir + "|" + controleKantoor;
+                if (!this.insertedControleKantoorLinks.Add(linkKey)) { continue; }
                 var command = new SqlCeCommand();
                 command.CommandText = "INSERT INTO " + GetPostcodeControleKantoorTable(vorm) +
                                       " (PostCode, Dir, ControleKantoorId) VALUES (@POSTCODE, @DIR, @ID)";
                 command.Parameters.Add("@POSTCODE", SqlDbType.Int).Value = postCode;
                 command.Parameters.Add("@DIR", SqlDbType.Int).Value = Dir;
                 command.Parameters.Add("@ID", SqlDbType.Int).Value = controleKantoor;
-                // A duplicate (PostCode, ControleKantoorId) pair breaks the personal-income-tax
-                // primary key, and the exception aborts the migration.
+                // A pair already written for this table is skipped above, since a duplicate
+                // would break the primary key and abort the migration.
                 ExecuteSqlCeNonQuery(command);
             }
         }
@@ -537,6 +544,7 @@ namespace WelmeNex.Velrorel.FileManagement
         public void MigrateGemeente(BelastingsVorm vorm)
         {
             var jetDataTable = getJetQueryResult("SELECT * FROM " + GetPostcodeControleKantoorTableDbf(vorm));
+            this.insertedControleKantoorLinks.Clear();
 
             for (int i = 0; i < jetDataTable.Rows.Count; i++)
             {
