@@ -77,7 +77,7 @@ namespace WelmeNex.Velrorel.FileManagement
             // it.
             if (Settings.Default.DataMapLocations.Length < 2)
             {
-                var location1 = GetVelrorelLocation(0);
+                var location1 = Settings.Default.DataMapLocations.Length > 0 ? GetVelrorelLocation(0) : null;
                 Settings.Default.DataMapLocations = new string[] { location1, null };
             }
 
