@@ -46,9 +46,9 @@ namespace WelmeNex.Velrorel.GUI
                 var fileFoundPath = Path.GetDirectoryName(path);
 
                 
-                // The selected name is upper-cased but the prefix is not, so the prefix matches
-                // only when it is written in upper case too.
-                if(DecoratedDialog.FileName.ToUpper().StartsWith(fileFoundPath))
+                // The selected name and the prefix are both upper-cased, so the prefix matches
+                // regardless of the case it is written in.
+                if(DecoratedDialog.FileName.ToUpper().StartsWith(fileFoundPath.ToUpper()))
                 {
                     // All ok
                     return;
