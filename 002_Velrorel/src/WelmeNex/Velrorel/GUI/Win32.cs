@@ -26,14 +26,27 @@ namespace WelmeNex.Velrorel.GUI
         /// Redirects a predefined key to another open key; passing 0 as the new key restores the
         /// default mapping.
         /// </summary>
-        [DllImport("advapi32.dll", SetLastError = true)]
-        internal static extern Int64 RegOverridePredefKey(uint hkey, uint hnewKey);
+        [DllImport("advapi32.dll", EntryPoint = "RegOverridePredefKey", SetLastError = true)]
+        private static extern int RegOverridePredefKeyNative(uint hkey, uint hnewKey);
+
+        internal static Int64 RegOverridePredefKey(uint hkey, uint hnewKey)
+        {
+            return RegOverridePredefKeyNative(hkey, hnewKey);
+        }
 
         /// <summary>
         /// Creates or opens a subkey and writes its handle into phkResult; returns 0 on success.
         /// </summary>
-        [DllImport("advapi32.dll")]
-        internal static extern int RegCreateKeyA(uint hKey, string lpSubKey, ref uint phkResult);
+        [DllImport("advapi32.dll", EntryPoint = "RegCreateKeyA")]
+        private static extern int RegCreateKeyANative(uint hKey, string lpSubKey, ref UIntPtr phkResult);
+
+        internal static int RegCreateKeyA(uint hKey, string lpSubKey, ref uint phkResult)
+        {
+            UIntPtr result = (UIntPtr)phkResult;
+            int status = RegCreateKeyANative(hKey, lpSubKey, ref result);
+            phkResult = (uint)result.ToUInt64();
+            return status;
+        }
 
         /// <summary>
         /// Close every handle obtained from RegCreateKeyA once done.
