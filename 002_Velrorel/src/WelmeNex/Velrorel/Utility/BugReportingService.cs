@@ -77,9 +77,13 @@ namespace WelmeNex.Velrorel.Utility
                 AddZipEntry(output, getPrinters, "Printers.txt");
 
                 // Config
-                string codebase = Assembly.GetEntryAssembly().ManifestModule.Name + ".config";
-                string path = Assembly.GetEntryAssembly().Location + ".config";
-                AddZipEntry(output, getFile(path), codebase);
+                Assembly entryAssembly = Assembly.GetEntryAssembly();
+                if (entryAssembly != null)
+                {
+                    string codebase = entryAssembly.ManifestModule.Name + ".config";
+                    string path = entryAssembly.Location + ".config";
+                    AddZipEntry(output, getFile(path), codebase);
+                }
 
                 AddZipEntry(output, getRegistryDump, "Registry.txt");
                 AddZipEntry(output, getLog, "log.mem.txt");
