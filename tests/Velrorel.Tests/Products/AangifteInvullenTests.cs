@@ -153,6 +153,19 @@ namespace Velrorel.Tests.Products
         }
 
         [Fact]
+        public void J7_AnAmountEditedInThe275FRowItselfReachesTheMainReturn()
+        {
+            var dossier = new DossierBniVen();
+            var bijlage275F = dossier.GetBijlage<Bijlage275F>(BiztaxAangifteNummers.Aangifte275F);
+            var rij = bijlage275F.Table1.Rows.AddNew();
+            rij.Betaling = 100;
+
+            // The table's cell edits the row's rubriek, not the row property.
+            rij.BetalingRubriek.Value = 300d;
+            Assert.Equal(300d, dossier.HoofdAangifte.Rubrieken.Get(100054));
+        }
+
+        [Fact]
         public void J7b_DisallowedExpensesEnteredChangeTheirRubriekAndTheTotalInTheReturn()
         {
             var dossier = new DossierBniVen();
