@@ -166,6 +166,21 @@ namespace Velrorel.Tests.Products
         }
 
         [Fact]
+        public void J7_ARaisedUsedDeductionIn275UIsCappedByTheTotalOnlyAndTheCarryForwardFollows()
+        {
+            var dossier = new DossierBniVen();
+            var bijlage275U = dossier.GetBijlage<Bijlage275U>(BiztaxAangifteNummers.Aangifte275U);
+            bijlage275U.Rubrieken.Set(1895, 40000d);
+            bijlage275U.Rubrieken.Set(8461, 30000d);
+            bijlage275U.Rubriek1898.Value = 5000d;
+            Assert.Equal(30000d, bijlage275U.Rubriek1899.Value);
+
+            bijlage275U.Rubriek1898.Value = 15000d;
+            Assert.Equal(15000d, bijlage275U.Rubriek1898.Value);
+            Assert.Equal(25000d, bijlage275U.Rubriek1899.Value);
+        }
+
+        [Fact]
         public void J7b_DisallowedExpensesEnteredChangeTheirRubriekAndTheTotalInTheReturn()
         {
             var dossier = new DossierBniVen();
