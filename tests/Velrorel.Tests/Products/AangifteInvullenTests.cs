@@ -181,6 +181,22 @@ namespace Velrorel.Tests.Products
         }
 
         [Fact]
+        public void J7_APartTimeWageRaisedAboveTheHourlyThresholdClearsTheLowWageDaysIn276T()
+        {
+            var dossier = new DossierBniVen();
+            var bijlage276T = dossier.GetBijlage<Bijlage276T>(BiztaxAangifteNummers.Aangifte276T);
+            var rij = bijlage276T.Table1.Rows.AddNew();
+            rij.Arbeidsregeling = EmploymentRegimeDimension.PartTimeMember;
+            rij.BezoldigdeDagen = 10;
+            rij.BezoldigdeUrenPerKwartaal = 100;
+            rij.Brutoloon = 1000; // 10.00 an hour: low wage
+            Assert.Equal(10d, rij.ArbeidsdagenPersoneelsledenMetLaagLoon);
+
+            rij.Brutoloon = 1500; // 15.00 an hour
+            Assert.Equal(0d, rij.ArbeidsdagenPersoneelsledenMetLaagLoon);
+        }
+
+        [Fact]
         public void J7b_DisallowedExpensesEnteredChangeTheirRubriekAndTheTotalInTheReturn()
         {
             var dossier = new DossierBniVen();
