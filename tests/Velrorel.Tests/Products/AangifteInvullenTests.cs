@@ -16,6 +16,8 @@ using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Velrorel.Core.Dossier;
 using Velrorel.Core.WPF.Services.InputKeyReplace;
 using Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls;
+using Velrorel.Rpb.Entities;
+using Velrorel.Rpb.Entities.Aangifte;
 using Xunit;
 
 namespace Velrorel.Tests.Products
@@ -194,6 +196,22 @@ namespace Velrorel.Tests.Products
 
             rij.Brutoloon = 1500; // 15.00 an hour
             Assert.Equal(0d, rij.ArbeidsdagenPersoneelsledenMetLaagLoon);
+        }
+
+        [Fact]
+        public void J7_TwoRowsInAnAnnexTableWithoutUniqueColumnsAreNoDuplicates()
+        {
+            var dossier = new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory());
+            var tabel = dossier.Bijlage2765A.Table1;
+            foreach (var omschrijving in new[] { "Coupon", "Dividend" })
+            {
+                var rij = tabel.CreateRow();
+                rij.Omschrijving = omschrijving;
+                rij.Datum = new DateTime(2020, 5, 4);
+                tabel.Rows.Add(rij);
+            }
+
+            Assert.Null(dossier.Bijlage2765A.GetError());
         }
 
         [Fact]
