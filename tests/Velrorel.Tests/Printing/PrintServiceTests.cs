@@ -293,6 +293,23 @@ namespace Velrorel.Tests.Printing
             Assert.Contains(Bedrag(53375), direct);
         }
 
+        /// <summary>
+        /// The 275U annex on its own: code 8440 of the regime compatible with the tax credit shows
+        /// that regime's basic deduction (here the carry-over of code 8421), not the acquisition
+        /// value of the first table.
+        /// </summary>
+        [Fact]
+        public void Venb275UShowsTheCompatibleBasicDeductionUnderCode8440()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            dossier.Aangifte275U.Rubrieken.Set(1, 4321.5);
+            dossier.Aangifte275U.Rubrieken.Set(1030, 777d);
+
+            ProgrammaVenb(dossier).Resolve<IBijlagePrintService>().PrintBijlageAsStandAlone(BiztaxAangifteNummers.Aangifte275U);
+
+            Assert.Contains("8440" + Bedrag(777), PdfText("bijlageAangifte275U"));
+        }
+
         public void Dispose()
         {
             if (Directory.Exists(_map)) Directory.Delete(_map, true);
