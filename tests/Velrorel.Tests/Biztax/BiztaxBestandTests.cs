@@ -124,6 +124,7 @@ namespace Velrorel.Tests.Biztax
             var pdf = Path.Combine(_map, "balans.pdf");
             File.WriteAllText(pdf, "%PDF-1.4 balans");
             dossier.BiztaxDocumenten.BalansBni = pdf;
+            dossier.Aangifte274APT9.Bijlage1.Value = pdf;
             var huidig = new CurrentDossierContainer(BiztaxModules.BniVen);
             var writerFactory = new BiztaxWriterServiceFactoryBniVen(huidig);
             huidig.SetDossier(dossier);
@@ -140,6 +141,9 @@ namespace Velrorel.Tests.Biztax
             Assert.Contains(xbrl.Elements(Xbrli + "context"), c => (string)c.Attribute("id") == (string)investering.Attribute("contextRef")
                 && c.Descendants().Any(e => e.Value == "d-invc:PatentsMember"));
             Assert.Equal("%PDF-1.4 balans", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Fact(xbrl, mappings.GetMapping(97014).Concept).Value)));
+            // The 274APT9 document goes into the filing; the return keeps none of the embedded content.
+            Assert.Equal("%PDF-1.4 balans", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Fact(xbrl, mappings.GetMapping(97040).Concept).Value)));
+            Assert.Equal(string.Empty, dossier.HoofdAangifte.Rubrieken.GetRubriek(97040).Value);
         }
 
         [Fact]
