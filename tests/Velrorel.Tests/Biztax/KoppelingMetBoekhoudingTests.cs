@@ -43,6 +43,20 @@ namespace Velrorel.Tests.Biztax
         }
 
         [Fact]
+        public void AccountRememberedUnderASectionNoLongerSupportedIsImportedUnlinked()
+        {
+            var plan = new KoppelingPlan(new Rubrieken(), new GrootboekRekeningToRubriekMapper());
+            // An older dossier remembers the account under section 1205, which this year lacks.
+            plan.AddToMapping(1205, new GrootboekRekening(640000, "Restaurant", 1000, 1000, 31, 100, null));
+
+            var nieuw = new GrootboekRekening(640000, "Restaurant", 2000, 2000, 0, 100, null) { ImportedGrootboekRekeningType = ImportedGrootboekRekeningTypes.Bedrag };
+            plan.Koppel(nieuw);
+
+            Assert.False(plan.IsGekoppeld(nieuw));
+            Assert.Same(nieuw, plan.GetOngekoppeldeRekeningen().Single());
+        }
+
+        [Fact]
         public void UnknownAccountStaysUnlinkedAndVerworpenDefaultsToHundredPercent()
         {
             var plan = new KoppelingPlan(new Rubrieken(), new GrootboekRekeningToRubriekMapper());
