@@ -361,6 +361,41 @@ namespace Velrorel.Tests.Products
         }
 
         /// <summary>
+        /// The stored administration is no longer offered by the account: login still succeeds and
+        /// leaves the choice of administration to the user.
+        /// </summary>
+        [Fact]
+        public void ExactOnlineLoginWithAStoredAdministrationNoLongerOfferedLeavesItUnchosen()
+        {
+            Write("XMLDivisions.aspx.xml", "<Administrations><Administration Code='101' Current='True'><Description>Brasserie</Description></Administration></Administrations>");
+            Write("XMLTopicParameters.aspx.xml", "<eExact><Topics><Topic code='Balances'><Parameters><Export><Parameter name='Params_Year'><ParameterValues><ParameterValue value='2020'/></ParameterValues></Parameter></Export></Parameters></Topic></Topics></eExact>");
+
+            string endPoint;
+            var http = StartServer(out endPoint);
+            var settings = new SettingsHelper();
+            var stored = settings.GetExactOnlineSettings();
+            try
+            {
+                settings.SetExactOnlineInfo("jan", "geheim", endPoint, "999", 2020, "sleutel");
+                var importer = new ExactOnlineXmlImporterServiceFactory(
+                    new ExactOnlineImportDataServiceFactory(new ExactOnlineWebServiceDataFactory(settings)), new ExactOnlineImportDataConverter()).Create();
+                var vm = new Velrorel.Biztax.ViewModels.Importers.ExactOnlineKoppelingBoekhoudingImporterViewModel(
+                    new ExactOnlineAccountFactory(settings), new ExactOnlineWebServiceDataFactory(settings), importer, new Dialogs(), settings, null);
+
+                vm.LogIn();
+
+                Assert.True(vm.IsLoggedIn);
+                Assert.Null(vm.Administration);
+                Assert.Equal("101", vm.Administrations.Single().Code);
+            }
+            finally
+            {
+                settings.SetExactOnlineInfo(stored);
+                http.Stop();
+            }
+        }
+
+        /// <summary>
         /// Serves the test's files at a free local port until the listener stops.
         /// </summary>
         private HttpListener StartServer(out string endPoint)
