@@ -395,6 +395,16 @@ namespace Velrorel.Tests.Products
             }
         }
 
+        [Fact]
+        public void ExactOnlineDivisionTakesOnlyItsDescription()
+        {
+            var nav = new System.Xml.XPath.XPathDocument(new StringReader(
+                "<Administration Code='101' Current='True'><Description>Brasserie</Description><VATNumber>BE0123456749</VATNumber></Administration>"))
+                .CreateNavigator().SelectSingleNode("/Administration");
+
+            Assert.Equal("101 - Brasserie", ExactOnlineDivision.FromExactXml(nav).GetCodeWithDescription);
+        }
+
         /// <summary>
         /// Serves the test's files at a free local port until the listener stops.
         /// </summary>
