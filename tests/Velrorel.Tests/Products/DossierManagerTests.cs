@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using Velrorel.Core;
 using Velrorel.Core.Domain;
@@ -94,6 +95,19 @@ namespace Velrorel.Tests.Products
             Assert.Equal(0d, dossier.HoofdAangifte.Rubrieken.Get(401));
             Assert.True(dossier.IsDirty);
             Assert.Equal("vorig." + DossierIoMetaData.DossierVbExtentie, dossier.FileName);
+        }
+
+        [Fact]
+        public void ALoadedFileIsRememberedUnderItsFullPath()
+        {
+            var file = DossierFile("klant.vben", new Version(VelrorelVersion.Ajr - 2007, 0), d => d.DossierInfoVennootschap.DossierNaam = "Klant NV");
+            var dialogs = new Dialogs();
+            var manager = new DossierManagerVenbFactory(dialogs, null, null).Create();
+
+            manager.Load(file);
+
+            Assert.Null(dialogs.Fout);
+            Assert.Equal(file, Settings.Default.MruVenb.First());
         }
     }
 }
