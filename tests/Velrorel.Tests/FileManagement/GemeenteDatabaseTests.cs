@@ -43,6 +43,8 @@ namespace Velrorel.Tests.FileManagement
 
             Assert.Equal(new[] { "LEDEBERG" }, provider.GetGemeentes("905"));
             Assert.Equal("9050", provider.LookupPostcodeGemeente("90", "LEDEBERG").PostCode);
+            // A postcode that no gemeente has gives no match.
+            Assert.Null(provider.LookupPostcodeGemeente("3000", "LEUVEN"));
             var kantoren = provider.GetKantorenForPostcodeAndGemeente(DbfToSqlCEConverter.Language.NL, "LEDEBERG", "9050");
             Assert.Equal(new[] { "GENT 1" }, kantoren.Select(k => k.ControleNaam1));
             Assert.Equal("14", kantoren[0].ControleNr);
