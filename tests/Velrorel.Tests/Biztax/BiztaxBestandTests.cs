@@ -27,6 +27,7 @@ using Velrorel.Rpb.Services.Biztax;
 using WelmeNex.Velrorel.Utility;
 using Xunit;
 using RpbBiztaxAanmakenViewModel = Velrorel.Rpb.ViewModels.Biztax.BiztaxAanmakenViewModel;
+using VenbBiztaxAanmakenViewModel = Velrorel.Venb.ViewModels.Biztax.BiztaxAanmakenViewModel;
 
 namespace Velrorel.Tests.Biztax
 {
@@ -112,6 +113,22 @@ namespace Velrorel.Tests.Biztax
             Assert.Contains(xbrl.Elements(Xbrli + "context"), c => (string)c.Attribute("id") == (string)datum.Attribute("contextRef")
                 && c.Descendants().Any(e => e.Value == "Coupon"));
             Assert.Equal("%PDF-1.4 jaarrekening", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Fact(xbrl, mappings.GetMapping(97003).Concept).Value)));
+        }
+
+        [Fact]
+        public void TheGeneralMeetingReportCountsTowardsTheSizeLimitOfAVenbFiling()
+        {
+            var dossier = new Velrorel.Venb.Entities.DossierVenb();
+            var verslag = Path.Combine(_map, "verslag.pdf");
+            using (var bestand = File.Create(verslag))
+                bestand.SetLength(8 * 1024 * 1024); // about 10.7 MB once encoded in the filing
+            dossier.BiztaxDocumenten.VerslagenAanEnBesluitenVanAlgemeneVergadering = verslag;
+            var aanmaken = new VenbBiztaxAanmakenViewModel(new Fabriek<IBiztaxBijlageToevoegenViewModel>(() => new BiztaxBijlageToevoegenViewModel(new Base64Encoder())),
+                null, null, null, null, null, new DirectoryService(), null, new SettingsHelper(), new Biztax2016WaarschuwingService());
+
+            aanmaken.Set(dossier.BiztaxDocumenten, "NV De Test");
+
+            Assert.True(aanmaken.IsPdfBijlagenTeGroot);
         }
 
         [Fact]
