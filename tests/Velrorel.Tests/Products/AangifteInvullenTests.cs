@@ -23,8 +23,8 @@ using Xunit;
 namespace Velrorel.Tests.Products
 {
     /// <summary>
-    /// J5-J7b on a BniVen dossier: the screens' view models and controls write into the dossier,
-    /// and the return's calculations derive the dependent rubrieken.
+    /// J5-J7b on a BniVen dossier, J7c on a Venb one: the screens' view models and controls write
+    /// into the dossier, and the return's calculations derive the dependent rubrieken.
     /// </summary>
     public class AangifteInvullenTests
     {
@@ -242,6 +242,20 @@ namespace Velrorel.Tests.Products
             Assert.Equal(250d, rubrieken.Get(1240));
             Assert.Equal(100d, rubrieken.Get(951));
             Assert.Equal(100d, rubrieken.Get(7));
+        }
+
+        [Fact]
+        public void J7c_ARefundOfRegionalTaxesInAVenbReturnIsOffsetThroughTheReserves()
+        {
+            var dossier = new Velrorel.Venb.Entities.DossierVenb();
+            var gewestelijk = dossier.VerworpenUitgaven.CreateVerworpenUitgaveFor(1202);
+            gewestelijk.Bedrag = -300; // a refund of regional taxes: offset through 951 in box 7
+            new VerworpenUitgavenToAangifteService().UpdateAangifteFromVerworpenUitgaven(dossier.HoofdAangifte, dossier.VerworpenUitgaven);
+
+            var rubrieken = dossier.HoofdAangifte.Rubrieken;
+            Assert.Equal(0d, rubrieken.Get(1202));
+            Assert.Equal(300d, rubrieken.Get(951));
+            Assert.Equal(300d, rubrieken.Get(7));
         }
     }
 }
