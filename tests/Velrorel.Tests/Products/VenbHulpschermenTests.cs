@@ -99,6 +99,24 @@ namespace Velrorel.Tests.Products
                 (double)vm.ResultaatViewModel.BelastingViewModel.Get().Value, 2);
         }
 
+        // Checking VA1 straight from the default spread choice, as a click on its radio button
+        // does, leaves VA1 chosen and optimises it (3375 / 9% = 37500, plus the margin of 1).
+        [Fact]
+        public void OptimalisatieVoorVa1VanuitDeVerdelingOptimaliseertVa1()
+        {
+            var rubrieken = Aangifte2751A(200000);
+            var vm = new OptimalisatieVoorafbetalingenViewModel(new Velden());
+            vm.Set(new AangifteMetConstraints(rubrieken, new BiztaxGlobalConstraints(rubrieken, new BiztaxAssertionsResourceManagerProviderService())), Berekeningsprotocol.HervormingVenbVanaf2019);
+
+            vm.VoorPeriodeViewModel.IsVa1Checked = true;
+            Assert.True(vm.VoorPeriodeViewModel.IsVa1Checked);
+            Assert.False(vm.VoorPeriodeViewModel.IsVerdeelOver4PeriodesChecked);
+            vm.Bereken();
+
+            Assert.InRange(rubrieken.Get(170), 37500d, 37502d);
+            Assert.Equal(0d, rubrieken.Get(173));
+        }
+
         // Reserved profit 100000 taxed at 25% = 25000, with the 6.75% surcharge of 1687.50 when
         // nothing is prepaid: 26687.50. A starting SME pays no surcharge: 25000. With the reduced
         // rate on the first 100000 (20%): 20000.
