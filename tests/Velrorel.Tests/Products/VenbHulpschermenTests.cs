@@ -117,6 +117,26 @@ namespace Velrorel.Tests.Products
             Assert.Equal(0d, rubrieken.Get(173));
         }
 
+        // VA4 already holds 40000 and the goal is no tax left to pay. The search for VA4 starts
+        // from a return without that payment: 50000 + 3375 surcharge, less 4.5% of VA4 and VA4
+        // itself, is 0 at VA4 = 53375 / 1.045 = 51076.56; the search stops at 2.49 or more left.
+        [Fact]
+        public void OptimalisatieZonderBelastingVoorVa4ZoektVanafEenAangifteZonderDieVa4()
+        {
+            var rubrieken = Aangifte2751A(200000);
+            rubrieken.Set(173, 40000d);
+            var vm = new OptimalisatieVoorafbetalingenViewModel(new Velden());
+            vm.Set(new AangifteMetConstraints(rubrieken, new BiztaxGlobalConstraints(rubrieken, new BiztaxAssertionsResourceManagerProviderService())), Berekeningsprotocol.HervormingVenbVanaf2019);
+
+            vm.SoortBerekeningViewModel.GeenBelasting();
+            vm.VoorPeriodeViewModel.IsVerdeelOver4PeriodesChecked = false;
+            vm.VoorPeriodeViewModel.IsVa4Checked = true;
+            vm.Bereken();
+
+            Assert.InRange(rubrieken.Get(173), 51070d, 51077d);
+            Assert.InRange((double)vm.ResultaatViewModel.BelastingViewModel.Get().Value, 0d, 10d);
+        }
+
         // Reserved profit 100000 taxed at 25% = 25000, with the 6.75% surcharge of 1687.50 when
         // nothing is prepaid: 26687.50. A starting SME pays no surcharge: 25000. With the reduced
         // rate on the first 100000 (20%): 20000.
