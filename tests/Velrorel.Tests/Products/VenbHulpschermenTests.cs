@@ -137,6 +137,27 @@ namespace Velrorel.Tests.Products
             Assert.InRange((double)vm.ResultaatViewModel.BelastingViewModel.Get().Value, 0d, 10d);
         }
 
+        // VA1 = 37501 already avoids the surcharge, and VA4 holds 1000 on top. Optimising VA4 for
+        // no surcharge then changes nothing: the 1000 stays.
+        [Fact]
+        public void OptimalisatieZonderVermeerderingVoorVa4LaatEenVoldoendeAangifteOngewijzigd()
+        {
+            var rubrieken = Aangifte2751A(200000);
+            rubrieken.Set(170, 37501d);
+            rubrieken.Set(173, 1000d);
+            var vm = new OptimalisatieVoorafbetalingenViewModel(new Velden());
+            vm.Set(new AangifteMetConstraints(rubrieken, new BiztaxGlobalConstraints(rubrieken, new BiztaxAssertionsResourceManagerProviderService())), Berekeningsprotocol.HervormingVenbVanaf2019);
+
+            vm.VoorPeriodeViewModel.IsVerdeelOver4PeriodesChecked = false;
+            vm.VoorPeriodeViewModel.IsVa4Checked = true;
+            vm.Bereken();
+
+            Assert.Equal(37501d, rubrieken.Get(170));
+            Assert.Equal(1000d, rubrieken.Get(173));
+            Assert.Equal(0d, (double)vm.ResultaatViewModel.VermeerderingViewModel.Get().Value);
+            Assert.Equal(50000d - 38501d, (double)vm.ResultaatViewModel.BelastingViewModel.Get().Value, 2);
+        }
+
         // Reserved profit 100000 taxed at 25% = 25000, with the 6.75% surcharge of 1687.50 when
         // nothing is prepaid: 26687.50. A starting SME pays no surcharge: 25000. With the reduced
         // rate on the first 100000 (20%): 20000.
