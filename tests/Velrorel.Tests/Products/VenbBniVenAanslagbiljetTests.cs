@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Velrorel.Biztax.Aangiftes.Entities;
 using Velrorel.Biztax.Aangiftes.Providers;
+using Velrorel.Core.Domain.AanslagBiljet;
 using Velrorel.Core.Domain.Rubrieken;
 using Velrorel.Core.Dossier;
 using Velrorel.BniVen.Entities.Aangifte;
@@ -103,6 +105,33 @@ namespace Velrorel.Tests.Products
             var rij = Assert.Single(tabel.Rows);
             Assert.Equal(Aangifte2752A1Txt_g.BasicTaxableAmountCommonRateCITRN, rij.Cells[0].GetData());
             Assert.Equal(((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D).ToString(), rij.Cells[1].GetData());
+        }
+
+        // A BniVen return of 200000 at the common rate with 10000 of unrealised gains (exit levy at
+        // 33.99%: 3399) and 1000 of refundable withholding taxes: the global section of the
+        // surcharge sheet shows each reduction once, on its own code, and its lines add up to the
+        // base of the surcharge.
+        [Fact]
+        public void TheBniVenSurchargeSheetShowsEachReductionOnceAndItsLinesAddUpToTheBase()
+        {
+            var aangifte = new BniVenFactory().CreateAangifteBniVen(Velrorel.Core.Domain.Berekeningsprotocol.HervormingVenbVanaf2019);
+            aangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.StartDate_D, new DateTime(2020, 1, 1));
+            aangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D, 200000d);
+            aangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.UnrealizedCapitalGainsAfterProportionalAdjustmentsDeductionsRemainingFiscalResult_D, 10000d);
+            aangifte.Rubrieken.Set((int)AangifteBniVenTaxonomie.RepayableAdvanceLevies_D, 1000d);
+            var builder = new BniVen.Taxes.AanslagBiljetVermeerderingBuilderBniVen(new AanslagBiljetEntryFactory(),
+                new AanslagBiljetEntryBasisTariefFactory(), new AanslagBiljetEntryBasisTariefMetIntervalFactory(),
+                new AanslagBiljetEntryMetPredicateAndAbsFactory(), new AanslagBiljetEntryDescriptionFactory(),
+                new AanslagBiljetEntryBasisZonderTariefFactory(), new AanslagBiljetEntryBelastingFactory());
+
+            var regels = builder.Build(aangifte, nr => null, Velrorel.Core.Domain.Berekeningsprotocol.HervormingVenbVanaf2019)
+                .Chapters[0].Secties[0].Entries;
+
+            var lijnen = regels.OfType<IAanslagBiljetEntryBasisZonderTarief>().ToList();
+            var totaal = Assert.IsAssignableFrom<IAanslagBiljetEntryBasisTarief>(regels.Last());
+            Assert.Equal(-3399, Assert.Single(lijnen, l => l.RubriekId == "1864").Basis, 2);
+            Assert.Equal(-1000, Assert.Single(lijnen, l => l.RubriekId == "1840").Basis, 2);
+            Assert.Equal(totaal.Basis, lijnen.Sum(l => l.Basis), 2);
         }
     }
 }
