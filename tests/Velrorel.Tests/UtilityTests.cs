@@ -48,6 +48,23 @@ namespace Velrorel.Tests
         }
 
         [Fact]
+        public void SaveKeepsASettingsFileThatWasHalfWrittenWhenReadButReplacesOneThatStaysUnreadable()
+        {
+            var file = Path.Combine(TempFolder(), "velrorel.conf");
+            File.WriteAllText(file, "<settings version=\"1.0\"><DataMap>C:\\Dossi");
+            var writer = new XmlSettingsWriter(file, new Version(1, 0));
+            File.WriteAllText(file, "<settings version=\"1.0\"><DataMap>C:\\Dossiers</DataMap></settings>");
+
+            writer.Save();
+
+            Assert.Contains("<DataMap>C:\\Dossiers</DataMap>", File.ReadAllText(file));
+
+            File.WriteAllText(file, "<settings");
+            new XmlSettingsWriter(file, new Version(1, 0)).Save();
+            Assert.True(new XmlSettingsWriter(file, new Version(1, 0)).IsLoaded);
+        }
+
+        [Fact]
         public void BugReportZipHoldsTheStackTraceOfTheException()
         {
             string stackTrace;
