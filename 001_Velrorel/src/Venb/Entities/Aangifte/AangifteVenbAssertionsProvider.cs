@@ -844,12 +844,12 @@ namespace Velrorel.Venb.Entities.Aangifte
                                         // The cap is the deductible PE exempt income of the
                                         // Belgian and foreign branch, passed through
                                         // ClampPositive.
-                                        var brussencapMaxRemResultBelgium = (GetMonetary(AangifteVenbTaxonomie.DeductiblePEExemptIncomeMovableAssets_BelgianBranch_D) + GetMonetary(AangifteVenbTaxonomie.DeductiblePEExemptIncomeMovableAssets_ForeignBranch_D)).ClampPositive();
+                                        var maxDeduction = (GetMonetary(AangifteVenbTaxonomie.DeductiblePEExemptIncomeMovableAssets_BelgianBranch_D) + GetMonetary(AangifteVenbTaxonomie.DeductiblePEExemptIncomeMovableAssets_ForeignBranch_D)).ClampPositive();
                                         // Both columns are added and compared with the single cap,
                                         // not each column on its own.
                                         var deduction = GetMonetary(AangifteVenbTaxonomie.PEExemptIncomeMovableAssetsCITRN_Belgium_D) + GetMonetary(AangifteVenbTaxonomie.PEExemptIncomeMovableAssetsCITRN_NoTaxTreaty_D);
 
-                                        return deduction <= brussencapMaxRemResultBelgium;
+                                        return deduction <= maxDeduction;
                                     },
                 AangifteVenbTaxonomie.PEExemptIncomeMovableAssetsCITRN_Belgium_D);
 

@@ -81,9 +81,9 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
 
                 if (!string.IsNullOrEmpty(settingsPdfPrintoutPath)) return settingsPdfPrintoutPath;
 
-                var velrorelPddPrintoutsPath = Path.Combine(LocalAppDataPath, "printouts");
-                _logger.Info(string.Format("settingsPdfPrintoutPath corrected to: {0}", velrorelPddPrintoutsPath));
-                return velrorelPddPrintoutsPath;
+                var velrorelPdfPrintoutsPath = Path.Combine(LocalAppDataPath, "printouts");
+                _logger.Info(string.Format("settingsPdfPrintoutPath corrected to: {0}", velrorelPdfPrintoutsPath));
+                return velrorelPdfPrintoutsPath;
             }
         }
 
