@@ -145,7 +145,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                                         new TableCellInputNumeric(rij.RubriekAftrekI.Value),
                                                                         new TableCellInputNumeric(rij.RubriekAftrekJ.Value),
                                                                         new TableCellInputNumeric(rij.RubriekAftrekK.Value),
-                                                                        new TableCellInputNumeric(rij.RubriekAftrekX.Value),
+                                                                        new TableCellInputNumeric(rij.RubriekAftrekL.Value),
                                                                         new TableCellInputNumeric(rij.RubriekAftrekM.Value),
                                                                         new TableCellInputNumeric(rij.RubriekAftrekN.Value)
                                                                         });

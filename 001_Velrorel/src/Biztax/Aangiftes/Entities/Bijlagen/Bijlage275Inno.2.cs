@@ -35,7 +35,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
     }
 
 	/// <summary>
-	/// This table's slots start at 20; slot 24 has no property, and X sits at 28 after the sequence
+	/// This table's slots start at 20; slot 24 has no property, and L sits at 28 after the sequence
 	/// number in 27.
 	/// </summary>
 	public class Bijlage275InnoDataTable2RowEntry : FiscaleBijlageDataTableRowEntry
@@ -47,7 +47,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 		public Rubriek<double> RubriekAftrekM => (Rubriek<double>)Rubrieken[25];
 		public Rubriek<double> RubriekAftrekN => (Rubriek<double>)Rubrieken[26];
 		public Rubriek<string> AjrVolgnummerRubriek => (Rubriek<string>)Rubrieken[27];
-		public Rubriek<double> RubriekAftrekX => (Rubriek<double>)Rubrieken[28];
+		public Rubriek<double> RubriekAftrekL => (Rubriek<double>)Rubrieken[28];
 
 		public override void CheckForErrors()
 		{

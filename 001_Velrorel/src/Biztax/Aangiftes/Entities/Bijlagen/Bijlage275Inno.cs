@@ -268,28 +268,28 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
             // berekening rIR - rIK + rID - rIM
             row.Rubrieken.RegisterEventHandler(unhooker, true, (o, args) => {
-                // N = J - K + X - M, floored at 0. For example, J = 850, K = 100, X = 50 and M =
+                // N = J - K + L - M, floored at 0. For example, J = 850, K = 100, L = 50 and M =
                 // 30 give N = 770. If M is large enough to make the result negative, N stays 0.
-                row.RubriekAftrekN.Value = Math.Max(row.RubriekAftrekJ.Value - row.RubriekAftrekK.Value + row.RubriekAftrekX.Value - row.RubriekAftrekM.Value, 0d);
+                row.RubriekAftrekN.Value = Math.Max(row.RubriekAftrekJ.Value - row.RubriekAftrekK.Value + row.RubriekAftrekL.Value - row.RubriekAftrekM.Value, 0d);
             }, 22, 23, 25, 28);
 
             row.Rubrieken.RegisterEventHandler(unhooker, true, (o, args) =>
             {
-                // M is capped at X only when X is positive, so with X = 0 any M is kept. The
+                // M is capped at L only when L is positive, so with L = 0 any M is kept. The
                 // handler listens on both columns so the cap holds whichever one is edited.
-                if (row.RubriekAftrekX.Value > 0d && row.RubriekAftrekM.Value > row.RubriekAftrekX.Value)
+                if (row.RubriekAftrekL.Value > 0d && row.RubriekAftrekM.Value > row.RubriekAftrekL.Value)
                 {
-                    row.RubriekAftrekM.Value = row.RubriekAftrekX.Value;
+                    row.RubriekAftrekM.Value = row.RubriekAftrekL.Value;
                 }
-            }, 28/* X */, 25 /* M */);
+            }, 28/* L */, 25 /* M */);
 
             // IA.O-56.2
             row.Rubrieken.RegisterEventHandler(unhooker, true, (o, args) =>
             {
-                // The description is required once I, K, M or X is filled; the f5563 error is
+                // The description is required once I, K, M or L is filled; the f5563 error is
                 // cleared otherwise.
                 if (row.RubriekAftrekI.IsIngevuld() || row.RubriekAftrekK.IsIngevuld() || row.RubriekAftrekM.IsIngevuld()
-                    || row.RubriekAftrekX.IsIngevuld())
+                    || row.RubriekAftrekL.IsIngevuld())
                 {
                     row.RubriekAftrekOmschrijving.SetError("f5563", row.RubriekAftrekOmschrijving.IsIngevuld() ? string.Empty : Aangifte275Inno.f_inno_5563);
                 }
