@@ -14,7 +14,7 @@ using Xunit;
 namespace Velrorel.Tests.Products
 {
     /// <summary>
-    /// Issues 6/7/8: each product's ApplicationContainer, set up as its bootstrapper does, takes the
+    /// Each product's ApplicationContainer, set up as its bootstrapper does, takes the
     /// installers of the product assembly. Mono has no PresentationFramework, so an installer that
     /// names a type with WPF members cannot run here and is passed over (FromAssembly.Instance
     /// itself stops on such types under Mono).
