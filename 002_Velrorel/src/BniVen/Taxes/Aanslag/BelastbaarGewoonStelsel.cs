@@ -54,7 +54,7 @@ namespace Velrorel.BniVen.Taxes.Aanslag
             ACBBelastbaarGewoonTarief = new Belastbaar(gewoonStelsel.Netto, Config.TariefAanvullenCrisisbijdrage);
 
             //meerwaarde op aandelen
-            var meerwaardeOpAandelen2500 = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.BasicTaxableCapitalGainsSharesRate2500CITRN_D);
+            var meerwaardeOpAandelen2500 = aangifte.GetMonetary(AangifteBniVenTaxonomie.BasicTaxableCapitalGainsSharesRate2500CITRN_D);
             // With the reduced first bracket, share capital gains fill whatever room is left under
             // 100000 of income at the 2000 rate. Anything above that room goes to the 2500 rate.
             if (aangifte.GetBool(AangifteBniVenTaxonomie.FirstBracketReducedRate2000ForeignCompany_D))
@@ -89,37 +89,37 @@ namespace Velrorel.BniVen.Taxes.Aanslag
 
             //gereserveerde vrijgestelde winsten belastbaar 3399/2958
             VoorheenVrijgesteldeGereserveerdeWinstTaxShelter3399 = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.PreviouslyExemptTaxShelterRate3399CITRN_D),
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.PreviouslyExemptTaxShelterRate3399CITRN_D),
                 config.TariefVoorheenVrijgesteldeGereserveerdeWinstTaxShelter3399);
             VoorheenVrijgesteldeGereserveerdeWinstTaxShelter2958 = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.PreviouslyExemptTaxShelterRate2958CITRN_D),
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.PreviouslyExemptTaxShelterRate2958CITRN_D),
                 config.TariefVoorheenVrijgesteldeGereserveerdeWinstTaxShelter2958);
 
             //verwezenlijkte meerwaarden belastbaar 3399/2958
-            VerwezenlijkteMeerwaardeOpAandelen3399 = new Belastbaar(((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.RealisedCapitalGainProvisionsRisksExpensesRate3399CITRN_D),
+            VerwezenlijkteMeerwaardeOpAandelen3399 = new Belastbaar(aangifte.GetMonetary(AangifteBniVenTaxonomie.RealisedCapitalGainProvisionsRisksExpensesRate3399CITRN_D),
                 config.TariefVerwezenlijkteMeerwaarden3399);
-            VerwezenlijkteMeerwaardeOpAandelen2958 = new Belastbaar(((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.RealisedCapitalGainProvisionsRisksExpensesRate2958CITRN_D),
+            VerwezenlijkteMeerwaardeOpAandelen2958 = new Belastbaar(aangifte.GetMonetary(AangifteBniVenTaxonomie.RealisedCapitalGainProvisionsRisksExpensesRate2958CITRN_D),
                 config.TariefVerwezenlijkteMeerwaarden2958);
 
             //Investeringsreserve belastbaar 3399/2958
             Investeringsreserve3399 = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.InvestmentReserveRate3399CITRN_D),
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.InvestmentReserveRate3399CITRN_D),
                 config.TariefInvesteringsreserve3399);
             Investeringsreserve2958 = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.InvestmentReserveRate2958CITRN_D),
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.InvestmentReserveRate2958CITRN_D),
                 config.TariefInvesteringsreserve2958);
 
             //Gemobliliseerde reserves belastbaar 1500/1000
             GemobiliseerdeReserves1500 = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.MobilisedReservesRate1500_D),
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.MobilisedReservesRate1500_D),
                 config.TariefGemobiliseerdeReserves1500);
             GemobiliseerdeReserves1000 = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.MobilisedReservesRate1000_D),
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.MobilisedReservesRate1000_D),
                 config.TariefGemobiliseerdeReserves1000);
 
             //Exit tarieven
-            ExitTarief1250 = new Belastbaar(((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.TaxableAmountExitTaxRate1250CITRN_D), config.ExitTarief1250);
-            ExitTarief1500 = new Belastbaar(((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.TaxableAmountExitTaxRate1500CITRN_D), config.ExitTarief1500);
+            ExitTarief1250 = new Belastbaar(aangifte.GetMonetary(AangifteBniVenTaxonomie.TaxableAmountExitTaxRate1250CITRN_D), config.ExitTarief1250);
+            ExitTarief1500 = new Belastbaar(aangifte.GetMonetary(AangifteBniVenTaxonomie.TaxableAmountExitTaxRate1500CITRN_D), config.ExitTarief1500);
 
             // The exit rate amounts also carry the surcharge on their tax; the 3399/2958 items,
             // the reserves and the tax shelter items carry none.
@@ -127,9 +127,9 @@ namespace Velrorel.BniVen.Taxes.Aanslag
             CrisisbijdrageExitTarief1500 = new Belastbaar(ExitTarief1500.Netto, config.TariefAanvullenCrisisbijdrage);
 
             //Overschatting winsten
-            TariefOverschattingVrijgesteldeWinst = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.SeparateAssessmentRateOverestimationProfitsExemptStrengtheningSolvencyEquityCOVID19_D);
+            TariefOverschattingVrijgesteldeWinst = aangifte.GetMonetary(AangifteBniVenTaxonomie.SeparateAssessmentRateOverestimationProfitsExemptStrengtheningSolvencyEquityCOVID19_D);
             OverschattingVrijgesteldeWinst = new Belastbaar(
-                ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.SeparateAssessmentBasisOverestimationProfitsExemptStrengtheningSolvencyEquityCOVID19_D), 
+                aangifte.GetMonetary(AangifteBniVenTaxonomie.SeparateAssessmentBasisOverestimationProfitsExemptStrengtheningSolvencyEquityCOVID19_D), 
                 TariefOverschattingVrijgesteldeWinst);
             // The surcharge applies to the tax on the overestimation, as with the other surcharged
             // lines.

@@ -42,7 +42,7 @@ namespace Velrorel.BniVen.Taxes.Aanslag
         public BelastbaarGewoonTarief(IBelastbaarGewoonTariefConfig config, IAangifteBniVen aangifte)
         {
             Config = config;
-            BelastbaarInkomen = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D);
+            BelastbaarInkomen = aangifte.GetMonetary(AangifteBniVenTaxonomie.BasicTaxableAmountCommonRateCITRN_D);
             IsKmoVerminderdTariefEersteSchijfNieuw = aangifte.GetBool(AangifteBniVenTaxonomie.FirstBracketReducedRate2000ForeignCompany_D);
 
             // The reduced rate applies only when the return ticks the reduced first bracket box.

@@ -23,21 +23,21 @@ namespace Velrorel.BniVen.Taxes.Aanslag
         {
             //vrijgestelde inkomsten
             var nietBenutGedeelteInToekomstOverTeDragen = aangifte.KorfAftrekbeperking.Dbi.NietBenutGedeelte;
-            Dbi = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.CarryOverNextTaxPeriodPEExemptIncomeMovableAssets_D) + nietBenutGedeelteInToekomstOverTeDragen;
+            Dbi = aangifte.GetMonetary(AangifteBniVenTaxonomie.CarryOverNextTaxPeriodPEExemptIncomeMovableAssets_D) + nietBenutGedeelteInToekomstOverTeDragen;
 
             //innovatie-inkomsten
             var innovationIncomeNotGrantedInToekomstOverTeDragen = aangifte.KorfAftrekbeperking.InnovatieInkomsten.NietBenutGedeelte;
-            InnovatieInkomsten = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.TransferDeductionInnovationIncomeNotGrantedTaxPeriod) + innovationIncomeNotGrantedInToekomstOverTeDragen;
+            InnovatieInkomsten = aangifte.GetMonetary(AangifteBniVenTaxonomie.TransferDeductionInnovationIncomeNotGrantedTaxPeriod) + innovationIncomeNotGrantedInToekomstOverTeDragen;
             
             //Verlies
-            Verlies = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.CarryOverTaxLosses_D);
+            Verlies = aangifte.GetMonetary(AangifteBniVenTaxonomie.CarryOverTaxLosses_D);
 
             //aftrek_risicokapitaal
             var tmpOpTeViolgenEvenwaardigheidBedrag1 = aangifte.KorfAftrekbeperking.OvergedragenRisicokapitaalOnbeperkt.NietBenutGedeelte
                 + aangifte.KorfAftrekbeperking.OvergedragenRisicokapitaal7Jaar.NietBenutGedeelte;
             // Equity allowance to carry over: the amount from the return plus the unused parts of
             // the unlimited and seven-year carried amounts.
-            AftrekRisicokapitaal = ((Velrorel.BniVen.Taxes.IAangifteBniVen)aangifte).GetMonetary(AangifteBniVenTaxonomie.CarryOverExemptionsAllowanceCorporateEquityAccumulatedUpToAndIncludingAssessmentYear2012_D) + tmpOpTeViolgenEvenwaardigheidBedrag1;
+            AftrekRisicokapitaal = aangifte.GetMonetary(AangifteBniVenTaxonomie.CarryOverExemptionsAllowanceCorporateEquityAccumulatedUpToAndIncludingAssessmentYear2012_D) + tmpOpTeViolgenEvenwaardigheidBedrag1;
 
             //investeringsaftrek
             var rubriek889 = aangifte.GetBijlage(BiztaxAangifteNummers.Aangifte275U)?.Rubrieken.Get(889) ?? 0;
