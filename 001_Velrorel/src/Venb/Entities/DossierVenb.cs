@@ -141,7 +141,7 @@ namespace Velrorel.Venb.Entities
             }
         }
 
-        public IAangifteMetConstraints HoofdAangifte { get { return Aangifte2751A as IAangifteMetConstraints; } }
+        public IAangifteMetConstraints HoofdAangifte { get { return Aangifte2751A; } }
 
         private IAangifteRubriekTextProvider _hoofdAangifteRubriekTextProvider;
         public IAangifteRubriekTextProvider HoofdAangifteRubriekTextProvider

@@ -167,7 +167,7 @@ namespace Velrorel.Biztax.ViewModels.NavigationMenu
             if (_subMenuScreen == null)
             {
                 _subMenuScreen = ChildItemDisplayStyle == NavigationChildItemDisplayStyle.FullNavigationWindowWithIngevuldIcon
-                    ? (IScreen)new FullScreenNavigationSubMenuWithIngevuldIconsViewModel(Title, Children)
+                    ? new FullScreenNavigationSubMenuWithIngevuldIconsViewModel(Title, Children)
                     : new FullScreenNavigationSubMenuViewModel(Title, Children);
             }
             return _subMenuScreen;

@@ -9,7 +9,7 @@ namespace Velrorel.Core.Domain.Rubrieken
     {
         public static DateTime? ToNullDateTime(DateTime value)
         {
-            return value == default(DateTime) ? (DateTime?) null : value;
+            return value == default(DateTime) ? null : value;
         }
 
         public static DateTime ToDateTime(DateTime? value)

@@ -133,7 +133,7 @@ namespace Velrorel.Venb.Services.Biztax
 
             if (_dossier.Aangifte275A.IsIngevuld())
             {
-                var equity = _dossier.Aangifte2751A as IAangifteMetConstraints;
+                var equity = _dossier.Aangifte2751A;
                 var taxCredit = _dossier.Aangifte275A;
                 var incomesTaxYR = taxCredit.Rubriek9.Value;
                 var incomesTaxCurrentYR = taxCredit.Rubriek10.Value;
@@ -441,7 +441,7 @@ AangifteVenbTaxonomie.IntraGroupTransferNinthEntityIdentifier, AangifteVenbTaxon
                 }
                 if (hoofdrubriekIsIngevuld)
                 {
-                    if (!((IDossierBiztaxModule)dossier).GetBijlage(hoofdrubriekenNaarBijlageNummerKey).IsIngevuld())
+                    if (!dossier.GetBijlage(hoofdrubriekenNaarBijlageNummerKey).IsIngevuld())
                     {
                         // Only the first filled field names the message, so one missing attachment
                         // produces exactly one entry. The key used is "r" plus the field number.

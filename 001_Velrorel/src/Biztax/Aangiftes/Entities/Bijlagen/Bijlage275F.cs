@@ -93,7 +93,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 		private void Table1_AddingNew(object sender, System.ComponentModel.AddingNewEventArgs e)
         {			
             #region init calculation
-            var rowEntry = (Bijlage275FDataTable1RowEntry)AddErrorNotifications(Table1.CreateRow());
+            var rowEntry = AddErrorNotifications(Table1.CreateRow());
             // Only column 5 feeds the total, so only its changes are hooked here. This path
             // recalculates the total and calls Commit.
             rowEntry.Rubrieken[5].OnValueChanged += Bijlage275F_OnValueChanged;

@@ -88,7 +88,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 		{
 			var rubriekUnhooker = RubriekUnhooker;
 
-		    var row = (Bijlage275KDataTable2RowEntry)AddErrorNotifications(Table2.CreateRow());
+		    var row = AddErrorNotifications(Table2.CreateRow());
 			
 			e.NewObject = row;
 			
@@ -129,7 +129,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
             // The row is handed out before the handlers are attached. Each handler captures this
             // row, so it only ever updates its own row.
-            var row = (Bijlage275KDataTable1RowEntry)AddErrorNotifications(Table1.CreateRow());
+            var row = AddErrorNotifications(Table1.CreateRow());
 			
             e.NewObject = row;
 		    // Net value is acquisition value minus reductions, floored at 0. Example: 1000 - 300 =

@@ -81,7 +81,7 @@ namespace Velrorel.Core.WPF.Windows.ViewModels
             if (!_velrorelCommandsDossier.DossierExit())
                 return false;
 
-            ((IDeactivate)ShellViewModel).Deactivate(true);
+            ShellViewModel.Deactivate(true);
             return true;
         }
 

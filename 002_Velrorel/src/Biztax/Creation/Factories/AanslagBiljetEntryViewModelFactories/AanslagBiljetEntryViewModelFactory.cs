@@ -60,7 +60,7 @@ namespace Velrorel.Biztax.Creation.Factories.AanslagBiljetEntryViewModelFactorie
                 viewModel = _belastingFactory.Create();
             else if (entry is IAanslagBiljetEntryDescription)
                 viewModel = string.IsNullOrEmpty(entry.DescriptionId)
-                    ? (IAanslagBiljetEntryBaseViewModel) _descriptionFactory.Create()
+                    ? _descriptionFactory.Create()
                     : _sectionDescriptionFactory.Create();
             else
                 viewModel = _aangifteFactory.Create();

@@ -28,7 +28,7 @@ namespace Velrorel.Core.Desktop.WinForms.ViewModels
 
         public void OpenLexfin()
         {
-            ITaxwinMapperForVelrorelModule mapper = _personenbelasting ? (ITaxwinMapperForVelrorelModule)new TaxwinMapperPb() : new TaxwinMapperVenb();
+            ITaxwinMapperForVelrorelModule mapper = _personenbelasting ? new TaxwinMapperPb() : new TaxwinMapperVenb();
             new TaxwinService(mapper).GoToLexfin(int.Parse(RubriekNummer));
             TryClose();
         }

@@ -81,10 +81,10 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen
             {
                 // Clone keeps the input away from the return until Bereken, which lets the user
                 // try amounts without changing the return.
-                _va1 = (Rubriek<double>) aangifteManager.NumericRubriek(170).Clone();
-                _va2 = (Rubriek<double>) aangifteManager.NumericRubriek(171).Clone();
-                _va3 = (Rubriek<double>) aangifteManager.NumericRubriek(172).Clone();
-                _va4 = (Rubriek<double>) aangifteManager.NumericRubriek(173).Clone();
+                _va1 = aangifteManager.NumericRubriek(170).Clone();
+                _va2 = aangifteManager.NumericRubriek(171).Clone();
+                _va3 = aangifteManager.NumericRubriek(172).Clone();
+                _va4 = aangifteManager.NumericRubriek(173).Clone();
 
                 // These hold values that exist only in this tool, so they are new rubrieken and
                 // are not taken from the return.

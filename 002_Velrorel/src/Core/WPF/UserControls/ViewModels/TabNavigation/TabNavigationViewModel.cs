@@ -131,10 +131,10 @@ namespace Velrorel.Core.WPF.UserControls.ViewModels.TabNavigation
                 navigationItem.OnSelect = (screen) =>
                 {
                     if (ActiveItem != null)
-                        ((IDeactivate) ActiveItem).Deactivate(false);
+                        ActiveItem.Deactivate(false);
 
                     ActiveItem = screen;
-                    ((IActivate) ActiveItem).Activate();
+                    ActiveItem.Activate();
                 };
 
                 // Calling Set again with the same items subscribes the handler a second time.
