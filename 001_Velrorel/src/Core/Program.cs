@@ -194,8 +194,7 @@ namespace Velrorel.Core
         /// </summary>
         public bool TryQuit()
         {
-            var goForward = AskSaveWhenDirtyAndContinue();
-            return goForward;
+            return AskSaveWhenDirtyAndContinue();
         }
 
         #endregion

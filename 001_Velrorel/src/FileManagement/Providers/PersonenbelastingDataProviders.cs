@@ -303,8 +303,7 @@ namespace Velrorel.FileManagement.Providers
             // throws in int.Parse.
             try { postcode = GemeentesPctAjrGewest.Where(x => x.Plaats == gemeente).Select(x => x.Postcode).First(); }
             catch (Exception) { postcode = "0"; }
-            var i = int.Parse(postcode);
-            return i;
+            return int.Parse(postcode);
         }
 
         /// <summary>

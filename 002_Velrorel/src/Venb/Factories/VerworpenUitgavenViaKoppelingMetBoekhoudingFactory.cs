@@ -26,8 +26,7 @@ namespace Velrorel.Venb.Factories
             var verworpenUitgavenWithKoppelingBoekhoudingService =
                 new VerworpenUitgavenWithKoppelingBoekhoudingService(
                     koppelingBoekhouding.KoppelingsMetBoekhoudingPlan);
-            var vm = new VerworpenUitgavenBoekhoudingViewModel(_velrorelInputControlFromRubriekService);
-            return vm;
+            return new VerworpenUitgavenBoekhoudingViewModel(_velrorelInputControlFromRubriekService);
         }
     }
 }

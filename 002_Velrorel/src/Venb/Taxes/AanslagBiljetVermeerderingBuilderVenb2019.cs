@@ -121,8 +121,7 @@ namespace Velrorel.Venb.Taxes
             entries.Add(totaalEntry);
             foreach (var entry in entries)
                 entry.ShowIfZero = true;
-            var ret = new AanslagBiljetSectie { Entries = entries };
-            return ret;
+            return new AanslagBiljetSectie { Entries = entries };
         }
 
         /// <summary>

@@ -47,9 +47,7 @@ namespace Velrorel.Biztax.Services.Biztax
                                                             xbrlRubriekFactWriterService, xbrlExport);
 
             var xbrlDossierWriter = new XbrlDossierWriter(xbrlAangifte, base64Encoder, xbrlWriter, xbrlAangifteWriter, xbrlValueWriter, xbrlFormatter, xbrlAangifteStringProvider, taxonomyProvider, xbrlExport);
-            var biztaxWriterService = new BiztaxWriterService(xbrlDossierWriter,dossier);
-
-            return biztaxWriterService;
+            return new BiztaxWriterService(xbrlDossierWriter,dossier);
         }
 
         private static void AddDetailVerworpenUitgavenXbrlMapping(XbrlAangifte xbrlAangifte)

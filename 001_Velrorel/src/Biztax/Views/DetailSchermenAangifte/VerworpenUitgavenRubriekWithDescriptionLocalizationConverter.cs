@@ -24,9 +24,7 @@ namespace Velrorel.Biztax.Views.DetailSchermenAangifte
             omschrijving = HoofdAangifteBniVenResourceManagerService.Default.GetResourceString("HoofdAangifteBniVenTranslations", "r" + rubriekWaarde);
          }
 
-         var returnValue = String.Format("{0} - {1}", rubriekWaarde, omschrijving);
-
-         return returnValue;
+         return String.Format("{0} - {1}", rubriekWaarde, omschrijving);
       }
 
       public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

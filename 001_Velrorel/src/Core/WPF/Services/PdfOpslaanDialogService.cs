@@ -26,9 +26,7 @@ namespace Velrorel.Core.WPF.Services
             // callback from any earlier dialog.
             var screen = _bestandNietOpslaanViewModel;
             screen.Set(file, save);
-            var result = ShowViewModel(BestandNietOpslaanTranslations.Title, screen);
-
-            return result;
+            return ShowViewModel(BestandNietOpslaanTranslations.Title, screen);
         }
 
         private BestandOpslaanDialogResult ShowViewModel(string title, IBestandNietOpslaanViewModel screen)

@@ -385,9 +385,7 @@ namespace WelmeNex.Velrorel.FileManagement
                 object aa = command.ExecuteScalar();
                 object bb = command.ExecuteScalar();
 
-                int pcInt = (int)(bb);
-
-                return pcInt;
+                return (int)(bb);
             }
             finally
             {

@@ -26,9 +26,8 @@ namespace Velrorel.Biztax.Aangiftes.Entities
         {
             // Every language other than Dutch gets the French guide. For Dutch the file name ends
             // in "-toelichting-nl_2020.pdf".
-            var r = string.Format(language == Languages.Dutch ? "-toelichting-nl_{0}" : "-explications-fr_{0}",
+            return string.Format(language == Languages.Dutch ? "-toelichting-nl_{0}" : "-explications-fr_{0}",
                 AjrVenbDocumentatie);
-            return r;
         }
     }
 }

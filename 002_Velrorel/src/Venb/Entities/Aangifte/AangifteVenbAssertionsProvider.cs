@@ -436,9 +436,7 @@ namespace Velrorel.Venb.Entities.Aangifte
 
 				// A negative tax-treaty or no-tax-treaty column cannot sit next to a positive
 				// Belgian column. A Belgian result of exactly zero passes.
-				var result = !((correctedRemainingFiscalResultCITRN_TaxTreaty < 0 || correctedRemainingFiscalResultCITRN_NoTaxTreaty < 0) && correctedRemainingFiscalResultCITRN_Belgium > 0);
-
-				return result;
+				return !((correctedRemainingFiscalResultCITRN_TaxTreaty < 0 || correctedRemainingFiscalResultCITRN_NoTaxTreaty < 0) && correctedRemainingFiscalResultCITRN_Belgium > 0);
 			}, AangifteVenbTaxonomie.CorrectedRemainingFiscalResultCITRN_TaxTreaty_D, AangifteVenbTaxonomie.CorrectedRemainingFiscalResultCITRN_NoTaxTreaty_D, AangifteVenbTaxonomie.CorrectedRemainingFiscalResultCITRN_Belgium_D);
 
 			Add("f_rcorp_2424", () =>

@@ -19,8 +19,7 @@ namespace Velrorel.Venb.Entities.VenbDirect
                 new VenbDirectSpecificBerekeningProvider());
             // The factory receives a fresh RubriekCreater, so field objects are not shared with
             // other returns.
-            var aangifte = aangifteFactory.Create();
-            return aangifte;
+            return aangifteFactory.Create();
         }
     }
 }

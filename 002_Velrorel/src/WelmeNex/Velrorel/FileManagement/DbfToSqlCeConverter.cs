@@ -211,9 +211,7 @@ namespace WelmeNex.Velrorel.FileManagement
                 dataSetAdapter.Fill(dataSet);
                 // Only the first result table is returned, which is enough for the single SELECT
                 // statements used here.
-                var dtTable = dataSet.Tables[0];
-
-                return dtTable;
+                return dataSet.Tables[0];
             }
             finally
             {

@@ -165,8 +165,7 @@ namespace WelmeNex.Velrorel.FileManagement
 
             //  INFO: Initial BasicFileInfo list at the size of the number of filenames that were found.
 
-            var DossierListAJR = new BasicFileInfo[fileNamesAJR.Length];
-            return DossierListAJR;
+            return new BasicFileInfo[fileNamesAJR.Length];
         }
 
 
@@ -178,9 +177,7 @@ namespace WelmeNex.Velrorel.FileManagement
         {
             int counter = 0;
 
-            BasicFileInfo[] DossierListAJR = new BasicFileInfo[counter];
-
-            return DossierListAJR;
+            return new BasicFileInfo[counter];
 
         }
 

@@ -39,8 +39,7 @@ namespace Velrorel.Biztax.Services.Schermen.Implementation
             if (viewModel == null) throw new ArgumentNullException("viewModel");
 
             _toolWindowVm.Set(title, viewModel);
-            var result = _windowManager.ShowDialog(_toolWindowVm, null, settings);
-            return result;
+            return _windowManager.ShowDialog(_toolWindowVm, null, settings);
         }
 
         public void ShowBiztaxAanmaken()

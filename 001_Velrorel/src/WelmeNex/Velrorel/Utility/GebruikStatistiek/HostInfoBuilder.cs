@@ -39,26 +39,23 @@ namespace WelmeNex.Velrorel.Utility.GebruikStatistiek
 		public Dictionary<string, string> Build()
 		{
 			// Each value is itself serialized JSON, so the result stays a flat string map.
-			var result = new Dictionary<string, string>
+			return new Dictionary<string, string>
 			                {
 			                    { "dotnetversions", Serialize(BugReportingService.InstalledDotNetVersions()) },
 			                    { "environment", Serialize(GetProperties(typeof (Environment), _ignoreEnvironmentProperties)) },
 			                    { "location", Serialize(GetLocationInfo()) },
 			                    { "system", Serialize(GetProperties(typeof(SystemInformation), _ignoreSystemProperties))},
 			                };
-			return result;
 		}
 
 		private LocationInfo GetLocationInfo()
 		{
-			var result = new LocationInfo()
+			return new LocationInfo()
 			                	{
 			                		StartupPath = Assembly.GetEntryAssembly()?.Location,
 			                		Binmap = Settings.Default.PathBin,
 			                		Datamap = Settings.Default.DataMapAJR,
 			                	};
-
-			return result;
 		}
 
 		/// <summary>
@@ -71,9 +68,7 @@ namespace WelmeNex.Velrorel.Utility.GebruikStatistiek
 				.ToList()
 				.Where(p => !ignoreList.Contains(p.Name));
 
-			var result = properties.ToDictionary(p => p.Name, p => p.GetValue(null, null).ToString());
-
-			return result;
+			return properties.ToDictionary(p => p.Name, p => p.GetValue(null, null).ToString());
 		}
 
 		private class LocationInfo

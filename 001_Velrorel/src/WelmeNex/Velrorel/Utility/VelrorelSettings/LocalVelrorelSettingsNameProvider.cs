@@ -143,9 +143,7 @@ namespace WelmeNex.Velrorel.Utility.VelrorelSettings
             // the file is looked up beside that DLL.
             var programDirectory = (new FileInfo(Assembly.GetExecutingAssembly().Location)).DirectoryName + @"\";
             _logger.Info(string.Format("Directory: {0}", programDirectory));
-            var result = Path.Combine(programDirectory, globalConfigName);
-
-            return result;
+            return Path.Combine(programDirectory, globalConfigName);
         }
 
         /// <summary>

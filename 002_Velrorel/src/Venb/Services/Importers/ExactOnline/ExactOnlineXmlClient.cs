@@ -235,8 +235,7 @@ namespace Velrorel.Venb.Services.Importers.ExactOnline
                 string divisionCode = nav.GetAttribute("code", string.Empty);
                 if (divisionCode.Equals(division))
                 {
-                    var administration = ExactOnlineAdministration.FromExactXml(nav);
-                    return administration;
+                    return ExactOnlineAdministration.FromExactXml(nav);
                     
                 }
             }
@@ -269,8 +268,7 @@ namespace Velrorel.Venb.Services.Importers.ExactOnline
                             {
                                 var xpathDoc = new XPathDocument(strm);
                                 var xml = ConvertToXml(xpathDoc);
-                                var balans = ReadBoekjaren(xpathDoc);
-                                return balans;
+                                return ReadBoekjaren(xpathDoc);
                             }
                         }
                     }
@@ -330,8 +328,7 @@ namespace Velrorel.Venb.Services.Importers.ExactOnline
                     {
                         var xpathDoc = new XPathDocument(strm);
                         var xml = ConvertToXml(xpathDoc);
-                        var balans = ReadBalans(xpathDoc, boekjaar);
-                        return balans;
+                        return ReadBalans(xpathDoc, boekjaar);
                     }
                 }
             }

@@ -188,8 +188,7 @@ namespace Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls
         {
             get
             {
-                string result = string.Empty;
-                return result;
+                return string.Empty;
             }
         }
 
