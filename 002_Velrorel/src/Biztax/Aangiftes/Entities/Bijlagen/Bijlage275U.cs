@@ -222,59 +222,59 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 			{
 				// Each deduction line is its base amount times a fixed rate. For example, 1 =
 				// 10,000 at 13.5% gives 7 = 1,350.
-				Rubrieken.Set(7, Rubrieken.Get(1) * .135);
+				Rubrieken.Set(7, Rubrieken.Get(1) * BiztaxAangifteParameters.InvestmentDeduction_Patents);
 			}, 1);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(8, Rubrieken.Get(2) * .135);
+				Rubrieken.Set(8, Rubrieken.Get(2) * BiztaxAangifteParameters.InvestmentDeduction_ResearchDevelopment);
 			}, 2);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(9, Rubrieken.Get(3) * .135);
+				Rubrieken.Set(9, Rubrieken.Get(3) * BiztaxAangifteParameters.InvestmentDeduction_EnergySavings);
 			}, 3);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(10, Rubrieken.Get(4) * .135);
+				Rubrieken.Set(10, Rubrieken.Get(4) * BiztaxAangifteParameters.InvestmentDeduction_SmokeExtractionAirTreatmentSystemsHorecaOutlets);
 			}, 4);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(12, Rubrieken.Get(6) * .03);
+				Rubrieken.Set(12, Rubrieken.Get(6) * BiztaxAangifteParameters.InvestmentDeduction_PromoteReutilisationRefillableBeveragePackagesReusableIndustrialProducts);
 			}, 6);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(14, Rubrieken.Get(13) * .205);
+				Rubrieken.Set(14, Rubrieken.Get(13) * BiztaxAangifteParameters.InvestmentDeduction_SecurityDevices);
 			}, 13);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(16, Rubrieken.Get(15) * .30);
+				Rubrieken.Set(16, Rubrieken.Get(15) * BiztaxAangifteParameters.InvestmentDeduction_SeaVesselsNonBelgianOrigin);
 			}, 15);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(19, Rubrieken.Get(18) * .205);
+				Rubrieken.Set(19, Rubrieken.Get(18) * BiztaxAangifteParameters.InvestmentDeduction_ResearchDevelopment_Spread);
 			}, 18);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(21, Rubrieken.Get(20) * .08);
+				Rubrieken.Set(21, Rubrieken.Get(20) * BiztaxAangifteParameters.InvestmentDeduction_NewFixedAssetsActualEconomicActivity);
 			}, 20);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(23, Rubrieken.Get(22) * .20);
+				Rubrieken.Set(23, Rubrieken.Get(22) * BiztaxAangifteParameters.InvestmentDeduction_NewFixedAssetsActualEconomicActivityAcquired2018_2019);
 			}, 22);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(43, Rubrieken.Get(42) * .25);
+				Rubrieken.Set(43, Rubrieken.Get(42) * BiztaxAangifteParameters.InvestmentDeduction_NewFixedAssetsActualEconomicActivityAcquiredCOVID9Member);
 			}, 42);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(25, Rubrieken.Get(24) * .135);
+				Rubrieken.Set(25, Rubrieken.Get(24) * BiztaxAangifteParameters.InvestmentDeduction_DigitalFixedAssetsPaymentSystemsBillingSystemsSecuritySystemsMember);
 			}, 24);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(41, Rubrieken.Get(40) * .20);
+				Rubrieken.Set(41, Rubrieken.Get(40) * BiztaxAangifteParameters.InvestmentDeduction_DigitalFixedAssetsPaymentSystemsBillingSystemsSecuritySystemsAcquired2018_2019);
 			}, 40);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(45, Rubrieken.Get(44) * .25);
+				Rubrieken.Set(45, Rubrieken.Get(44) * BiztaxAangifteParameters.InvestmentDeduction_DigitalFixedAssetsPaymentSystemsBillingSystemsSecuritySystemsAcquiredCOVID19Member);
 			}, 44);
 			Rubrieken.RegisterEventHandler(
 				unhooker, true, (a, b) =>
@@ -304,7 +304,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 				// The used deduction in 888 is only capped when 31 exceeds 1,011,900. The ceiling
 				// is 884 + 885 + 30, plus a second part that depends on the combined size of 31,
 				// 8324 and 8325. Below that threshold, 888 is left exactly as entered.
-				if (Rubriek31.Value > 1011900.0)
+				if (Rubriek31.Value > BiztaxAangifteParameters.LowerLimitOtherPreviousCarryOverInvestmentDeduction)
 				{
 					var basisverminderingOverdrachtRechten = Rubriek884.Value + Rubriek885.Value + Rubriek30.Value;
 					// The test uses the sum 31 + 8324 + 8325, while the 25% share below is taken
@@ -312,15 +312,15 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 					// 4,100,000, which is above 4,047,610, so 750,000 is added. With 8324 = 0 the
 					// sum stays below the threshold and the fixed 1,011,900 is added.
 					var basisverminderingMeerwaardenRechten =
-						Rubriek31.Value + Rubriek8324.Value + Rubriek8325.Value > 4047610.0;
+						Rubriek31.Value + Rubriek8324.Value + Rubriek8325.Value > BiztaxAangifteParameters.UpperLimitOtherPreviousCarryOverInvestmentDeduction;
 
 					if (basisverminderingMeerwaardenRechten)
 					{
-						basisverminderingOverdrachtRechten += 0.25 * Rubriek31.Value;
+						basisverminderingOverdrachtRechten += BiztaxAangifteParameters.RateOtherPreviousCarryOverInvestmentDeduction * Rubriek31.Value;
 					}
 					else
 					{
-						basisverminderingOverdrachtRechten += 1011900.0;
+						basisverminderingOverdrachtRechten += BiztaxAangifteParameters.LowerLimitOtherPreviousCarryOverInvestmentDeduction;
 					}
 
 					// The cap only ever lowers 888 and never raises it. Writing 888 here raises
@@ -349,47 +349,47 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 			}, 8361, 8362, 8363, 8364, 887, 888);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1005, Rubrieken.Get(1001) * .135);
+				Rubrieken.Set(1005, Rubrieken.Get(1001) * BiztaxAangifteParameters.InvestmentDeduction_EnergySavings);
 			}, 1001);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1006, Rubrieken.Get(1002) * .135);
+				Rubrieken.Set(1006, Rubrieken.Get(1002) * BiztaxAangifteParameters.InvestmentDeduction_SmokeExtractionAirTreatmentSystemsHorecaOutlets);
 			}, 1002);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1008, Rubrieken.Get(1004) * .03);
+				Rubrieken.Set(1008, Rubrieken.Get(1004) * BiztaxAangifteParameters.InvestmentDeduction_PromoteReutilisationRefillableBeveragePackagesReusableIndustrialProducts);
 			}, 1004);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1010, Rubrieken.Get(1009) * .205);
+				Rubrieken.Set(1010, Rubrieken.Get(1009) * BiztaxAangifteParameters.InvestmentDeduction_SecurityDevices);
 			}, 1009);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1012, Rubrieken.Get(1011) * .30);
+				Rubrieken.Set(1012, Rubrieken.Get(1011) * BiztaxAangifteParameters.InvestmentDeduction_SeaVesselsNonBelgianOrigin);
 			}, 1011);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1014, Rubrieken.Get(1013) * .08);
+				Rubrieken.Set(1014, Rubrieken.Get(1013) * BiztaxAangifteParameters.InvestmentDeduction_NewFixedAssetsActualEconomicActivity);
 			}, 1013);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1016, Rubrieken.Get(1015) * .20);
+				Rubrieken.Set(1016, Rubrieken.Get(1015) * BiztaxAangifteParameters.InvestmentDeduction_NewFixedAssetsActualEconomicActivityAcquired2018_2019);
 			}, 1015);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1043, Rubrieken.Get(1042) * .25);
+				Rubrieken.Set(1043, Rubrieken.Get(1042) * BiztaxAangifteParameters.InvestmentDeduction_NewFixedAssetsActualEconomicActivityAcquiredCOVID9Member);
 			}, 1042);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1018, Rubrieken.Get(1017) * .135);
+				Rubrieken.Set(1018, Rubrieken.Get(1017) * BiztaxAangifteParameters.InvestmentDeduction_DigitalFixedAssetsPaymentSystemsBillingSystemsSecuritySystemsMember);
 			}, 1017);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1041, Rubrieken.Get(1040) * .20);
+				Rubrieken.Set(1041, Rubrieken.Get(1040) * BiztaxAangifteParameters.InvestmentDeduction_DigitalFixedAssetsPaymentSystemsBillingSystemsSecuritySystemsAcquired2018_2019);
 			}, 1040);
 			Rubrieken.RegisterEventHandler(unhooker, true, (a, b) =>
 			{
-				Rubrieken.Set(1045, Rubrieken.Get(1044) * .25);
+				Rubrieken.Set(1045, Rubrieken.Get(1044) * BiztaxAangifteParameters.InvestmentDeduction_DigitalFixedAssetsPaymentSystemsBillingSystemsSecuritySystemsAcquiredCOVID19Member);
 			}, 1044);
 			Rubrieken.RegisterEventHandler(
 				unhooker, true, (a, b) =>
