@@ -78,7 +78,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         {
             // Returns 0.25 for financial years starting on or after 1 January 2020 and 0.2958 for
             // earlier years; every derived rubriek and rubriek 14 take their rate from here.
-            return IsBoekjaarVanaf01012020() ? 0.25 : 0.2958;
+            return IsBoekjaarVanaf01012020() ? BiztaxAangifteParameters.MaximumRateCorporateTaxNewSystem : BiztaxAangifteParameters.MaximumRateCorporateTaxOldSystem;
         }
 
         private void InitCalculations()
@@ -87,10 +87,10 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
             // Rubriek 3 is the amount in rubriek 1 times 0.135 times the maximum rate, so 1000
             // gives 1000 × 0.135 × 0.25 = 33.75 when the financial year starts on or after 1
             // January 2020, and 39.933 at 0.2958 otherwise.
-            Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(3, Rubrieken.Get(1) * 0.135 * GetMaximumRateCorporateTax()), 1);
-            Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(4, Rubrieken.Get(2) * 0.135 * GetMaximumRateCorporateTax()), 2);
+            Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(3, Rubrieken.Get(1) * BiztaxAangifteParameters.TaxCredit_Patents * GetMaximumRateCorporateTax()), 1);
+            Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(4, Rubrieken.Get(2) * BiztaxAangifteParameters.TaxCredit_ResearchDevelopment * GetMaximumRateCorporateTax()), 2);
             // Rubriek 5 uses 0.205 where rubrieken 1 and 2 use 0.135: 1000 × 0.205 × 0.25 = 51.25.
-            Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(6, Rubrieken.Get(5) * 0.205 * GetMaximumRateCorporateTax()), 5);
+            Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(6, Rubrieken.Get(5) * BiztaxAangifteParameters.TaxCredit_ResearchDevelopment_Spread * GetMaximumRateCorporateTax()), 5);
             // This sum reads the derived rubrieken 3, 4 and 6, so it is wired to those ids rather
             // than to rubrieken 1, 2 and 5 and reruns after each of their handlers.
             Rubrieken.RegisterEventHandler(uh, true, (a, b) => Rubrieken.Set(9, Rubrieken.Get(3) + Rubrieken.Get(4) + Rubrieken.Get(6) + Rubrieken.Get(7) + Rubrieken.Get(8)), 3, 4, 6, 7, 8);
@@ -113,8 +113,8 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
             HoofdAangifte.SetNumericRubriekValue(97008, Rubriek184.Value);
             // Rubriek 12 is 0.25 from 2020 and 0.29 before that; rubriek 13 is 0.02 before 2020
             // and zero from then on.
-            Rubrieken[12].Value = IsBoekjaarVanaf01012020() ? 0.25 : 29 / 100.0;
-            Rubrieken[13].Value = IsBoekjaarVanaf01012020() ? 0.0 : 2 / 100.0;
+            Rubrieken[12].Value = IsBoekjaarVanaf01012020() ? BiztaxAangifteParameters.OrdinaryRateNewSystem : BiztaxAangifteParameters.OrdinaryRateOldSystem;
+            Rubrieken[13].Value = IsBoekjaarVanaf01012020() ? BiztaxAangifteParameters.AdditionalCrisisContributionNewSystem : BiztaxAangifteParameters.AdditionalCrisisContributionOldSystem;
             Rubrieken[14].Value = GetMaximumRateCorporateTax();
         }
 
