@@ -251,12 +251,12 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
         public double TariefEOptie1
         {
-            get { return 0.00408; }
+            get { return BiztaxAangifteParameters.IncreasedRateSMEsAllowanceCorporateEquityCurrentTaxPeriod; }
         }
 
         public double TariefEOptie2
         {
-            get { return 0; }
+            get { return BiztaxAangifteParameters.RateAllowanceCorporateEquityCurrentTaxPeriod; }
         }
         public double TariefAftrek2019
         {
@@ -265,7 +265,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
         public double MaximumAftrekbaarPercentageRisicokapitaal
         {
-            get { return Rubriek201926.Value ? 0.999 : 0.999; }
+            get { return Rubriek201926.Value ? BiztaxAangifteParameters.MaximumAftrekPercentageBedragRisicokapitaalKMO : BiztaxAangifteParameters.MaximumAftrekPercentageBedragRisicokapitaal; }
         }
 
         public int AantalDagenE
