@@ -248,7 +248,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
       Rubrieken.RegisterEventHandler(unhook, true, (a, b) => Rubrieken.Set(1003, Rubrieken.GetInt(1001) > 0 ? Math.Min(Rubrieken.GetInt(1001), Rubrieken.GetInt(1002)) : 0d), 1001, 1002);
       // Rubriek 1004 is 1003 times 6070. For example, 3 gives 18210. The constructor forwards
       // every change of 1004 to the main return through Commit.
-      Rubrieken.RegisterEventHandler(unhook, true, (a, b) => Rubrieken.Set(1004, Rubrieken.Get(1003) * 6070d), 1003);
+      Rubrieken.RegisterEventHandler(unhook, true, (a, b) => Rubrieken.Set(1004, Rubrieken.Get(1003) * BiztaxAangifteParameters.ExemptionAllPersonnel), 1003);
       // Rubriek 2004 is the smaller of 2002 and 2003, for example min(1500, 1200) = 1200.
       Rubrieken.RegisterEventHandler(unhook, true, (a, b) => Rubrieken.Set(2004, Math.Min(Rubrieken.Get(2002), Rubrieken.Get(2003))), 2002, 2003);
 
@@ -357,7 +357,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
           // A full-time row with no paid days gets a wage of 0. It therefore falls under the
           // threshold, and its low-wage days are set to the total.
-          if (dailyWage <= 90.32)
+          if (dailyWage <= BiztaxAangifteParameters.MaximumDayPayLowWage)
           {
             row.GemiddeldDagloon = dailyWage;
             // Assignments happen only when the value differs, so a matching value is never written
@@ -382,7 +382,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 
             // Example: 1188.00 over 100 hours gives 11.88, which is at the threshold and counts as
             // low wage. 1200.00 over 100 hours gives 12.00, which clears the low-wage days.
-            if (hourlyWage <= 11.88)
+            if (hourlyWage <= BiztaxAangifteParameters.MaximumHourPayLowWage)
             {
               row.GemiddeldUurloon = hourlyWage;
               if (row.ArbeidsdagenPersoneelsledenMetLaagLoon != row.ArbeidsdagenTotaal)
@@ -408,8 +408,8 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         // days exceeding the total by 0.01 or more. The other is a wage above 90.32 with low-wage
         // days not below the total. For example, a wage of 95 with 60 of 60 days marked low wage
         // is flagged.
-        if ((row.GemiddeldDagloon <= 90.32 && row.ArbeidsdagenPersoneelsledenMetLaagLoon - row.ArbeidsdagenTotaal >= 0.01) ||
-          (row.GemiddeldDagloon > 90.32 && row.ArbeidsdagenPersoneelsledenMetLaagLoon >= row.ArbeidsdagenTotaal))
+        if ((row.GemiddeldDagloon <= BiztaxAangifteParameters.MaximumDayPayLowWage && row.ArbeidsdagenPersoneelsledenMetLaagLoon - row.ArbeidsdagenTotaal >= 0.01) ||
+          (row.GemiddeldDagloon > BiztaxAangifteParameters.MaximumDayPayLowWage && row.ArbeidsdagenPersoneelsledenMetLaagLoon >= row.ArbeidsdagenTotaal))
           return string.Format("{0}.\t[{1}, {2}]: {4} dagen", BiztaxAssertions.f_eap_5409a, row.Naam, row.NationaalNummer, row.Tijdseenheid, row.ArbeidsdagenTotaal);
       }
       else
@@ -417,7 +417,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         // Any regime other than full-time takes this branch. At or below 11.88, the low-wage days
         // must equal the total to within 0.01; above it, they must stay below the total.
         bool IsValueValid = false;
-        if (row.GemiddeldUurloon <= 11.88)
+        if (row.GemiddeldUurloon <= BiztaxAangifteParameters.MaximumHourPayLowWage)
         {
           IsValueValid = Math.Abs(row.ArbeidsdagenPersoneelsledenMetLaagLoon - row.ArbeidsdagenTotaal) < 0.01;
         }
@@ -469,7 +469,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         {
           double dailyWage = (row.BezoldigdeDagen > 0 && row.Arbeidsregeling == EmploymentRegimeDimension.FullTimeMember) ? row.Brutoloon / row.BezoldigdeDagen : 0;
 
-          if (dailyWage <= 90.32)
+          if (dailyWage <= BiztaxAangifteParameters.MaximumDayPayLowWage)
           {
             row.GemiddeldDagloon = dailyWage;
             if (row.ArbeidsdagenPersoneelsledenMetLaagLoon != (int)row.ArbeidsdagenTotaal)
@@ -487,7 +487,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
           {
             double hourlyWage = (row.BezoldigdeUrenPerKwartaal > 0 && row.Arbeidsregeling == EmploymentRegimeDimension.PartTimeMember) ? row.Brutoloon / row.BezoldigdeUrenPerKwartaal : 0;
 
-            if (hourlyWage <= 11.88)
+            if (hourlyWage <= BiztaxAangifteParameters.MaximumHourPayLowWage)
             {
               row.GemiddeldUurloon = hourlyWage;
               if (row.ArbeidsdagenPersoneelsledenMetLaagLoon != row.ArbeidsdagenTotaal)
@@ -511,8 +511,8 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
       {
         // Columns are read by id here: 14 is the daily wage, 9 is the day total it is compared
         // with, and 16 is checked against 9.
-        if ((rubr.Get(14) <= 90.32 && rubr.Get(16) - rubr.Get(9) >= 0.01) ||
-          (rubr.Get(14) > 90.32 && rubr.Get(16) >= rubr.Get(9)))
+        if ((rubr.Get(14) <= BiztaxAangifteParameters.MaximumDayPayLowWage && rubr.Get(16) - rubr.Get(9) >= 0.01) ||
+          (rubr.Get(14) > BiztaxAangifteParameters.MaximumDayPayLowWage && rubr.Get(16) >= rubr.Get(9)))
           return string.Format("{0}.\t[{1}, {2}, {3}]: {4} dagen", BiztaxAssertions.f_eap_5409a, row.Naam, row.NationaalNummer, row.Tijdseenheid, row.ArbeidsdagenTotaal);
       }
       else
@@ -520,8 +520,8 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
         // This is the part-time counterpart with the 11.88 hourly threshold. Low-wage days may not
         // exceed the total by 0.01 or more at or below the threshold, and must stay below the
         // total above it.
-        if ((row.GemiddeldUurloon <= 11.88 && row.ArbeidsdagenPersoneelsledenMetLaagLoon - row.ArbeidsdagenTotaal >= 0.01) ||
-          (row.GemiddeldUurloon > 11.88 && row.ArbeidsdagenPersoneelsledenMetLaagLoon >= row.ArbeidsdagenTotaal))
+        if ((row.GemiddeldUurloon <= BiztaxAangifteParameters.MaximumHourPayLowWage && row.ArbeidsdagenPersoneelsledenMetLaagLoon - row.ArbeidsdagenTotaal >= 0.01) ||
+          (row.GemiddeldUurloon > BiztaxAangifteParameters.MaximumHourPayLowWage && row.ArbeidsdagenPersoneelsledenMetLaagLoon >= row.ArbeidsdagenTotaal))
           return string.Format("{0}.\t[{1}, {2}, {3}]: {4} uren, {5} per uur", BiztaxAssertions.f_eap_5409a, row.Naam, row.NationaalNummer, row.Tijdseenheid,
             row.BezoldigdeUrenPerKwartaal, row.GemiddeldUurloon);
       }
