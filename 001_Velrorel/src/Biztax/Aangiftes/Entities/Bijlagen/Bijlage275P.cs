@@ -38,7 +38,7 @@ namespace Velrorel.Biztax.Aangiftes.Entities.Bijlagen
 			Rubrieken.RegisterEventHandler(rubriekUnhooker, true, delegate { Rubrieken.Set(2, System.Math.Max(0, Rubrieken.Get(3) - Rubrieken.Get(4) - Rubrieken.Get(5))); Rubriek2.RaiseChangedEvent(); }, 3, 4, 5);
             Rubrieken.RegisterEventHandler(rubriekUnhooker, true, delegate { Rubrieken.Set(6, Rubrieken.Get(1) + Rubrieken.Get(2)); Commit(); }, 1, 2);
             // Rubriek7 is 80% of 6, e.g. 6 = 1000 gives 7 = 800.
-            Rubrieken.RegisterEventHandler(rubriekUnhooker, true, delegate { Rubrieken.Set(7, Rubrieken.Get(6) * 0.8); Commit(); }, 6);
+            Rubrieken.RegisterEventHandler(rubriekUnhooker, true, delegate { Rubrieken.Set(7, Rubrieken.Get(6) * BiztaxAangifteParameters.RateCalculationBasisDeductionPatentsIncome); Commit(); }, 6);
 		}
 
 		/// <summary>
