@@ -81,7 +81,7 @@ namespace Velrorel.Venb.Entities.Aangifte
 			// The increase in shares is rounded to cents, with halves away from zero, before the
 			// comparison. For example, 18750.004 rounds to 18750.00 and passes, while 18750.005
 			// rounds to 18750.01 and fails. A decrease always passes.
-			AddConstraint("f_corp_1107", () => Math.Round(Get((int)AangifteVenbTaxonomie.SharesEnd) - Get((int)AangifteVenbTaxonomie.SharesStart), 2, MidpointRounding.AwayFromZero) <= 18750, (int)AangifteVenbTaxonomie.SharesEnd);
+			AddConstraint("f_corp_1107", () => Math.Round(Get((int)AangifteVenbTaxonomie.SharesEnd) - Get((int)AangifteVenbTaxonomie.SharesStart), 2, MidpointRounding.AwayFromZero) <= BiztaxAangifteParameters.LimitExemptInvestmentReserve, (int)AangifteVenbTaxonomie.SharesEnd);
 
 			Add("f_corp_1109", () =>
 			{
@@ -143,13 +143,13 @@ namespace Velrorel.Venb.Entities.Aangifte
 				{
 					// The cap is 5% of the result, rounded by Afgerond. For example, a result of
 					// 1,234,567 gives a cap of about 61,728.35 before rounding.
-					double exemptGiftsMaximumAmount = (attribute322 * 0.05).Afgerond();
+					double exemptGiftsMaximumAmount = (attribute322 * BiztaxAangifteParameters.RateShippingResultNotTonnageBased).Afgerond();
 
 					return attribute80 <= exemptGiftsMaximumAmount;
 				}
 
 				// This rule lists no concepts, so a failure marks no field.
-				return attribute80 <= 500000;
+				return attribute80 <= BiztaxAangifteParameters.MaximumBedragVrijgesteldeGiften;
 			});
 
 			Add("f_corp_1405", () =>
@@ -157,7 +157,7 @@ namespace Velrorel.Venb.Entities.Aangifte
 				// Any positive exempt gift requires liberalities of at least 40. When there are no
 				// gifts, the rule passes.
 				if (GetMonetary(AangifteVenbTaxonomie.ExemptGifts_D) > 0)
-					return GetMonetary(AangifteVenbTaxonomie.Liberalities_D) >= 40;
+					return GetMonetary(AangifteVenbTaxonomie.Liberalities_D) >= BiztaxAangifteParameters.MinimumBedragLiberaliteitenBijGiften;
 
 				return true;
 			}, AangifteVenbTaxonomie.Liberalities_D);
