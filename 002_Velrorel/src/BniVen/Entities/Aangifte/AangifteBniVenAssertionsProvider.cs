@@ -29,7 +29,7 @@ namespace Velrorel.BniVen.Entities.Aangifte
 			AddConstraint("f_corp_1102", () => GetDate(495) < GetDate(496), 496);
 			// Warns when the amount in 323 exceeds 308 by more than 18750; for example 20000
 			// against 1000 fails.
-			AddConstraint("f_corp_1107", () => Get(323) - Get(308) <= 18750, 323);
+			AddConstraint("f_corp_1107", () => Get(323) - Get(308) <= BiztaxAangifteParameters.LimitExemptInvestmentReserve, 323);
 			// Only when 1411 is positive must 20191461 reach at least the tolerance; a zero or
 			// negative 1411 always passes.
 			AddConstraint("f_corp_1202", () => !(Get(1411) > 0) || (!(Get(20191461) < tolerance)), 20191461);
@@ -41,9 +41,9 @@ namespace Velrorel.BniVen.Entities.Aangifte
 			// Applies only when 1412 is non-negative and 1601 positive; 1601 is then capped at 5%
 			// of 1412 rounded to cents and at 500000. Example: 1412 = 1234567.89 gives a cap of
 			// 61728.39.
-			AddConstraint("f_corp_1404_n", () => !(Get(1412) >= 0 && Get(1601) > 0) || (Get(1601) <= (Math.Round(Get(1412) * .05 * 100d) / 100d) && Get(1601) <= 500000), 1601);
+			AddConstraint("f_corp_1404_n", () => !(Get(1412) >= 0 && Get(1601) > 0) || (Get(1601) <= (Math.Round(Get(1412) * BiztaxAangifteParameters.RateShippingResultNotTonnageBased * 100d) / 100d) && Get(1601) <= BiztaxAangifteParameters.MaximumBedragVrijgesteldeGiften), 1601);
 			// A positive 1601 requires 1216 to be at least 40.
-			AddConstraint("f_corp_1405_n", () => Get(1601) <= 0 || Get(1216) >= 40, 1601);
+			AddConstraint("f_corp_1405_n", () => Get(1601) <= 0 || Get(1216) >= BiztaxAangifteParameters.MinimumBedragLiberaliteitenBijGiften, 1601);
 			// A negative 1412 forces 1601 to exactly zero.
 			AddConstraint("f_corp_1406_n", () => !(Get(1412) < 0) || Get(1601) == 0, 1601);
 
