@@ -123,6 +123,22 @@ namespace Velrorel.Tests.Products
             Assert.Equal(BiztaxAangifteNummers.Aangifte204_3, Assert.Single(navigatie.Getoond));
         }
 
+        // A basis of 100000 is the basket. The unlimited carried-over equity deduction of 70000
+        // fits; the limited one of 50000 finds 30000 left, so 20000 of it is not used.
+        [Fact]
+        public void J6_TheNotUsedPartOfTheLimitedCarriedOverEquityDeductionIsItsOwn()
+        {
+            var dossier = new DossierBniVen();
+            var rubrieken = dossier.HoofdAangifte.Rubrieken;
+            Typ(rubrieken.GetRubriek(2401), "100000");
+            Typ(rubrieken.GetRubriek(20191443), "70000");
+            Typ(rubrieken.GetRubriek(20191444), "50000");
+
+            Assert.Equal(100000d, rubrieken.Get(20191440));
+            Assert.Equal(0d, rubrieken.Get(201914438));
+            Assert.Equal(20000d, rubrieken.Get(201914448));
+        }
+
         [Fact]
         public void J7_RowsEnteredInTwoAnnexesGiveTheirTotalsInTheAnnexAndTheMainReturn()
         {

@@ -364,7 +364,7 @@ namespace Velrorel.BniVen.Entities.Aangifte
                             {
                                 var aangifte = new AangifteBniVen(AangifteManager.GetRubriekCollection(), nummers => null);
                                 var aftrekbeperking = new KorfAftrekbeperking(aangifte);
-                                SetCalculatedRubriekValue(201914448, aftrekbeperking.OvergedragenRisicokapitaalOnbeperkt.NietBenutGedeelte);
+                                SetCalculatedRubriekValue(201914448, aftrekbeperking.OvergedragenRisicokapitaal7Jaar.NietBenutGedeelte);
                             }, new[] { (int)R201914436, (int)R20191444 });
 
             // R20191450 takes ResterendeWinst from KorfAftrekbeperking. It is recomputed when
