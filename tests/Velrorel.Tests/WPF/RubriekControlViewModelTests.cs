@@ -84,17 +84,26 @@ namespace Velrorel.Tests.WPF
         }
 
         [Fact]
-        public void Geheel_FoutopvraagLegtDeTekstEerstVast()
+        public void Geheel_FoutopvraagLegtDeTekstNietVastVoorHetVerlatenVanHetVeld()
         {
             var rubriek = new Rubriek<int>(1003, 0, new Bereik<int>(0, 10));
             var vm = new RubriekIntegerControlViewModel(new KeyParserService());
             vm.Set(rubriek);
 
             vm.TextValue = "4";
+            vm.LostFocus();
             Assert.Equal(string.Empty, vm["TextValue"]);
             Assert.Equal(4, rubriek.Value);
 
+            vm.GotFocus();
+            vm.TextValue = "-";
+            Assert.Equal(string.Empty, vm["TextValue"]);
+            Assert.Equal("-", vm.TextValue);
+            Assert.Equal(4, rubriek.Value);
+            Assert.True(vm.IsFocused);
+
             vm.TextValue = "11";
+            vm.LostFocus();
             Assert.Equal("buiten bereik", vm["TextValue"]);
             Assert.Equal(4, rubriek.Value);
             Assert.Equal("4", vm.TextValue);
