@@ -123,5 +123,19 @@ namespace Velrorel.Tests.WPF
             rubriek.Value = "BV";
             Assert.Equal("BV", vm.TextValue);
         }
+
+        [Fact]
+        public void Tekst_FoutopvraagLegtDeTekstNietVastEnLaatDeFocus()
+        {
+            var rubriek = new Rubriek<string>(1005, string.Empty, new Bereik<string>(string.Empty, "zzz"));
+            var vm = new RubriekStringControlViewModel();
+            vm.Set(rubriek);
+            vm.Focus();
+
+            vm.TextValue = "Naamloze";
+            Assert.Equal(string.Empty, vm["TextValue"]);
+            Assert.True(vm.IsFocused);
+            Assert.Equal(string.Empty, rubriek.Value);
+        }
     }
 }

@@ -202,9 +202,7 @@ namespace Velrorel.Core.WPF.UserControls.ViewModels.RubriekControls
                 switch (propertyName)
                 {
                     case "TextValue":
-                        // Reading the TextValue error commits the text first, so each validation
-                        // pass writes Rubriek.Value.
-                        LostFocus();
+                        // Reading the error never commits the text; that happens in LostFocus.
                         validationResult = Rubriek.Error;
                         break;
                 }
