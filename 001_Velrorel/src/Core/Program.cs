@@ -244,6 +244,12 @@ namespace Velrorel.Core
                 _dossierContainerLoader.Load(_dossierContainer, filename);
 
                 var dossier = LoadDossierVersionChaining(_dossierContainer, filename);
+                if (dossier == null)
+                {
+                    // overname geannuleerd: de container houdt het bestand al, dus zoals na een mislukt laden
+                    NewDossier();
+                    return;
+                }
                 Dossier = dossier;
                 MruManager.Add(filename);
             });
@@ -257,6 +263,11 @@ namespace Velrorel.Core
             _dossierContainerLoader.Load(_dossierContainer, filename);
 
             var dossier = LoadDossierVersionChaining(_dossierContainer, filename);
+            if (dossier == null)
+            {
+                NewDossier();
+                return;
+            }
             Dossier = dossier;
         }
 
@@ -269,6 +280,7 @@ namespace Velrorel.Core
         ///         
         ///     IJR:
         ///         1) overname, via dialog indien beschikbaar
+        ///            (dialog geannuleerd: null, er wordt niets geladen)
         ///         2) nieuw bestand met AJR-extentie
         ///         
         /// </summary>
@@ -293,8 +305,9 @@ namespace Velrorel.Core
                     string contactpersoon;
                     DossierLoaderFiscaleBijlagenOvernameStyle fiscaleBijlagenStyle;
 
-                    _dossierIoDialogs.TryOvernameFiscaleBijlagenDialog(filename, true,
-                        out contactpersoon, out fiscaleBijlagenStyle, out berekeningsprotocol);
+                    if (!_dossierIoDialogs.TryOvernameFiscaleBijlagenDialog(filename, true,
+                        out contactpersoon, out fiscaleBijlagenStyle, out berekeningsprotocol))
+                        return null;
 
                     destinationStyleB = fiscaleBijlagenStyle;
                     destinationStyleA = DossierLoaderAangifteOvernameStyle.Overname;

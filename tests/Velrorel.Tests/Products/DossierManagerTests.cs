@@ -28,6 +28,7 @@ namespace Velrorel.Tests.Products
         {
             public string Fout;
             public string OvernameGevraagd;
+            public bool OvernameAnnuleren;
             public string FileName { get { return null; } }
             public DossierIoDialogResult OpenFileDialog() { return DossierIoDialogResult.Cancel; }
             public DossierIoDialogResult SaveFileDialog(string suggestedFileName) { return DossierIoDialogResult.Cancel; }
@@ -37,7 +38,7 @@ namespace Velrorel.Tests.Products
                 OvernameGevraagd = filename = intiialFileName;
                 overnameStyle = DossierLoaderFiscaleBijlagenOvernameStyle.Conversie;
                 berekeningsprotocol = Berekeningsprotocol.HervormingVenbVanaf2019;
-                return true;
+                return !OvernameAnnuleren;
             }
             public void ShowError(string caption, string message, Exception exception) { Fout = message; }
         }
@@ -95,6 +96,22 @@ namespace Velrorel.Tests.Products
             Assert.Equal(0d, dossier.HoofdAangifte.Rubrieken.Get(401));
             Assert.True(dossier.IsDirty);
             Assert.Equal("vorig." + DossierIoMetaData.DossierVbExtentie, dossier.FileName);
+        }
+
+        [Fact]
+        public void ACancelledOvernameOfAPreviousYearDossierOpensNothing()
+        {
+            var file = DossierFile("geannuleerd.vbenijr", new Version(VelrorelVersion.Ajr - 2007 - 1, 0), d => d.DossierInfoVennootschap.DossierNaam = "Geannuleerd NV");
+            var dialogs = new Dialogs { OvernameAnnuleren = true };
+            var manager = new DossierManagerVenbFactory(dialogs, null, null).Create();
+
+            manager.Load(file);
+
+            Assert.Null(dialogs.Fout);
+            Assert.Equal(file, dialogs.OvernameGevraagd);
+            Assert.NotEqual("Geannuleerd NV", manager.Dossier.DossierInfoVennootschap.DossierNaam);
+            Assert.False(manager.Dossier.IsDirty);
+            Assert.DoesNotContain(file, Settings.Default.MruVenb);
         }
 
         [Fact]
