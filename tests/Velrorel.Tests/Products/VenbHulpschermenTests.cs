@@ -137,6 +137,28 @@ namespace Velrorel.Tests.Products
             Assert.InRange((double)vm.ResultaatViewModel.BelastingViewModel.Get().Value, 0d, 10d);
         }
 
+        // VA1 = 49997.60 leaves 2.40 to pay and no surcharge. No VA2 keeps 2.49 or more left, so
+        // the first scan finds nothing; the next scans must not try amounts below 0 in VA2 (which
+        // refuses them with an error).
+        [Fact]
+        public void OptimalisatieZonderBelastingVoorVa2ProbeertGeenNegatieveBedragen()
+        {
+            var rubrieken = Aangifte2751A(200000);
+            rubrieken.Set(170, 49997.6);
+            var fouten = new System.Collections.Generic.List<string>();
+            rubrieken.GetRubriek(171).OnErrorChanged += (sender, args) => fouten.Add(args.Error);
+            var vm = new OptimalisatieVoorafbetalingenViewModel(new Velden());
+            vm.Set(new AangifteMetConstraints(rubrieken, new BiztaxGlobalConstraints(rubrieken, new BiztaxAssertionsResourceManagerProviderService())), Berekeningsprotocol.HervormingVenbVanaf2019);
+
+            vm.SoortBerekeningViewModel.GeenBelasting();
+            vm.VoorPeriodeViewModel.IsVerdeelOver4PeriodesChecked = false;
+            vm.VoorPeriodeViewModel.IsVa2Checked = true;
+            vm.Bereken();
+
+            Assert.Empty(fouten);
+            Assert.Equal(0d, rubrieken.Get(171));
+        }
+
         // VA1 = 37501 already avoids the surcharge, and VA4 holds 1000 on top. Optimising VA4 for
         // no surcharge then changes nothing: the 1000 stays.
         [Fact]

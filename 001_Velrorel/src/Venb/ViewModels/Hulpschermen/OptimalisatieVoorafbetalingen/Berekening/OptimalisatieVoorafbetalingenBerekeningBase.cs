@@ -71,8 +71,8 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen.Be
                    currentStapGrootte != 0)
             {
                 rubriekBelastingVerlaagt = OptimaliseerGeenVermeerdering(interval, rubriekId);
-                interval.Set(Math.Round(rubriekBelastingVerlaagt + currentStapGrootte, 2, MidpointRounding.AwayFromZero),
-                    Math.Max(Math.Round(rubriekBelastingVerlaagt - currentStapGrootte, 2, MidpointRounding.AwayFromZero), 0)
+                interval.Set(Math.Max(Math.Round(rubriekBelastingVerlaagt + currentStapGrootte, 2, MidpointRounding.AwayFromZero), 0),
+                    Math.Round(rubriekBelastingVerlaagt - currentStapGrootte, 2, MidpointRounding.AwayFromZero)
                     );
 
                 vorigeStapGrootte = currentStapGrootte;

@@ -28,8 +28,8 @@ namespace Velrorel.Venb.ViewModels.Hulpschermen.OptimalisatieVoorafbetalingen.Be
       {
         teBerekenenValue = berekendeStapgrootte;
         valueToReturn = OptimaliseerGeenVermeerdering(interval, rubriekId);
-        interval.Set(Math.Round(valueToReturn + berekendeStapgrootte, 2, MidpointRounding.AwayFromZero),
-                     Math.Max(Math.Round(valueToReturn - berekendeStapgrootte, 2, MidpointRounding.AwayFromZero), 0));
+        interval.Set(Math.Max(Math.Round(valueToReturn + berekendeStapgrootte, 2, MidpointRounding.AwayFromZero), 0),
+                     Math.Round(valueToReturn - berekendeStapgrootte, 2, MidpointRounding.AwayFromZero));
 
         berekendeStapgrootte = interval.StapGrootte;
       }
