@@ -69,6 +69,23 @@ namespace Velrorel.Tests.Biztax
         }
 
         [Fact]
+        public void AccountLinkedByAnOverwritingImportIsShownForEditingAndItsEditIsKept()
+        {
+            // The overwriting import empties the manual entries, sections and all.
+            var koppeling = new Velrorel.Venb.Entities.Aangifte.VenbFactory().CreateKoppelingMetBoekhouding();
+            var restaurant = new GrootboekRekening(640000, "Restaurant", 1000, 1000, 31, 100, null);
+            restaurant.SetTeKoppelenRubriek(1208);
+            koppeling.Load(new List<GrootboekRekening> { restaurant });
+            var service = new VerworpenUitgavenWithKoppelingBoekhoudingService(koppeling.KoppelingsMetBoekhoudingPlan);
+
+            var lijsten = service.GetKoppeldeGrootboekRekeningenAndVerworpenUitgavenCopy();
+            lijsten[1208].Single(r => r.GrootboekRekeningNummer == 640000).Bedrag = 1500;
+            service.CopyFromKoppelingen(lijsten);
+
+            Assert.Equal(1500, koppeling.KoppelingsMetBoekhoudingPlan.KoppelingPlanVerworpenUitgaven.GetKoppelingen()[1208].Single().Bedrag);
+        }
+
+        [Fact]
         public void TotalPerRubriekAppliesLimitAndDisallowedPercentage()
         {
             var rubrieken = new Rubrieken();

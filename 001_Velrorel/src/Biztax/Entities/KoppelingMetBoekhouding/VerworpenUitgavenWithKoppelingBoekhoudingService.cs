@@ -25,8 +25,8 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
         /// <returns></returns>
         public IDictionary<int, BindingList<GrootboekRekening>> GetKoppeldeGrootboekRekeningenAndVerworpenUitgavenCopy()
         {
-            // Every section of the plan gets a list. It is filled only when the manual entries
-            // also know the section; otherwise it stays empty.
+            // Every section of the plan gets a list with its linked accounts, followed by its
+            // manual entries when the manual entries know the section.
             var mappings = KoppelingMetBoekhoudingPlanVenb.KoppelingPlanVerworpenUitgaven.GetKoppelingen();
             
             var verworpenUitgaven = new Dictionary<int, BindingList<GrootboekRekening>>();
@@ -44,12 +44,12 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
 
                 // kopieren naar nieuwe rubriek
                 rubriekId = mapping.Key;
+                foreach (var item in mapping.Value)
+                {
+                    verworpenUitgaven[rubriekId].Add(GrootboekRekening.From(item));
+                }
                 if (KoppelingMetBoekhoudingPlanVenb.ManueelIngevoerdeVerworpenUitgaven.HasRubriek(rubriekId))
                 {
-                    foreach (var item in mapping.Value)
-                    {
-                        verworpenUitgaven[rubriekId].Add(GrootboekRekening.From(item));
-                    }
                     foreach (var item in KoppelingMetBoekhoudingPlanVenb.ManueelIngevoerdeVerworpenUitgaven.GetVerworpenUitgaven(rubriekId))
                     {
                         verworpenUitgaven[rubriekId].Add(GrootboekRekening.From(item));
@@ -81,16 +81,18 @@ namespace Velrorel.Biztax.Entities.KoppelingMetBoekhouding
         /// <param name="verworpenUitgaven"></param>
         public void CopyFromKoppelingen(IDictionary<int, BindingList<GrootboekRekening>> verworpenUitgaven)
         {
-            // Writes edited lists back, only for sections the manual entries know. For each of
-            // them, both lists are emptied and refilled. Account number 0 marks a manual row.
-            // Sections missing from the input are left untouched.
+            // Writes edited lists back for sections the manual entries or the plan know; a section
+            // new to the manual entries is added to them. For each of them, both lists are emptied
+            // and refilled. Account number 0 marks a manual row. Sections missing from the input
+            // are left untouched.
             var mappings = KoppelingMetBoekhoudingPlanVenb.KoppelingPlanVerworpenUitgaven.GetKoppelingen();
             var manueleVerworpenUitgaven = KoppelingMetBoekhoudingPlanVenb.ManueelIngevoerdeVerworpenUitgaven;
             foreach (var verworpenUitgave in verworpenUitgaven)
             {
                 int positie = verworpenUitgave.Key;
-                if (KoppelingMetBoekhoudingPlanVenb.ManueelIngevoerdeVerworpenUitgaven.HasRubriek(positie))
+                if (KoppelingMetBoekhoudingPlanVenb.ManueelIngevoerdeVerworpenUitgaven.HasRubriek(positie) || mappings.ContainsKey(positie))
                 {
+                    manueleVerworpenUitgaven.AddRubriek(positie);
                     var viList = manueleVerworpenUitgaven.GetVerworpenUitgaven(positie);
                     viList.Clear();
                     // Clearing the collection directly raises no unlink event, so the
