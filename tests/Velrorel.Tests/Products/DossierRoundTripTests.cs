@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using Velrorel.Biztax.Aangiftes.Entities.Bijlagen;
 using Velrorel.Biztax.Services.Persistence;
 using Velrorel.BniVen.Entities;
@@ -116,6 +117,23 @@ namespace Velrorel.Tests.Products
             var bijlage = geladen.GetBijlage<Bijlage275F>(BiztaxAangifteNummers.Aangifte275F);
             Assert.Equal(250.5, bijlage.Table1.Rows[0].Betaling);
             Assert.Equal(250.5, bijlage.Rubriek100054.Value);
+        }
+
+        [Fact]
+        public void VenbDossierWithoutLedgerLinkSavedAfterOneWithALinkIsSavedWithoutLink()
+        {
+            var loader = new DossierManagerVenbFactory(null, null, null).CreateDossierLoader();
+            var gekoppeld = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            gekoppeld.KoppelingMetBoekhouding.Filename = "grootboek.txt";
+            loader.Save(new InMemoryDossierContainer(), gekoppeld);
+
+            var bestand = new InMemoryDossierContainer();
+            loader.Save(bestand, new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory()) { KoppelingMetBoekhouding = null });
+
+            var xml = new XmlDocument();
+            using (var stream = bestand.OpenRead("dossier.xml"))
+                xml.Load(stream);
+            Assert.Null(xml.SelectSingleNode("/dossier/boekhouding"));
         }
     }
 }

@@ -62,11 +62,7 @@ namespace Velrorel.Venb.Services.Persistence.XmlSavers
             BiztaxBijlagen = dossier.BiztaxDocumenten;
             VenbDirect = dossier.VenbDirect;
             HasVenbDirect = dossier.HasVenbDirect();
-            // A null link leaves any earlier value in place, so reusing this saver for another
-            // dossier can write the previous dossier's link; the active flag, however, is
-            // recomputed every time and becomes false.
-            if (dossier.KoppelingMetBoekhouding != null)
-                KoppelingMetBoekhouding = dossier.KoppelingMetBoekhouding;
+            KoppelingMetBoekhouding = dossier.KoppelingMetBoekhouding;
             IsGekoppeldMetBoekhouding = dossier.KoppelingMetBoekhouding != null && dossier.KoppelingMetBoekhouding.IsActive;
         }
 
