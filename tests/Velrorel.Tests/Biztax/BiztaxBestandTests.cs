@@ -91,7 +91,7 @@ namespace Velrorel.Tests.Biztax
             var vensters = new Vensters();
             huidig.SetDossier(dossier);
 
-            new BiztaxSchermenService(content, vensters, vensters.ToolWindow).ShowBiztaxAanmaken();
+            new BiztaxSchermenService(huidig, content, vensters, vensters.ToolWindow).ShowBiztaxAanmaken();
 
             // The address is missing: the incomplete-information step comes first, then the
             // create screen, where Aanmaken is refused: the settings of this build mark it a
@@ -113,6 +113,25 @@ namespace Velrorel.Tests.Biztax
             Assert.Contains(xbrl.Elements(Xbrli + "context"), c => (string)c.Attribute("id") == (string)datum.Attribute("contextRef")
                 && c.Descendants().Any(e => e.Value == "Coupon"));
             Assert.Equal("%PDF-1.4 jaarrekening", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(Fact(xbrl, mappings.GetMapping(97003).Concept).Value)));
+        }
+
+        [Fact]
+        public void TheContactPersonConfirmedWithOkIsStoredInTheOpenDossier()
+        {
+            var dossier = GevuldRpbDossier("Vzw De Test", 100);
+            var origineel = dossier.BiztaxPersoon;
+            var huidig = new CurrentDossierContainer(BiztaxModules.Rpb);
+            var contactPersoon = new BiztaxContactPersoonViewModel();
+            var content = new BiztaxSchermenContentService(huidig, null, null, contactPersoon, null, null, null, null, null, new SettingsHelper());
+            var vensters = new Vensters();
+            var schermen = new BiztaxSchermenService(huidig, content, vensters, vensters.ToolWindow);
+            huidig.SetDossier(dossier);
+
+            schermen.ShowInlichtingenOmtrentBiztaxDocument();
+
+            Assert.Same(contactPersoon, vensters.Getoond.Single());
+            Assert.Same(contactPersoon.PersoonCopy, dossier.BiztaxPersoon);
+            Assert.NotSame(origineel, dossier.BiztaxPersoon);
         }
 
         [Fact]
@@ -175,11 +194,12 @@ namespace Velrorel.Tests.Biztax
             }
             var groep = new BiztaxInGroepAanmakenViewModel(new BiztaxCombinerService(), new Bestanden(Path.Combine(_map, "groep.biztax")), new Meldingen());
             var vensters = new Vensters();
-            var content = new BiztaxSchermenContentService(new CurrentDossierContainer(BiztaxModules.Rpb), null, null, null, null,
+            var huidigGroep = new CurrentDossierContainer(BiztaxModules.Rpb);
+            var content = new BiztaxSchermenContentService(huidigGroep, null, null, null, null,
                 groep, null, null, new VoorlopigeVersieViewModel(), new SettingsHelper());
 
             // The menu of this build, a preliminary version, shows the notice instead.
-            new BiztaxSchermenService(content, vensters, vensters.ToolWindow).ShowBiztaxInGroepAanmaken();
+            new BiztaxSchermenService(huidigGroep, content, vensters, vensters.ToolWindow).ShowBiztaxInGroepAanmaken();
             Assert.IsType<VoorlopigeVersieViewModel>(vensters.Getoond.Single());
 
             ((IActivate)groep).Activate();

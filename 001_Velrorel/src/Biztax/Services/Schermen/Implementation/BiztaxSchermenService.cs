@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Caliburn.Micro;
+using Velrorel.Biztax.Domain;
 using Velrorel.Biztax.Entities;
 using Velrorel.Biztax.ViewModels.Biztax;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
@@ -19,7 +20,7 @@ namespace Velrorel.Biztax.Services.Schermen.Implementation
         private readonly IVelrorelToolWindowViewModel _toolWindowVm;
         private IDossierBiztaxModule _dossier;
 
-        public BiztaxSchermenService(IBiztaxSchermenContentService biztaxSchermenContentService, IWindowManager windowManager, IVelrorelToolWindowViewModel toolWindowVm)
+        public BiztaxSchermenService(ICurrentDossierContainer currentDossierContainer, IBiztaxSchermenContentService biztaxSchermenContentService, IWindowManager windowManager, IVelrorelToolWindowViewModel toolWindowVm)
         {
             if (windowManager == null) throw new ArgumentNullException("windowManager");
             if (toolWindowVm == null) throw new ArgumentNullException("toolWindowVm");
@@ -27,6 +28,10 @@ namespace Velrorel.Biztax.Services.Schermen.Implementation
             _biztaxSchermenContentService = biztaxSchermenContentService;
             _toolWindowVm = toolWindowVm;
             _windowManager = windowManager;
+
+            // The dossier is tracked through the change event, so a dossier opened or switched
+            // later is the one the contact person is written to.
+            currentDossierContainer.OnDossierChanged += (sender, args) => _dossier = args.NewDossier;
         }
 
         /// <summary>
