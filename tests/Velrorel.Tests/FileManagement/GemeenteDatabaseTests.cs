@@ -53,5 +53,27 @@ namespace Velrorel.Tests.FileManagement
             Directory.Delete(dir, true);
             File.Delete(bestand);
         }
+
+        [Fact]
+        public void AGemeenteAndPartialPostcodeWithoutAMatchingRowGiveNoMatch()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "velrorel-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var bestand = dir + "\\velrorelDB 2021.sdf";
+            using (var converter = new DbfToSqlCEConverter(dir))
+            {
+                converter.CreateTables();
+            }
+            using (var connection = new SqlCeConnection("Data Source = " + bestand))
+            {
+                connection.Open();
+                new SqlCeCommand { CommandText = "INSERT INTO Gemeente VALUES (900000, 'GENT', 6)", Connection = connection }.ExecuteNonQuery();
+            }
+            var service = new SqlCeGemeenteBelastingService(new DatabaseSqlCeConnectionProvider(bestand));
+
+            Assert.Null(service.GetPostCodeGemeentesPctAjrGewestByGemeenteAndPartialPostCode("LEUVEN", "30"));
+            Directory.Delete(dir, true);
+            File.Delete(bestand);
+        }
     }
 }

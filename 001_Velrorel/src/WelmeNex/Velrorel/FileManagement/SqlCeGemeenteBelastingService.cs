@@ -385,7 +385,9 @@ namespace WelmeNex.Velrorel.FileManagement
                 object aa = command.ExecuteScalar();
                 object bb = command.ExecuteScalar();
 
-                return (int)(bb);
+                // MIN gives a database null when no row matches; 0 is then returned, a postcode
+                // that has no PostCodes row.
+                return bb == DBNull.Value ? 0 : (int)(bb);
             }
             finally
             {
