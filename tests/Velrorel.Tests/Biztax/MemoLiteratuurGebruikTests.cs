@@ -81,7 +81,7 @@ namespace Velrorel.Tests.Biztax
             Assert.Equal(new[]
             {
                 "https://www.taxwin.be/nl/velrorel?productCode=tw_guides_venbel&declarationCode=10201&language=nl",
-                "https://www.taxwin.be/fr/velrorel?productCode=tw_guides_venbel&declarationCode=10201&language=nl",
+                "https://www.taxwin.be/fr/velrorel?productCode=tw_guides_venbel&declarationCode=10201&language=fr",
                 mapper.GetTaxwinUrl("1020" + GlobalFunctions.BerekenControleCijfer("1020"), Languages.French)
             }, browser.Urls);
         }

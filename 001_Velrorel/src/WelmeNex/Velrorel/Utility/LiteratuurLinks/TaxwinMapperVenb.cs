@@ -10,11 +10,11 @@ namespace WelmeNex.Velrorel.Utility.LiteratuurLinks
 			switch (language)
 			{
 				case Languages.French:
-					return "https://www.taxwin.be/fr/velrorel?productCode=tw_guides_venbel&declarationCode=" + rubriekNummer + "&language=nl";
+					return "https://www.taxwin.be/fr/velrorel?productCode=tw_guides_venbel&declarationCode=" + rubriekNummer + "&language=fr";
 				case Languages.Dutch:
 					return "https://www.taxwin.be/nl/velrorel?productCode=tw_guides_venbel&declarationCode=" + rubriekNummer + "&language=nl";
 			}
-			return "https://www.taxwin.be/fr/velrorel?productCode=tw_guides_venbel&declarationCode=" + rubriekNummer + "&language=nl";
+			return "https://www.taxwin.be/fr/velrorel?productCode=tw_guides_venbel&declarationCode=" + rubriekNummer + "&language=fr";
 		}
 
 		/// <summary>
