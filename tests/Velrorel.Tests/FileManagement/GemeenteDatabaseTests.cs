@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using Velrorel.FileManagement;
 using Velrorel.FileManagement.Providers;
+using Velrorel.FileManagement.Providers.PB;
 using Velrorel.FileManagement.Providers.Venb;
 using WelmeNex.Velrorel.FileManagement;
 using Xunit;
@@ -74,6 +75,18 @@ namespace Velrorel.Tests.FileManagement
             Assert.Null(service.GetPostCodeGemeentesPctAjrGewestByGemeenteAndPartialPostCode("LEUVEN", "30"));
             Directory.Delete(dir, true);
             File.Delete(bestand);
+        }
+
+        [Fact]
+        public void ACountryWithATreatyIsNotAlsoListedWithoutOne()
+        {
+            var landen = new LandenMetEnZonderVerdragProvider();
+
+            foreach (var taal in new[] { DbfToSqlCEConverter.Language.NL, DbfToSqlCEConverter.Language.FR })
+            {
+                Assert.Empty(landen.GetAllLandenMetVerdrag(taal).Where(land => land != string.Empty).Intersect(landen.GetAllLandenZonderVerdrag(taal)));
+                Assert.Empty(landen.GetAllLandenIsoMetVerdrag(taal).Where(land => land != string.Empty).Intersect(landen.GetAllLandenIsoZonderVerdrag(taal)));
+            }
         }
     }
 }

@@ -223,7 +223,7 @@ namespace Velrorel.FileManagement.Providers.PB
         }
         /// <summary>
         /// Dutch names of the countries without a treaty, in order of the Dutch name. This list
-        /// pairs index by index with PopulateAlleNlLandenZonderVerdragIso, and both hold 150
+        /// pairs index by index with PopulateAlleNlLandenZonderVerdragIso, and both hold 149
         /// entries including the empty one. For example, index 1 is "Afghanistan" here and
         /// "Afghanistan : ISO_ AF" there.
         /// </summary>
@@ -309,7 +309,6 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleNlLandenZonderVerdrag.Add("Liberia");
             AlleNlLandenZonderVerdrag.Add("Libië");
             AlleNlLandenZonderVerdrag.Add("Liechtenstein");
-            AlleNlLandenZonderVerdrag.Add("Litouwen");
             AlleNlLandenZonderVerdrag.Add("Macau");
             AlleNlLandenZonderVerdrag.Add("Madagaskar");
             AlleNlLandenZonderVerdrag.Add("Malawi");
@@ -487,7 +486,7 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleFrLandenMetVerdrag.Add("Yougoslavie");
         }
         /// <summary>
-        /// French names of the countries without a treaty. This list has the same 150-entry count
+        /// French names of the countries without a treaty. This list has the same 149-entry count
         /// as the Dutch list, but in French order, so indexes differ between the two languages. It
         /// pairs index by index with PopulateAlleFrLandenZonderVerdragIso.
         /// </summary>
@@ -576,7 +575,6 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleFrLandenZonderVerdrag.Add("Liberia");
             AlleFrLandenZonderVerdrag.Add("Libye");
             AlleFrLandenZonderVerdrag.Add("Liechtenstein");
-            AlleFrLandenZonderVerdrag.Add("Lituanie");
             AlleFrLandenZonderVerdrag.Add("Macao");
             AlleFrLandenZonderVerdrag.Add("Madagascar");
             AlleFrLandenZonderVerdrag.Add("Malawi");
@@ -837,7 +835,6 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleNlLandenZonderVerdragIso.Add("Liberia : ISO_ LR");
             AlleNlLandenZonderVerdragIso.Add("Libië : ISO_ LY");
             AlleNlLandenZonderVerdragIso.Add("Liechtenstein : ISO_ LI");
-            AlleNlLandenZonderVerdragIso.Add("Litouwen : ISO_ LT");
             AlleNlLandenZonderVerdragIso.Add("Macau : ISO_ MO");
             AlleNlLandenZonderVerdragIso.Add("Madagaskar : ISO_ MG");
             AlleNlLandenZonderVerdragIso.Add("Malawi : ISO_ MW");
@@ -1016,7 +1013,7 @@ namespace Velrorel.FileManagement.Providers.PB
         /// <summary>
         /// French names without a treaty, with their codes, aligned index by index with
         /// AlleFrLandenZonderVerdrag. The order differs from the Dutch Iso list: "Arabie saoudite :
-        /// ISO_ SA" is at index 8 here, while "Saudi-Arabië : ISO_ SA" is at index 124 in
+        /// ISO_ SA" is at index 8 here, while "Saudi-Arabië : ISO_ SA" is at index 123 in
         /// AlleNlLandenZonderVerdragIso.
         /// </summary>
         private void PopulateAlleFrLandenZonderVerdragIso()
@@ -1104,7 +1101,6 @@ namespace Velrorel.FileManagement.Providers.PB
             AlleFrLandenZonderVerdragIso.Add("Liberia : ISO_ LR");
             AlleFrLandenZonderVerdragIso.Add("Libye : ISO_ LY");
             AlleFrLandenZonderVerdragIso.Add("Liechtenstein : ISO_ LI");
-            AlleFrLandenZonderVerdragIso.Add("Lituanie : ISO_ LT");
             AlleFrLandenZonderVerdragIso.Add("Macao : ISO_ MO");
             AlleFrLandenZonderVerdragIso.Add("Madagascar : ISO_ MG");
             AlleFrLandenZonderVerdragIso.Add("Malawi : ISO_ MW");
