@@ -310,6 +310,26 @@ namespace Velrorel.Tests.Printing
             Assert.Contains("8440" + Bedrag(777), PdfText("bijlageAangifte275U"));
         }
 
+        /// <summary>
+        /// The 276T annex on its own: the average staff rows of calendar year 2 carry the year-2
+        /// descriptions, for all personnel and for low wages.
+        /// </summary>
+        [Fact]
+        public void Venb276TLabelsTheCalendarYear2AveragesAsYear2()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+            dossier.Aangifte276T.Rubriek31.Value = 260d;
+            dossier.Aangifte276T.Rubriek41.Value = 130d;
+            dossier.Aangifte276T.Rubriek131.Value = 52d;
+
+            ProgrammaVenb(dossier).Resolve<IBijlagePrintService>().PrintBijlageAsStandAlone(BiztaxAangifteNummers.Aangifte276T);
+
+            var text = PdfText("bijlageAangifte276T");
+            Assert.Contains(Aangifte276TTxt_g.WorkingDaysCalendarYear2 + Bedrag(260), text);
+            Assert.Contains(Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear2 + Bedrag(130), text);
+            Assert.Contains(Aangifte276TTxt_g.WorkingDaysCalendarYear2 + Bedrag(52), text);
+        }
+
         public void Dispose()
         {
             if (Directory.Exists(_map)) Directory.Delete(_map, true);

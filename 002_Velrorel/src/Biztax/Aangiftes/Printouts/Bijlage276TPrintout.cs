@@ -631,7 +631,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                 }),
                                new TableRow(new List<ITableCell>
                                                 {
-                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.WorkingDaysCalendarYear1, TextType.Regular, 1, 1),
+                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.WorkingDaysCalendarYear2, TextType.Regular, 1, 1),
                                                     new TableCellInputNumeric(Bijlage.Rubriek31.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek32.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek33.Value),
@@ -641,7 +641,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                 }),
                                new TableRow(new List<ITableCell>
                                                 {
-                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear1, TextType.Regular, 1, 1),
+                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear2, TextType.Regular, 1, 1),
                                                     new TableCellInputNumeric(Bijlage.Rubriek41.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek42.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek43.Value),
@@ -651,7 +651,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                 }),
                                new TableRow(new List<ITableCell>
                                                 {
-                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear1, TextType.Regular, 1, 1),
+                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear2, TextType.Regular, 1, 1),
                                                     new TableCellInputNumeric(Bijlage.Rubriek51.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek52.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek53.Value),
@@ -749,7 +749,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                 }),
                                new TableRow(new List<ITableCell>
                                                 {
-                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.WorkingDaysCalendarYear1, TextType.Regular, 1, 1),
+                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.WorkingDaysCalendarYear2, TextType.Regular, 1, 1),
                                                     new TableCellInputNumeric(Bijlage.Rubriek131.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek132.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek133.Value),
@@ -759,7 +759,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                 }),
                                new TableRow(new List<ITableCell>
                                                 {
-                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear1, TextType.Regular, 1, 1),
+                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear2, TextType.Regular, 1, 1),
                                                     new TableCellInputNumeric(Bijlage.Rubriek141.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek142.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek143.Value),
@@ -769,7 +769,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
                                                 }),
                                new TableRow(new List<ITableCell>
                                                 {
-                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear1, TextType.Regular, 1, 1),
+                                                    new TableCellOmschrijving(BiztaxAangiften.Aangifte276TTxt_g.LabourRegulationNumberDaysCalendarYear2, TextType.Regular, 1, 1),
                                                     new TableCellInputNumeric(Bijlage.Rubriek151.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek152.Value),
                                                     new TableCellInputNumeric(Bijlage.Rubriek153.Value),

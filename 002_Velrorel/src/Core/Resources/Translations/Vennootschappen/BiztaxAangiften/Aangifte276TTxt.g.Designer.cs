@@ -227,6 +227,12 @@ namespace Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften {
             }
         }
         
+        public static string LabourRegulationNumberDaysCalendarYear2 {
+            get {
+                return ResourceManager.GetString("LabourRegulationNumberDaysCalendarYear2", resourceCulture);
+            }
+        }
+        
         public static string LabourRegulationNumberDaysYear {
             get {
                 return ResourceManager.GetString("LabourRegulationNumberDaysYear", resourceCulture);
@@ -284,6 +290,12 @@ namespace Velrorel.Core.Resources.Translations.Vennootschappen.BiztaxAangiften {
         public static string WorkingDaysCalendarYear1 {
             get {
                 return ResourceManager.GetString("WorkingDaysCalendarYear1", resourceCulture);
+            }
+        }
+        
+        public static string WorkingDaysCalendarYear2 {
+            get {
+                return ResourceManager.GetString("WorkingDaysCalendarYear2", resourceCulture);
             }
         }
         
