@@ -182,6 +182,24 @@ namespace Velrorel.Tests.Biztax
             Assert.Equal(string.Empty, dossier.HoofdAangifte.Rubrieken.GetRubriek(97040).Value);
         }
 
+        /// <summary>
+        /// The return that BniVen's Biztax installer hands out has the BniVen annexes (no 275A) and
+        /// the BniVen main table.
+        /// </summary>
+        [Fact]
+        public void TheBniVenProductBuildsTheBniVenXbrlReturn()
+        {
+            var container = new Castle.Windsor.WindsorContainer();
+            container.Install(new BniVen.Startup.Installers.Components.BiztaxInstaller());
+
+            var aangifte = container.Resolve<IFactory<XbrlAangifte>>().Create();
+
+            var bniVen = new XbrlAangifteFactory().Create(new XbrlMappingServiceBniVen());
+            Assert.Null(aangifte.GetBijlage(BiztaxAangifteNummers.Aangifte275A));
+            Assert.Equal(bniVen.GetAllBijlages().Select(b => b.Id), aangifte.GetAllBijlages().Select(b => b.Id));
+            Assert.Equal(bniVen.GetMappings().Select(m => m.Concept), aangifte.GetMappings().Select(m => m.Concept));
+        }
+
         [Fact]
         public void TheBiztaxFilesOfTwoDossiersCombineIntoOneGroupFile()
         {

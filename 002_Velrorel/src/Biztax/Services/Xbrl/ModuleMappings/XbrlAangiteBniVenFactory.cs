@@ -3,14 +3,13 @@ using Velrorel.Core.Domain;
 namespace Velrorel.Biztax.Services.Xbrl.ModuleMappings
 {
     /// <summary>
-    /// BniVen shares the Venb mapping service, so changes to the Venb mappings also change BniVen
-    /// output.
+    /// Builds the BniVen return with the BniVen mapping service.
     /// </summary>
     public class XbrlAangiteBniVenFactory : IFactory<XbrlAangifte>
     {
         public XbrlAangifte Create()
         {
-            return new XbrlAangifteFactory().Create(new XbrlMappingServiceVenb());
+            return new XbrlAangifteFactory().Create(new XbrlMappingServiceBniVen());
         }
     }
 }
