@@ -10,6 +10,8 @@ using Velrorel.Biztax.Printing;
 using Velrorel.Core.Resources.Translations.Vennootschappen;
 using Velrorel.Core.Resources.Translations.Vennootschappen.Biztax;
 using Velrorel.Core.WPF.UserControls.ViewModels.ConstraintMessages;
+using Velrorel.Rpb.Entities;
+using Velrorel.Rpb.Entities.Aangifte;
 using Velrorel.Venb.Entities;
 using Velrorel.Venb.Entities.Aangifte;
 using Xunit;
@@ -118,6 +120,44 @@ namespace Velrorel.Tests.Products
             dossier.HoofdAangifte.Rubrieken.Set(1601, 100d);
             check.Check();
             Assert.True(check.GlobalContraintsHasErrors);
+        }
+
+        /// <summary>
+        /// Rpb: a complete dossier passes; a row of annex 2765A whose description is changed to
+        /// two characters (refused: it needs three) is reported under its annex and blocks the
+        /// file.
+        /// </summary>
+        [Fact]
+        public void TheRpbBiztaxCheckReportsAnAnnexWithAnError()
+        {
+            var dossier = new DossierRpb(Berekeningsprotocol.HervormingVenbVanaf2019, new RpbFactory());
+            var info = dossier.DossierInfoVennootschap;
+            info.DossierNaam = "Vzw De Test";
+            info.Adres = "Kerkstraat";
+            info.HuisNummer = "1";
+            info.PostCode = "9000";
+            info.NationaalNr = "0123.456.749";
+            var persoon = dossier.BiztaxPersoon;
+            persoon.VoorNaam = "An";
+            persoon.Naam = "Peeters";
+            persoon.Straat = "Kerkstraat";
+            persoon.StraatNummer = "1";
+            persoon.Postcode = "9000";
+            persoon.TelefoonOfFaxLokaalNummer = "123456";
+            var huidig = new CurrentDossierContainer(BiztaxModules.Rpb);
+            var check = new Rpb.Services.Biztax.BiztaxDossierCheckService(huidig);
+            huidig.SetDossier(dossier);
+            check.Check();
+            Assert.False(check.HasErrors);
+
+            var rij = dossier.Bijlage2765A.Table1.CreateRow();
+            rij.Omschrijving = "Coupon";
+            dossier.Bijlage2765A.Table1.Rows.Add(rij);
+            rij.Omschrijving = "ab";
+            check.Check();
+
+            Assert.True(check.Bijlages[BiztaxAangifteNummers.Aangifte2765A]);
+            Assert.True(check.HasErrors);
         }
     }
 }

@@ -106,6 +106,7 @@ namespace Velrorel.Rpb.Services.Biztax
             foreach (Velrorel.Biztax.Aangiftes.Entities.IBijlage bijlage in _dossier.Bijlages)
             {
                 bijlage.RefreshError();
+                if (!string.IsNullOrEmpty(bijlage.Error)) { Bijlages[bijlage.Id] = true; }
             }
 
             bool boolBijlageErrors = false;
