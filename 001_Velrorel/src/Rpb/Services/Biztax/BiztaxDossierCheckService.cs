@@ -143,6 +143,10 @@ namespace Velrorel.Rpb.Services.Biztax
             foreach (var bijlage in _dossier.Bijlages)
             {
                 bijlage.RefreshError();
+                if (!string.IsNullOrEmpty(bijlage.Error))
+                {
+                    Bijlages[bijlage.Id] = true;
+                }
             }
 
             // Becomes true at the first entry marked true and stops looking there.
