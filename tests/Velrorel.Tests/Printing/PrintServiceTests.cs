@@ -330,6 +330,22 @@ namespace Velrorel.Tests.Printing
             Assert.Contains(Aangifte276TTxt_g.WorkingDaysCalendarYear2 + Bedrag(52), text);
         }
 
+        /// <summary>
+        /// The 275Inno annex on its own: table 4 heads the investments of the previous periods and
+        /// those of this period each with their own text.
+        /// </summary>
+        [Fact]
+        public void Venb275InnoTable4HeadsThePreviousPeriodColumnAsSuch()
+        {
+            var dossier = new DossierVenb(Berekeningsprotocol.HervormingVenbVanaf2019, new VenbFactory());
+
+            ProgrammaVenb(dossier).Resolve<IBijlagePrintService>().PrintBijlageAsStandAlone(BiztaxAangifteNummers.Aangifte275Inno);
+
+            var text = PdfText("bijlageAangifte275Inno");
+            Assert.Contains(Aangifte275Inno.BedragInvesteringenInKwalificerendeUitgavenVanVorigeBelastbareTijdperken, text);
+            Assert.Contains(Aangifte275Inno.BedragInvesteringenInKwalificerendeUitgavenBelastbaarTijdperk, text);
+        }
+
         public void Dispose()
         {
             if (Directory.Exists(_map)) Directory.Delete(_map, true);

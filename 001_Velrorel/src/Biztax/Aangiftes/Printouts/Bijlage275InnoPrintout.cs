@@ -251,7 +251,7 @@ namespace Velrorel.Biztax.Aangiftes.Printouts
             var headerRow4 = new TableRow(new List<ITableCell> { new TableCellOmschrijving(Aangifte275Inno.AjrVolgnummer) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell },
                                                                 new TableCellOmschrijving(Aangifte275Inno.DatumVervreemding) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell },
                                                                 new TableCellOmschrijving(Aangifte275Inno.VerkregenBedragen) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell },
-                                                                new TableCellOmschrijving(Aangifte275Inno.BedragInvesteringenInKwalificerendeUitgavenBelastbaarTijdperk) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell },
+                                                                new TableCellOmschrijving(Aangifte275Inno.BedragInvesteringenInKwalificerendeUitgavenVanVorigeBelastbareTijdperken) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell },
                                                                 new TableCellOmschrijving(Aangifte275Inno.BedragInvesteringenInKwalificerendeUitgavenBelastbaarTijdperk) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell },
                                                                 new TableCellOmschrijving(Aangifte275Inno.OmschrijvingIntellectueleEigendomsrechtenWaaraanDeInvesteringenVerbondenZijn) { TextAlign = TextAlign.Center, CellType = CellType.BijlageTableHeaderCell }
                                                                 });
